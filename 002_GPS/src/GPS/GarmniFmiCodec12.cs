@@ -1,0 +1,54 @@
+using System;
+using System.Drawing;
+
+namespace GPS
+{
+    static class GarmniFmiCodec12
+    {
+
+        static GarmniFmiCodec12()
+        {
+
+        }
+        internal static void WyslijCodec12InstrSMS(string text, int idObi)
+        {
+        }
+        internal static void WyslijWiadomoscGarminA602(string text, int idObi)
+        {
+        }
+
+        internal static void WyslijWiadomoscGarminA604(string text, int idObi)
+        {
+        }
+
+        /// <summary>
+        /// Empties the message grid; idObi is not used.
+        /// </summary>
+        internal static void OdswierzGrid(int idObi)
+        {
+            KliForm.Klientform.Wiadomosci_dataGridView.Rows.Clear();
+            KliForm.Klientform.Wiadomosci_dataGridView.Refresh();
+
+        }
+        /// <summary>
+        /// The object line is in red 10 pt and the info line in black 8 pt; each font is set before
+        /// its text is appended so it applies to that text.
+        /// </summary>
+        internal static void WyswietlWiadomoscCodec12(string obiekt, string info)
+        {
+            Font font = new Font("Tahoma", 10, FontStyle.Regular);
+
+            KliForm.Klientform.Codec12richTextBox.SelectionFont = font;
+            KliForm.Klientform.Codec12richTextBox.SelectionColor = Color.Red;
+            KliForm.Klientform.Codec12richTextBox.AppendText(Environment.NewLine + obiekt);
+
+            font = new Font("Tahoma", 8, FontStyle.Regular);
+            KliForm.Klientform.Codec12richTextBox.SelectionFont = font;
+            KliForm.Klientform.Codec12richTextBox.SelectionColor = Color.Black;
+            KliForm.Klientform.Codec12richTextBox.AppendText(Environment.NewLine + info);
+
+        }
+
+
+    }
+}

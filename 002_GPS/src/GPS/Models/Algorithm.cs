@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace GPS.Models
+{
+    public class Algorithm 
+    {
+        /// <summary>
+        /// Breadth-first search over an adjacency list; returns node indices from start to stop, or
+        /// an empty list when stop is unreachable.
+        /// </summary>
+        public List<int> Path(List<List<int>> Graph, int start, int stop)    
+        {
+            List<int> P = new List<int>();
+            List<int> result = new List<int>();
+
+            if (start == stop)
+            {
+                result.Add(start);                
+                return result;
+            }
+
+            for (int i = 0; i < Graph.Count; i++)
+            {
+                // -10 marks an unvisited node; every node index in Graph must be below
+                // Graph.Count.
+                P.Add(-10);
+            }
+
+            int j = CreatePath(Graph, P, start, stop);
+
+            if (j == -500)
+            {               
+                return result;
+            }
+
+            // Walks parent links back until the start's -1 marker, then reverses to get
+            // start-first order.
+            do
+            {
+                result.Add(j);
+                j = P[j];
+            } while (j != -1);
+
+            result.Reverse();
+
+            return result;
+
+        }
+
+        /// <summary>
+        /// Processes the graph one BFS layer at a time, filling P with each node's parent; returns
+        /// stop, or -500 when the frontier empties.
+        /// </summary>
+        public int CreatePath(List<List<int>> Graph, List<int> P, int start, int stop)
+        {
+            List<int> M = new List<int>();
+            List<int> M2 = new List<int>();
+
+            M.Add(start);
+            // -1 marks the start as visited and ends the parent walk in Path.
+            P[start] = -1;
+            do
+            {
+                foreach (int k in M)
+                {
+                    foreach (int j in Graph[k])
+                    {
+                        if (P[j] == -10)
+                        {
+                            P[j] = k;
+                            if (j == stop)
+                            {
+                                return j;
+                            }
+                            M2.Add(j);
+                        }
+                    }
+                }
+                M = M2;
+                M2 = new List<int>();
+            } while (M.Count != 0);
+            return -500;
+        }
+    }
+}
