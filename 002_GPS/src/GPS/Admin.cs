@@ -86,12 +86,12 @@ namespace GPS
           }
         
         /// <summary>
-        /// Calls the session diagnostics endpoint with "/0" appended to the session path.
+        /// Switches the server's session diagnostics off (0).
         /// </summary>
         internal static async Task StartStopDiagnostykaSesji()
            {            
 
-                await ClientRest.GetDiagnostykaSesji(KliForm.DoserweraSesJson + "/" + 0);
+                await ClientRest.GetDiagSesStartStop(false);
            }
 
 

@@ -14,19 +14,19 @@ namespace GPS
         /// </summary>
         private static HttpClient ClientHTTP;
 
-        private const string serverHost = "https://tracking-service.example/gpsras";
+        private static readonly string serverHost = Properties.Settings.Default.SerwerRest + "/gpsras";
 
-        private const string linkLogSerwer_gGpsRestAppsLog = "https://tracking-service.example/gpsras/api/gpsrestappslog/";
-        private const string linkLogSerwer_GpsRestAppsKonfig = "https://tracking-service.example/gpsras/api/gpsrestappskonfig/";
-        private const string linkLogSerwer_GpsRestAppsOnLine = "https://tracking-service.example/gpsras/api/gpsrestappsonline/";
-        private const string linkLogSerwer_GpsRestAppsHistoria = "https://tracking-service.example/gpsras/api/gpsrestappshistoria/";
-        private const string linkLogSerwer_GpsRestAppsRaport = "https://tracking-service.example/gpsras/api/gpsrestappsraport/";
-        private const string linkLogSerwer_GpsRestAppsLinkUdostepnij = "https://tracking-service.example/gpsras/api/gpsrestappsliskudost/";
-        private const string linkLogSerwer_GpsRestAppsLinkWiadomosci = "https://tracking-service.example/gpsras/api/gpsrestappswiadomosci/";
-        private const string linkLogSerwer_GpsRestAppsLogiKlientow = "https://tracking-service.example/gpsras/api/gpsrestappslogiklientow/";
-        private const string linkLogSerwer_GpsRestAppsAdmin = "https://tracking-service.example/gpsras/api/gpsrestappsadmin/";
-        private const string linkLogSerwer_GpsRestETOLL = "https://tracking-service.example/gpsras/api/gpsrestappsetoll/";
-        private const string linkLogSerwer_GpsRestTacho = "https://tracking-service.example/gpsras/api/tachografs/";
+        private static readonly string linkLogSerwer_gGpsRestAppsLog = serverHost + "/api/gpsrestappslog/";
+        private static readonly string linkLogSerwer_GpsRestAppsKonfig = serverHost + "/api/gpsrestappskonfig/";
+        private static readonly string linkLogSerwer_GpsRestAppsOnLine = serverHost + "/api/gpsrestappsonline/";
+        private static readonly string linkLogSerwer_GpsRestAppsHistoria = serverHost + "/api/gpsrestappshistoria/";
+        private static readonly string linkLogSerwer_GpsRestAppsRaport = serverHost + "/api/gpsrestappsraport/";
+        private static readonly string linkLogSerwer_GpsRestAppsLinkUdostepnij = serverHost + "/api/gpsrestappsliskudost/";
+        private static readonly string linkLogSerwer_GpsRestAppsLinkWiadomosci = serverHost + "/api/gpsrestappswiadomosci/";
+        private static readonly string linkLogSerwer_GpsRestAppsLogiKlientow = serverHost + "/api/gpsrestappslogiklientow/";
+        private static readonly string linkLogSerwer_GpsRestAppsAdmin = serverHost + "/api/gpsrestappsadmin/";
+        private static readonly string linkLogSerwer_GpsRestETOLL = serverHost + "/api/gpsrestappsetoll/";
+        private static readonly string linkLogSerwer_GpsRestTacho = serverHost + "/api/tachografs/";
         static ClientRest()
         {
             System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
@@ -47,7 +47,7 @@ namespace GPS
                 return (login: null, httpStatusCode: (HttpStatusCode)801);
             }
         }
-        internal static async Task<(KlientKonfig konfig, HttpStatusCode httpStatusCode)> GetKonfig(string logn, string haslo)
+        internal static async Task<(KlientKonfig konfiguracja, HttpStatusCode statusCode)> GetKonfig(string logn, string haslo)
         {
 
             try
@@ -61,11 +61,11 @@ namespace GPS
                 {
                     konfig = await response.Content.ReadAsAsync<KlientKonfig>();
                 }
-                return (konfig: konfig, httpStatusCode: response.StatusCode);
+                return (konfiguracja: konfig, statusCode: response.StatusCode);
             }
             catch
             {
-                return (konfig: null, httpStatusCode: (HttpStatusCode)801);
+                return (konfiguracja: null, statusCode: (HttpStatusCode)801);
             }
         }
         internal static async Task<HttpStatusCode> SetKonfig(string logn, string haslo, KlientKonfig KliKonfig)
@@ -85,7 +85,7 @@ namespace GPS
                 return (HttpStatusCode)801;
             }
         }
-        internal static async Task<(List<ObiektUstawienia> obi, HttpStatusCode httpStatusCode)> GetObiektUstawienia(string logn, string haslo)
+        internal static async Task<(List<ObiektUstawienia> listaObiektUstawienia, HttpStatusCode statusCode)> GetObiektUstawienia(string logn, string haslo)
         {
             try
             {
@@ -99,11 +99,11 @@ namespace GPS
                 {
                     obi = await response.Content.ReadAsAsync<List<ObiektUstawienia>>();
                 }
-                return (obi: obi, httpStatusCode: response.StatusCode);
+                return (listaObiektUstawienia: obi, statusCode: response.StatusCode);
             }
             catch
             {
-                return (obi: null, httpStatusCode: (HttpStatusCode)801);
+                return (listaObiektUstawienia: null, statusCode: (HttpStatusCode)801);
             }
         }
         internal static async Task<HttpStatusCode> SetObiektUstawienia(string logn, string haslo, int idObi, ObiektUstawienia obiektKonfig)
@@ -133,7 +133,7 @@ namespace GPS
             }
         }
 
-        internal static async Task<(List<ObiektOnLineFull> obiFull, HttpStatusCode httpStatusCode)> GetObiektyFullInfo(string logn, string haslo)
+        internal static async Task<(List<ObiektOnLineFull> listaObiektFull, HttpStatusCode statusCode)> GetObiektyFullInfo(string logn, string haslo)
         {
             try
             {
@@ -147,14 +147,14 @@ namespace GPS
                 {
                     oblistFull = await response.Content.ReadAsAsync<List<ObiektOnLineFull>>();
                 }
-                return (obiFull: oblistFull, httpStatusCode: response.StatusCode);
+                return (listaObiektFull: oblistFull, statusCode: response.StatusCode);
             }
             catch
             {
-                return (obiFull: null, httpStatusCode: (HttpStatusCode)801);
+                return (listaObiektFull: null, statusCode: (HttpStatusCode)801);
             }
         }
-        internal static async Task<(List<KlienciGpsDlaKontaAdmin> obiFull, HttpStatusCode httpStatusCode)> GetKlienciAllAdmin(string logn, string haslo)
+        internal static async Task<(List<KlienciGpsDlaKontaAdmin> listaKlientForAdmin, HttpStatusCode statusCode)> GetKlienciAllAdmin(string logn, string haslo)
         {
             try
             {
@@ -169,11 +169,11 @@ namespace GPS
                 {
                     oblistFull = await response.Content.ReadAsAsync<List<KlienciGpsDlaKontaAdmin>>();
                 }
-                return (obiFull: oblistFull, httpStatusCode: response.StatusCode);
+                return (listaKlientForAdmin: oblistFull, statusCode: response.StatusCode);
             }
             catch
             {
-                return (obiFull: null, httpStatusCode: (HttpStatusCode)801);
+                return (listaKlientForAdmin: null, statusCode: (HttpStatusCode)801);
             }
         }
         internal static async Task<HttpStatusCode> SetHaslo(string logn, string haslo, ZmianaHasloLogin zmianaHaslo)
@@ -388,7 +388,7 @@ namespace GPS
                 return (wiadmList: null, httpStatusCode: (HttpStatusCode)801);
             }
         }
-        internal static async Task<(List<LogiKlientow> sesLogUsers, HttpStatusCode httpStatusCode)> GetLogiKlientow(string logn, string haslo, int iloscDniWstecz)
+        internal static async Task<(List<LogiKlientow> listaLogiKlientowDb, HttpStatusCode statusCode)> GetLogiKlientow(string logn, string haslo, int iloscDniWstecz)
         {
             try
             {
@@ -402,15 +402,15 @@ namespace GPS
                 {
                     sesLogUsers = await response.Content.ReadAsAsync<List<LogiKlientow>>();
                 }
-                return (sesLogUsers: sesLogUsers, httpStatusCode: response.StatusCode);
+                return (listaLogiKlientowDb: sesLogUsers, statusCode: response.StatusCode);
             }
             catch
             {
-                return (sesLogUsers: null, httpStatusCode: (HttpStatusCode)801);
+                return (listaLogiKlientowDb: null, statusCode: (HttpStatusCode)801);
             }
 
         }
-        internal static async Task<(List<LogiKlientowLink> sesLogUsers, HttpStatusCode httpStatusCode)> GetLogiKlientowLink(string logn, string haslo, int iloscDniWstecz)
+        internal static async Task<(List<LogiKlientowLink> listaLogiKlientowLink, HttpStatusCode statusCode)> GetLogiKlientowLink(string logn, string haslo, int iloscDniWstecz)
         {
             try
             {
@@ -424,11 +424,11 @@ namespace GPS
                 {
                     sesLogUsers = await response.Content.ReadAsAsync<List<LogiKlientowLink>>();
                 }
-                return (sesLogUsers: sesLogUsers, httpStatusCode: response.StatusCode);
+                return (listaLogiKlientowLink: sesLogUsers, statusCode: response.StatusCode);
             }
             catch
             {
-                return (sesLogUsers: null, httpStatusCode: (HttpStatusCode)801);
+                return (listaLogiKlientowLink: null, statusCode: (HttpStatusCode)801);
             }
         }
 
@@ -558,12 +558,12 @@ namespace GPS
         }
 
 
-        internal static async Task<(List<EtollStatus> statu, HttpStatusCode httpStatusCode)> GetEtollStatus(string logn, string haslo, string IdTabela)
+        internal static async Task<(List<EtollStatus> lista, HttpStatusCode status)> GetEtollStatus(string logn, string haslo, string IdTabela)
         {
             try
             {
                 string path = $"getetollstatus/" + ProceduryMoje.StringToHex(logn) + "/" + ProceduryMoje.StringToHex(haslo) + @"/" + IdTabela;
-                string requestUri = $"https://tracking-service.example/gpsras/api/gpsrestappsetoll/{path}";
+                string requestUri = linkLogSerwer_GpsRestETOLL + path;
 
                 HttpResponseMessage response = await ClientHTTP.GetAsync(requestUri);
                 var eTollStatus = (List<EtollStatus>)null;
@@ -572,19 +572,19 @@ namespace GPS
                 {
                     eTollStatus = await response.Content.ReadAsAsync<List<EtollStatus>>();
                 }
-                return (statu: eTollStatus, httpStatusCode: response.StatusCode);
+                return (lista: eTollStatus, status: response.StatusCode);
             }
             catch
             {
-                return (statu: null, httpStatusCode: (HttpStatusCode)801);
+                return (lista: null, status: (HttpStatusCode)801);
             }
         }
-        internal static async Task<(List<EtollSalda> statu, HttpStatusCode httpStatusCode)> GetEtollSalda(string logn, string haslo, string IdTabela)
+        internal static async Task<(List<EtollSalda> lista, HttpStatusCode status)> GetEtollSalda(string logn, string haslo, string IdTabela)
         {
             try
             {
                 string path = $"getetollsalda/" + ProceduryMoje.StringToHex(logn) + "/" + ProceduryMoje.StringToHex(haslo) + @"/" + IdTabela;
-                string requestUri = $"https://tracking-service.example/gpsras/api/gpsrestappsetoll/{path}";
+                string requestUri = linkLogSerwer_GpsRestETOLL + path;
 
                 HttpResponseMessage response = await ClientHTTP.GetAsync(requestUri);
                 var eTollSalda = (List<EtollSalda>)null;
@@ -593,14 +593,14 @@ namespace GPS
                 {
                     eTollSalda = await response.Content.ReadAsAsync<List<EtollSalda>>();
                 }
-                return (statu: eTollSalda, httpStatusCode: response.StatusCode);
+                return (lista: eTollSalda, status: response.StatusCode);
             }
             catch
             {
-                return (statu: null, httpStatusCode: (HttpStatusCode)801);
+                return (lista: null, status: (HttpStatusCode)801);
             }
         }
-        internal static async Task<(List<EtollHistoria> statu, HttpStatusCode httpStatusCode)> GetEtollHistoria(string logn, string haslo, string IdTabela, int idObi, DateTime odCzasu, DateTime doCzasu)
+        internal static async Task<(List<EtollHistoria> lista, HttpStatusCode status)> GetEtollHistoria(string logn, string haslo, string IdTabela, int idObi, DateTime odCzasu, DateTime doCzasu)
         {
             try
             {
@@ -615,11 +615,11 @@ namespace GPS
                 {
                     eTollHisto = await response.Content.ReadAsAsync<List<EtollHistoria>>();
                 }
-                return (statu: eTollHisto, httpStatusCode: response.StatusCode);
+                return (lista: eTollHisto, status: response.StatusCode);
             }
             catch
             {
-                return (statu: null, httpStatusCode: (HttpStatusCode)801);
+                return (lista: null, status: (HttpStatusCode)801);
             }
         }
 

@@ -2,7 +2,6 @@ using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
 using GpsClientRestApi;
-using LibeTollCore;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,12 +4,12 @@ using System.Drawing;
 using System.IO;
 using System.IO.Compression;
 using System.Windows.Forms;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.Rendering;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.Rendering;
+using MigraDocCore.DocumentObjectModel.Tables;
 using QRCoder;
-using KliForm;
-using PotTrasyHistPdfForm;
+using static GPS.KliForm;
+using static GPS.PotTrasyHistPdfForm;
 
 namespace GPS
 {
@@ -39,7 +39,7 @@ namespace GPS
             string lon = OnLine.KursorCelownikOnLIne.Lng.ToString().Replace(",", ".");
             string contentQrCod = "http://maps.google.pl/maps?q=" + lat + "+" + lon + "&hl=pl&sll=" + lat + "," + lon;
 
-            MigraDoc.DocumentObjectModel.Document document = new MigraDoc.DocumentObjectModel.Document();
+            MigraDocCore.DocumentObjectModel.Document document = new MigraDocCore.DocumentObjectModel.Document();
             DateTime czas = DateTime.Now;
 
             string tytul = "Potwierdzenie pozycji dla: " + obiek;
@@ -49,11 +49,11 @@ namespace GPS
 
             document.Styles["Normal"].Font.Name = "Verdana";
 
-            MigraDoc.DocumentObjectModel.Style style1 = document.Styles.AddStyle("tableDlaKodo", "Normal");
+            MigraDocCore.DocumentObjectModel.Style style1 = document.Styles.AddStyle("tableDlaKodo", "Normal");
             style1.Font.Name = "Verdana";
             style1.Font.Size = 12;
 
-            MigraDoc.DocumentObjectModel.Style style = document.Styles.AddStyle("Table", "Normal");
+            MigraDocCore.DocumentObjectModel.Style style = document.Styles.AddStyle("Table", "Normal");
             style.Font.Name = "Times New Roman";
             style.Font.Size = 12;
 
@@ -61,7 +61,7 @@ namespace GPS
             styleNagl.Font.Name = "Verdana";
             styleNagl.Font.Size = 10;
 
-            MigraDoc.DocumentObjectModel.Section section = document.AddSection();
+            MigraDocCore.DocumentObjectModel.Section section = document.AddSection();
             section.PageSetup.PageFormat = PageFormat.A4;
             section.PageSetup.LeftMargin = "0cm";
             section.PageSetup.RightMargin = "0.5cm";
@@ -71,9 +71,9 @@ namespace GPS
             var paragraph1 = new Paragraph();
             paragraph1.Style = "Reference";
             paragraph1.AddText("Czas: " + czas.ToLongDateString());
-            paragraph1.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+            paragraph1.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
             // A negative space-before lifts the date line 1 cm upward within the header area.
-            paragraph1.Format.SpaceBefore = MigraDoc.DocumentObjectModel.Unit.FromCentimeter(-1);
+            paragraph1.Format.SpaceBefore = MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(-1);
             section.Headers.Primary.Add(paragraph1);
 
             Table table = section.AddTable();
@@ -82,8 +82,8 @@ namespace GPS
             table.Borders.Right.Width = 0;
             table.Borders.Left.Width = 0;
             table.Borders.Top.Width = 0;
-            table.Rows.LeftIndent = MigraDoc.DocumentObjectModel.Unit.FromMillimeter(5);
-            table.AddColumn("20cm").Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Left;
+            table.Rows.LeftIndent = MigraDocCore.DocumentObjectModel.Unit.FromMillimeter(5);
+            table.AddColumn("20cm").Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Left;
 
             Row row = table.AddRow();
 
@@ -93,7 +93,7 @@ namespace GPS
 
             Paragraph par = section.AddParagraph();
             par.Format.LineSpacingRule = LineSpacingRule.Exactly;
-            par.Format.LineSpacing = MigraDoc.DocumentObjectModel.Unit.FromMillimeter(6);
+            par.Format.LineSpacing = MigraDocCore.DocumentObjectModel.Unit.FromMillimeter(6);
 
             Table tabelaOpis = section.AddTable();
             tabelaOpis.Style = "Table";
@@ -101,9 +101,9 @@ namespace GPS
             tabelaOpis.Borders.Right.Width = 0;
             tabelaOpis.Borders.Left.Width = 0;
             tabelaOpis.Borders.Top.Width = 0;
-            tabelaOpis.Rows.LeftIndent = MigraDoc.DocumentObjectModel.Unit.FromMillimeter(5);
-            tabelaOpis.AddColumn("15cm").Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Left;
-            tabelaOpis.AddColumn("5cm").Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Left;
+            tabelaOpis.Rows.LeftIndent = MigraDocCore.DocumentObjectModel.Unit.FromMillimeter(5);
+            tabelaOpis.AddColumn("15cm").Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Left;
+            tabelaOpis.AddColumn("5cm").Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Left;
 
             QRCodeGenerator qrGenerator = new QRCodeGenerator();
             // ECC level Q lets the code be read with roughly a quarter of it damaged; a longer URL
@@ -125,7 +125,7 @@ namespace GPS
             rowOpis.Cells[1].AddParagraph("\u00A0\u00A0\u00A0\u00A0skanuj kod:");
             rowOpis.Cells[1].AddImage(imageYouNeedInMigraDocFormat);
 
-            PdfDocumentRenderer renderer = new PdfDocumentRenderer(true, PdfSharp.Pdf.PdfFontEmbedding.Always) { Document = document };
+            PdfDocumentRenderer renderer = new PdfDocumentRenderer(true) { Document = document };
             renderer.RenderDocument();
 
             // The OLE Automation date with separators removed gives a name that changes with every

@@ -592,7 +592,7 @@ namespace GPS
             {
                 httpCli.DefaultRequestHeaders.Add("user-agent", "Other");
                 HttpResponseMessage response =
-                    await httpCli.GetAsync("https://nominatim.openstreetmap.org/reverse?format=xml&lat="
+                    await httpCli.GetAsync(Properties.Settings.Default.SerwerGeokodowania + "/reverse?format=xml&lat="
                     + Lat + "&lon=" + Lng + "&zoom=18&addressdetails=1&accept-language=pl");
                 // On a failed response the text stays empty, so every field is empty and the
                 // address becomes only separators.

@@ -15,7 +15,6 @@ using System.Net;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using static GPS.KlientKonfig;
 using Conf = GPS.Konfiguracja;
 using DataTable = System.Data.DataTable;
 
@@ -26,6 +25,7 @@ namespace GPS
         
         RadioButton RbNazwa = new RadioButton { Name = "RbNazwa" };
         RadioButton RbKolejnoscDodnia = new RadioButton { Name = "RbKolejnoscDodnia" };
+        string rbNazwa = "";
 
         public KliForm()
         {            
@@ -234,6 +234,10 @@ namespace GPS
             UdostepnijDataGridView.SelectionMode =
             ETOLLdataGridView.SelectionMode =
             DataGridViewSelectionMode.FullRowSelect;       
+
+            // An emptied own name or limit is stored as "", since the string properties refuse
+            // the default DBNull.
+            NazwyObiektUzytkownikaDataGridView.DefaultCellStyle.DataSourceNullValue = "";
             
             
            // This tooltip is a local variable. The button keeps it in use after Load returns.
@@ -499,7 +503,8 @@ namespace GPS
             // because both read SortDG again.
             Conf.KlientKonfiguracja.SortDG = konwsort;
             SetSortujDataGriView();
-            NazwyObiektUzytkownikaDataGridView.DataSource = SetSortujNazwyObiektUzytkownikaList((List<ObiektUstawienia>)Klientform.NazwyObiektUzytkownikaDataGridView.DataSource);
+            // Rebinding regenerates the columns, so the load also sets them up again.
+            DaneRestApiClass.LadujDataGrigNazwyWlasneUstawieniaUzytkownikowRestApi((List<ObiektUstawienia>)NazwyObiektUzytkownikaDataGridView.DataSource);
             // The grids are already sorted locally before the server save. If the save fails, only
             // a warning is shown and the local order stays.
             var response = await ClientRest.SetKonfig(LogForm.LoginDoTcp, LogForm.HasloDoTcp, Conf.KlientKonfiguracja);
@@ -578,6 +583,24 @@ namespace GPS
 
 
         }
+        /// <summary>
+        /// Ticks every object of the OnLine grid and shows it on the map, as a tick in the grid does.
+        /// </summary>
+        internal void ZazWszystkiebutton_Click(object sender, EventArgs e)
+        {
+            // A checkbox left in edit mode would go on showing its edited state instead of the tick.
+            ObiektyOnLinedataGridView.EndEdit();
+            foreach (DataGridViewRow item in ObiektyOnLinedataGridView.Rows)
+            {
+                item.Cells["colCheckButtonOnLine"].Value = true;
+                int idobi = int.Parse(item.Cells["dataGridViewIdObiOnLine"].Value.ToString());
+                if (OnLine.ListaOnLine.ContainsKey(idobi))
+                {
+                    OnLine.ListaOnLine[idobi].StartObiekt();
+                }
+            }
+            IleJestZaznaczonychObiektowOnLine();
+        }
         internal void IleJestZaznaczonychObiektowOnLine()
         {
             int ile = 0;
@@ -642,6 +665,12 @@ namespace GPS
             }
             
         }
+
+        private void OnLine_gMap_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            PointLatLng punkt = OnLine_gMap.FromLocalToLatLng(e.X, e.Y);
+            OnLine.NajblizszyPunkt(punkt.Lat, punkt.Lng);
+        }
         #endregion MapaOnLine 
         #region Historia
 
@@ -654,7 +683,125 @@ namespace GPS
         {
             SkalaMapyHistoria_trackBar.Value = (short)(Hist_gMap.Zoom * 10);
         }
+
+        private async void SzukajHistorii_button_Click(object sender, EventArgs e)
+        {
+            int idObi = WybranyObiekt(ObiektyHistdataGridView);
+            if (idObi != -1)
+            {
+                await Historia.WyszukajHistorii(DataIGodzina(OdDatyHistdateTimePicker, OdGodzinyHistdateTimePicker), DataIGodzina(DoDatyHistdateTimePicker, DoGodzinyHistdateTimePicker), idObi);
+            }
+        }
+
+        private void CzyscMapeHist_button_Click(object sender, EventArgs e)
+        {
+            Historia.CzyscMapeHistoria();
+        }
+
+        private void UsunKursorButton_Click(object sender, EventArgs e)
+        {
+            Historia.KursorCelownikHistoria.UsunCelownik();
+        }
+
+        private void HistoriadataGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+            {
+                Historia.ZanaczMarkerIPoikarzDaneZaznaczonego((int)HistoriadataGridView.Rows[e.RowIndex].Cells["HistoriadataGridView_IdBazy"].Value);
+            }
+        }
+
+        private void Hist_gMap_OnMarkerClick(GMapMarker item, MouseEventArgs e)
+        {
+            // The route's markers carry the point's Id; the KML markers carry the text "markKlm".
+            if (item.Tag is int idMark)
+            {
+                Historia.ZanaczMarkerIPoikarzDaneZaznaczonego(idMark);
+            }
+        }
+
+        private void Hist_gMap_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            PointLatLng punkt = Hist_gMap.FromLocalToLatLng(e.X, e.Y);
+            Historia.NajblizszyPunkt(punkt.Lat, punkt.Lng);
+        }
+
+        /// <summary>
+        /// Opens the cursor's position in Google Maps, in the link format of the position PDF.
+        /// </summary>
+        private void googleLinkHist_button_Click(object sender, EventArgs e)
+        {
+            if (Historia.KursorCelownikHistoria.IdHist == -1)
+            {
+                return;
+            }
+            string lat = Historia.KursorCelownikHistoria.Lat.ToString().Replace(",", ".");
+            string lon = Historia.KursorCelownikHistoria.Lng.ToString().Replace(",", ".");
+            System.Diagnostics.Process.Start("http://maps.google.pl/maps?q=" + lat + "+" + lon + "&hl=pl&sll=" + lat + "," + lon);
+        }
+
+        private void GenerujRaportTrasyHistButton_Click(object sender, EventArgs e)
+        {
+            PotTrasyHistPdfForm.PotTraHistPdfForm.Show();
+        }
+
+        private void UstawieniaHistButton_Click(object sender, EventArgs e)
+        {
+            UstawieniaHistoriiForm.UstawieniaHistForm.Show();
+        }
+
+        private void OtworzPlikKmlToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            WczytajNaMapeHistKML.WczytakPlik_KLM();
+        }
+
+        private void CzyscLinieKmlToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            WczytajNaMapeHistKML.CzyscLinieKLM();
+        }
         #endregion Historia
+        #region Raport
+
+        private async void Raport_button_Click(object sender, EventArgs e)
+        {
+            int idObi = WybranyObiekt(ObiektyRaportdataGridView);
+            if (idObi != -1)
+            {
+                await Rapory.WyszukajDoRaportu(DataIGodzina(OdDatyRaportdateTimePicker, OdGodzinyRaportdateTimePicker), DataIGodzina(DoDatyRaportdateTimePicker, DoGodzinyRaportdateTimePicker), idObi);
+            }
+        }
+
+        private void PdfRaport_button_Click(object sender, EventArgs e)
+        {
+            Rapory.GenerujRaportPDF();
+        }
+
+        private void CzyscRaportbutton_Click(object sender, EventArgs e)
+        {
+            RaportdataGridView.Rows.Clear();
+            raport_progressBar.Value = 0;
+            raportDla_label.Text = "";
+            PodsumowanieRaporyPrzebiegCzasLabel.Text = "";
+        }
+
+        /// <summary>
+        /// Border crossing rows ("PL>DE" in the country column) stand out from the day rows, and
+        /// weekend days are greyed.
+        /// </summary>
+        private void RaportdataGridView_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
+        {
+            DataGridViewRow wiersz = RaportdataGridView.Rows[e.RowIndex];
+            string dzien = wiersz.Cells["DzienRap"].Value?.ToString();
+            if ((wiersz.Cells["KrajRap"].Value?.ToString() ?? "").Contains(">"))
+            {
+                wiersz.DefaultCellStyle.BackColor = Color.LightYellow;
+            }
+            else if (dzien == "Sobota" || dzien == "Niedziela")
+            {
+                wiersz.DefaultCellStyle.BackColor = Color.LightGray;
+            }
+        }
+        #endregion Raport
         #region E-TOLL
 
         private void SkalaMapyEtoll_trackBar_Scroll(object sender, EventArgs e)
@@ -667,7 +814,403 @@ namespace GPS
             SkalaMapyEtoll_trackBar.Value = (short)(ETOLL_gMap.Zoom * 10);
         }
 
+
+        /// <summary>
+        /// "Szukaj" takes the range from the pickers, "Ostatnie 10 min" the last ten minutes.
+        /// </summary>
+        private async void szukajEtollHistorii_button_Click(object sender, EventArgs e)
+        {
+            int idObi = WybranyObiekt(ETOLLdataGridView);
+            if (idObi == -1)
+            {
+                return;
+            }
+            DateTime odDaty = DataIGodzina(OdDatyETOLLDateTimePicker, OdGodzinyETOLLDateTimePicker);
+            DateTime doDaty = DataIGodzina(DoDatyETOLLDateTimePicker, DoGodzinyETOLLDateTimePicker);
+            if (sender == szukaj10MinEtollHistorii_button)
+            {
+                doDaty = DateTime.Now;
+                odDaty = doDaty.AddMinutes(-10);
+            }
+            await ETOLL.WyszukajEtollHistoria(odDaty, doDaty, idObi);
+        }
+
+        /// <summary>
+        /// The first click has already ticked the object, so a double-click searches its history at
+        /// once, over the pickers' range.
+        /// </summary>
+        private void ETOLLdataGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+            {
+                szukajEtollHistorii_button_Click(szukajEtollHistorii_button, e);
+            }
+        }
+
+        private void EtollHistoriadataGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+            {
+                ETOLL.ZanaczMarkerIPoikarzDaneZaznaczonego((ulong)EtollHistoriadataGridView.Rows[e.RowIndex].Cells["EtollHistoriadataGridView_IdBazy"].Value);
+            }
+        }
+
+        private void ETOLL_gMap_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            PointLatLng punkt = ETOLL_gMap.FromLocalToLatLng(e.X, e.Y);
+            ETOLL.NajblizszyPunkt(punkt.Lat, punkt.Lng);
+        }
+
+        private void CzyscMepeEtollButton_Click(object sender, EventArgs e)
+        {
+            ETOLL.CzyscMapeEtollHistoria();
+        }
+
         #endregion  E-TOLL
+        #region Wybor obiektu
+
+        /// <summary>
+        /// Cells[2] (IdObi) of the row ticked in column 0, or -1 when none is.
+        /// </summary>
+        internal int KtoryZanaczonyRadioButtom(DataGridView dataGrid)
+        {
+            foreach (DataGridViewRow row in dataGrid.Rows)
+            {
+                if (Convert.ToBoolean(row.Cells[0].Value))
+                {
+                    return int.Parse(row.Cells[2].Value.ToString());
+                }
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// The name shown (Cells[1]) in the row whose Cells[2] holds idObi, or "" when none does.
+        /// </summary>
+        internal string NazwaDataGridViewGetPoIdObi(DataGridView dataGrid, int idObi)
+        {
+            foreach (DataGridViewRow row in dataGrid.Rows)
+            {
+                if (int.Parse(row.Cells[2].Value.ToString()) == idObi)
+                {
+                    return row.Cells[1].Value?.ToString() ?? "";
+                }
+            }
+            return "";
+        }
+
+        /// <summary>
+        /// The object ticked in the grid; with none ticked the user is told and -1 comes back.
+        /// </summary>
+        private int WybranyObiekt(DataGridView dataGrid)
+        {
+            int idObi = KtoryZanaczonyRadioButtom(dataGrid);
+            if (idObi == -1)
+            {
+                MessageBox.Show("nie dokonano żadnego wyboru...", "DalraTor GPS", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            return idObi;
+        }
+
+        /// <summary>
+        /// The day of one picker and the time of the other, as local time.
+        /// </summary>
+        private static DateTime DataIGodzina(DateTimePicker data, DateTimePicker godzina)
+        {
+            return DateTime.SpecifyKind(data.Value.Date + godzina.Value.TimeOfDay, DateTimeKind.Local);
+        }
+
+        /// <summary>
+        /// Column 0 of the grids wired here works as a radio button: a click on a row ticks that
+        /// row alone.
+        /// </summary>
+        private void ObiektyHistRaportdataGridView_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
+            foreach (DataGridViewRow row in ((DataGridView)sender).Rows)
+            {
+                row.Cells[0].Value = row.Index == e.RowIndex;
+            }
+        }
+
+        private void ObiektyHistRaportdataGridView_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.ColumnIndex != 0 || e.RowIndex < 0)
+            {
+                return;
+            }
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+            Rectangle kolko = new Rectangle(e.CellBounds.X + (e.CellBounds.Width - 13) / 2, e.CellBounds.Y + (e.CellBounds.Height - 13) / 2, 13, 13);
+            ControlPaint.DrawRadioButton(e.Graphics, kolko, Convert.ToBoolean(e.Value) ? ButtonState.Checked : ButtonState.Normal);
+            e.Handled = true;
+        }
+
+        private void ObiektyHistRaportdataGridView_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            DataGridView dataGrid = (DataGridView)sender;
+            if (dataGrid.IsCurrentCellDirty)
+            {
+                dataGrid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            }
+        }
+
+        /// <summary>
+        /// Digits and control keys (Backspace, copy, paste) only.
+        /// </summary>
+        private void TextBox_TylkoLicbyInteget_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar);
+        }
+        #endregion Wybor obiektu
+        #region Logi
+
+        private void ButtonPokazLogUser_Click(object sender, EventArgs e)
+        {
+            LogiUzytkownikow.PokazLogiUzytkownikow(ProceduryMoje.MStrToInt(textBox_IleDniWstecPokazLogUser.Text));
+        }
+
+        private void ButtonPokazLogLinkUser_Click(object sender, EventArgs e)
+        {
+            LogiUzytkownikow.PokazLogiUzytkownikowLink(ProceduryMoje.MStrToInt(textBox_IleDniWstecPokazLogLink.Text));
+        }
+        #endregion Logi
+        #region Ustawienia
+
+        private async void ZapiszKonfiguracjeProgramyButton_Click(object sender, EventArgs e)
+        {
+            if (await Conf.ZapiszKonfiguracjeProgramu())
+            {
+                MessageBox.Show("Konfiguracja zapisana.", "DalraTor GPS", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
+        private async void ZapiszKonfAdminaLokalButton_Click(object sender, EventArgs e)
+        {
+            GPS.Properties.Settings.Default.ASetIdObiNazwa = IdObiNazwaCheckBox.Checked;
+            GPS.Properties.Settings.Default.ASetPokazujNieaktywneObi = PokazujNieaktywneObiCheckBox.Checked;
+            GPS.Properties.Settings.Default.Save();
+            await PrzeladujGridyObiektow();
+        }
+
+        private void SprawdzAktualizacjeButton_Click(object sender, EventArgs e)
+        {
+            Program.Logform.UpDate_button_Click(sender, e);
+        }
+
+        /// <summary>
+        /// Rebuilds the object grids from a fresh object list, so that own names, limits and the
+        /// admin's local settings show. The online objects are created anew, so the old ones, their
+        /// chart series and markers go first. The admin's customer filter applies again, and the
+        /// objects configured for the start come back ticked.
+        /// </summary>
+        private async Task PrzeladujGridyObiektow()
+        {
+            OnLine.CzyscListyListaOnLineIZwalnianiePamieci();
+            onLineChart.Series.Clear();
+            OnLine.markersOnLine.Markers.Clear();
+            OnLine.KursorCelownikOnLIne.IdObi = -1;
+            await DaneRestApiClass.LadujGridy(false);
+            if (Conf.DaneLog.AdminUser == 1)
+            {
+                DaneRestApiClass.LadujGridyFiltrAdmin(false);
+            }
+            Conf.ZaznaczZapisaneOnLine();
+        }
+
+        // Own names grid: [0] IdObi, [1] Nazwa, [2] NazwaUzytkownika, [3] MaxCzasBrakKli, [4] IdTabUstawien.
+        private string WartoscPrzedEdycja = "";
+        private readonly HashSet<int> ZmienioneNazwyObiektow = new HashSet<int>();
+
+        private void NazwyObiektUzytkownikaDataGridView_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            WartoscPrzedEdycja = NazwyObiektUzytkownikaDataGridView[e.ColumnIndex, e.RowIndex].Value?.ToString() ?? "";
+        }
+
+        /// <summary>
+        /// Remembers the objects whose row changed, for the save. The limit takes digits only, so
+        /// pasted text that is not a number brings the old value back.
+        /// </summary>
+        private void NazwyObiektUzytkownikaDataGridView_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            DataGridViewCell cell = NazwyObiektUzytkownikaDataGridView[e.ColumnIndex, e.RowIndex];
+            string wartosc = cell.Value?.ToString() ?? "";
+            if (e.ColumnIndex == 3 && !wartosc.All(char.IsDigit))
+            {
+                cell.Value = WartoscPrzedEdycja;
+                return;
+            }
+            if (wartosc != WartoscPrzedEdycja)
+            {
+                ZmienioneNazwyObiektow.Add(int.Parse(NazwyObiektUzytkownikaDataGridView[0, e.RowIndex].Value.ToString()));
+            }
+        }
+
+        /// <summary>
+        /// A value the bound object cannot take is dropped, and the cell keeps its old one.
+        /// </summary>
+        private void NazwyObiektUzytkownikaDataGridView_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            e.ThrowException = false;
+            NazwyObiektUzytkownikaDataGridView.CancelEdit();
+        }
+
+        /// <summary>
+        /// The grid reuses one text box for every column, so the digit filter is hooked on only
+        /// while the limit is edited.
+        /// </summary>
+        private void NazwyObiektUzytkownikaDataGridView_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            e.Control.KeyPress -= TextBox_TylkoLicbyInteget_KeyPress;
+            if (NazwyObiektUzytkownikaDataGridView.CurrentCell.ColumnIndex == 3)
+            {
+                e.Control.KeyPress += TextBox_TylkoLicbyInteget_KeyPress;
+            }
+        }
+
+        /// <summary>
+        /// A cell of the own name or the limit chosen by the user opens for editing at once.
+        /// </summary>
+        private void NazwyObiektUzytkownikaDataGridView_SelectionChanged(object sender, EventArgs e)
+        {
+            if (NazwyObiektUzytkownikaDataGridView.ContainsFocus && NazwyObiektUzytkownikaDataGridView.CurrentCell != null && !NazwyObiektUzytkownikaDataGridView.CurrentCell.ReadOnly)
+            {
+                NazwyObiektUzytkownikaDataGridView.BeginEdit(true);
+            }
+        }
+
+        /// <summary>
+        /// Sends the changed rows: a row emptied of both the own name and the limit drops the
+        /// object's own settings, any other is saved. Then the names and every object grid are
+        /// loaded again.
+        /// </summary>
+        private async void ZabpszNazwyUzytkownikowButton_Click(object sender, EventArgs e)
+        {
+            NazwyObiektUzytkownikaDataGridView.EndEdit();
+            bool zapisano = true;
+            foreach (ObiektUstawienia ustawienia in (List<ObiektUstawienia>)NazwyObiektUzytkownikaDataGridView.DataSource)
+            {
+                if (!ZmienioneNazwyObiektow.Contains(ustawienia.IdObi))
+                {
+                    continue;
+                }
+                HttpStatusCode kod = string.IsNullOrEmpty(ustawienia.NazwaUzytkownika) && string.IsNullOrEmpty(ustawienia.MaxCzasBrakKli)
+                    ? await ClientRest.DeleteObiektUstawienia(LogForm.LoginDoTcp, LogForm.HasloDoTcp, ustawienia.IdObi)
+                    : await ClientRest.SetObiektUstawienia(LogForm.LoginDoTcp, LogForm.HasloDoTcp, ustawienia.IdObi, ustawienia);
+                zapisano &= kod == HttpStatusCode.OK;
+            }
+            ZmienioneNazwyObiektow.Clear();
+            if (!zapisano)
+            {
+                MessageBox.Show("Problem podczas zapisu nazw !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            var obiektUstawienia = await ClientRest.GetObiektUstawienia(LogForm.LoginDoTcp, LogForm.HasloDoTcp);
+            if (obiektUstawienia.Item2 == HttpStatusCode.OK && obiektUstawienia.Item1 != null)
+            {
+                DaneRestApiClass.LadujDataGrigNazwyWlasneUstawieniaUzytkownikowRestApi(obiektUstawienia.Item1);
+            }
+            await PrzeladujGridyObiektow();
+        }
+
+        private async void ZmienHaslo_button_Click(object sender, EventArgs e)
+        {
+            await ZmienHasloLogin(true, StareHaslo_textBox, NoweHaslo1_textBox, NoweHaslo2_textBox);
+        }
+
+        private async void ZmienLogin_button_Click(object sender, EventArgs e)
+        {
+            await ZmienHasloLogin(false, StaryLogin_textBox, NowyLogin1_textBox, NowyLogin2_textBox);
+        }
+
+        /// <summary>
+        /// Changes the password (haslo true) or the login. The new value must be typed twice the
+        /// same. The request carries the unchanged one of the pair as it is, and on success the
+        /// session goes on with the new value.
+        /// </summary>
+        private async Task ZmienHasloLogin(bool haslo, TextBox stary, TextBox nowy1, TextBox nowy2)
+        {
+            if (nowy1.Text == "" || nowy1.Text != nowy2.Text)
+            {
+                MessageBox.Show("Nowa wartość i jej powtórzenie różnią się...", "DalraTor GPS", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            ZmianaHasloLogin zmiana = new ZmianaHasloLogin { StareHaslo = LogForm.HasloDoTcp, NoweHaslo = LogForm.HasloDoTcp, StaryLogin = LogForm.LoginDoTcp, NowyLogin = LogForm.LoginDoTcp };
+            if (haslo)
+            {
+                zmiana.StareHaslo = stary.Text;
+                zmiana.NoweHaslo = nowy1.Text;
+            }
+            else
+            {
+                zmiana.StaryLogin = stary.Text;
+                zmiana.NowyLogin = nowy1.Text;
+            }
+            HttpStatusCode kod = haslo ? await ClientRest.SetHaslo(LogForm.LoginDoTcp, LogForm.HasloDoTcp, zmiana) : await ClientRest.SetLogin(LogForm.LoginDoTcp, LogForm.HasloDoTcp, zmiana);
+            if (kod != HttpStatusCode.OK)
+            {
+                MessageBox.Show("Zmiana nie powiodła się !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (haslo)
+            {
+                LogForm.HasloDoTcp = nowy1.Text;
+            }
+            else
+            {
+                LogForm.LoginDoTcp = nowy1.Text;
+            }
+            stary.Clear();
+            nowy1.Clear();
+            nowy2.Clear();
+            MessageBox.Show("Zmiana zapisana.", "DalraTor GPS", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+        #endregion Ustawienia
+        #region Admin
+
+        private async void OdswierzZalogowaniButton_Click(object sender, EventArgs e)
+        {
+            await Admin.PokazZalokowanychKlientow();
+        }
+
+        private async void WylaczaApKliToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            await Admin.WyslijInstrukcjeDlaKli(999);
+        }
+
+        /// <summary>
+        /// Instruction 1000 makes the chosen client shut its computer down.
+        /// </summary>
+        private async void WylaczKomputerToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            await Admin.WyslijInstrukcjeDlaKli(1000);
+        }
+
+        private async void PoikaDiagSesjiButton_Click(object sender, EventArgs e)
+        {
+            await Admin.DiagnostykaSesjiGetList();
+        }
+
+        private async void CzyscListySerweraDiagSesjiButton_Click(object sender, EventArgs e)
+        {
+            await Admin.DiagnostykaSesjiClearAllList();
+        }
+
+        /// <summary>
+        /// Switches the server's session diagnostics on or off; Tag "1" and the text follow the state
+        /// the server answers with.
+        /// </summary>
+        private async void ZalaczDiagSesjiButton_Click(object sender, EventArgs e)
+        {
+            var ret = await ClientRest.GetDiagSesStartStop(ZalaczDiagSesjiButton.Tag.ToString() != "1");
+            if (ret.Item2 == HttpStatusCode.OK)
+            {
+                ZalaczDiagSesjiButton.Tag = ret.Item1 ? "1" : "0";
+                ZalaczDiagSesjiButton.Text = ret.Item1 ? "WyłDiagSesji" : "ZałDiagSesji";
+            }
+        }
+        #endregion Admin
 
 
         private void KoniecPracybutton_Click(object sender, EventArgs e)

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using GpsClientRestApi;
-using KliForm;
+using static GPS.KliForm;
 using System.Net;
 using System.Threading.Tasks;
-using UstawieniaHistoriiForm;
+using static GPS.UstawieniaHistoriiForm;
 
 namespace GPS
 {

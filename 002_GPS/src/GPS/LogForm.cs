@@ -165,7 +165,7 @@ namespace GPS
                 try
                 {
                     WebClient wb = new WebClient();
-                    int iVerSoft = ProceduryMoje.MStrToInt(Encoding.UTF8.GetString(wb.DownloadData("https://updates.example/updatesoft/updategps_net/kligps_net.html")));
+                    int iVerSoft = ProceduryMoje.MStrToInt(Encoding.UTF8.GetString(wb.DownloadData(Properties.Settings.Default.SerwerAktualizacji + "/updatesoft/updategps_net/kligps_net.html")));
                     if (iVerSoft > VerKli)
                     {
                         nVer = iVerSoft;

@@ -550,7 +550,7 @@ namespace GPS
             {
                 httpCli.DefaultRequestHeaders.Add("user-agent", "Other");
                 HttpResponseMessage response =
-                    await httpCli.GetAsync($"https://nominatim.openstreetmap.org/reverse?format=xml&lat=" + tmpglat + "&lon=" + tmpglon + "&zoom=18&addressdetails=1&accept-language=pl");
+                    await httpCli.GetAsync(Properties.Settings.Default.SerwerGeokodowania + "/reverse?format=xml&lat=" + tmpglat + "&lon=" + tmpglon + "&zoom=18&addressdetails=1&accept-language=pl");
                 if (response.IsSuccessStatusCode)
                 {
                     geoKodeTMP = await response.Content.ReadAsStringAsync();

@@ -3,12 +3,15 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
-using PdfSharp;
-using PdfSharp.Pdf;
-using PdfSharp.Drawing;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
+using PdfSharpCore;
+using PdfSharpCore.Pdf;
+using PdfSharpCore.Drawing;
+using PdfSharpCore.Utils;
+using MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes;
+using SixLabors.ImageSharp.PixelFormats;
 using System.Diagnostics;
 using System.IO;
 using System.Device.Location;
@@ -37,14 +40,16 @@ namespace GPS
             InitializeComponent();
         }
 
-        internal string ImageToMigraImage(Image img)
+        internal ImageSource.IImageSource ImageToMigraImage(Image img)
         {
             using (MemoryStream m = new MemoryStream())
             {
-                img.Save(m, ImageFormat.Bmp);
-                // MigraDoc reads a "base64:" string as inline image data, so the map snapshot
-                // needs no temporary file.
-                return "base64:" + Convert.ToBase64String(m.ToArray());
+                img.Save(m, ImageFormat.Png);
+                // MigraDocCore reads images through ImageSharp from the bytes in memory, so the map
+                // snapshot needs no temporary file; each image gets its own name.
+                byte[] bajty = m.ToArray();
+                ImageSource.ImageSourceImpl = new ImageSharpImageSource<Rgba32>();
+                return ImageSource.FromBinary(Guid.NewGuid().ToString(), () => bajty, 100);
             }
         }
 
@@ -82,7 +87,7 @@ namespace GPS
             styleReference.Font.Size = 10;
 
             // Create a new page size.
-            XSize rozmiarStr = PageSizeConverter.ToSize(PdfSharp.PageSize.A4);
+            XSize rozmiarStr = PageSizeConverter.ToSize(PageSize.A4);
 
             // Create a section with page size.
             Section section = PdfDocument.AddSection();
@@ -159,7 +164,7 @@ namespace GPS
 
                 // Mapa w PDF
                 Image zdjecie = KliForm.Klientform.Hist_gMap.ToImage();
-                string zdj = ImageToMigraImage(zdjecie);
+                var zdj = ImageToMigraImage(zdjecie);
 
                 Row row12 = tableTitle1.AddRow();
                 Cell cell12 = row12.Cells[0];
@@ -267,7 +272,7 @@ namespace GPS
 
             // The first argument turns on Unicode text and every font is embedded. This keeps
             // Polish characters correct in any viewer.
-            PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(true, PdfSharp.Pdf.PdfFontEmbedding.Always);
+            PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(true);
             pdfRenderer.Document = PdfDocument;
 
             pdfRenderer.RenderDocument();

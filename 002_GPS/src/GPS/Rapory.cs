@@ -1,8 +1,8 @@
 using GMap.NET;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
-using PdfSharp;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
+using PdfSharpCore;
 using System;
 using System.Collections.Generic;
 using System.Device.Location;
@@ -413,7 +413,7 @@ namespace GPS
             style2.Font.Name = "Verdana";
             style2.Font.Size = 10;
 
-            PdfSharp.Drawing.XSize woda = PageSizeConverter.ToSize(PageSize.A4);
+            PdfSharpCore.Drawing.XSize woda = PageSizeConverter.ToSize(PageSize.A4);
 
             //   DATA
             Section sectionData = document.AddSection();
@@ -527,7 +527,7 @@ namespace GPS
             rowDataPerymetry1.Cells[2].AddParagraph(calkowityDystansDoRaportu);
             // The first argument enables Unicode output, which the Polish letters need. All fonts
             // are embedded so the file looks the same without them being installed.
-            PdfDocumentRenderer wyslijpdf = new PdfDocumentRenderer(true, PdfSharp.Pdf.PdfFontEmbedding.EmbedAll);
+            PdfDocumentRenderer wyslijpdf = new PdfDocumentRenderer(true);
             wyslijpdf.Document = document;
             wyslijpdf.RenderDocument();
             // The file name is built from the digits of the current OA date. Both "." and "," are

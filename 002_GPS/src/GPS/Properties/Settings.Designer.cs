@@ -96,5 +96,32 @@ namespace GPS.Properties {
                 this["ASetPokazujNieaktywneObi"] = value;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://tracking-service.example")]
+        public string SerwerRest {
+            get {
+                return ((string)(this["SerwerRest"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://updates.example")]
+        public string SerwerAktualizacji {
+            get {
+                return ((string)(this["SerwerAktualizacji"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://nominatim.openstreetmap.org")]
+        public string SerwerGeokodowania {
+            get {
+                return ((string)(this["SerwerGeokodowania"]));
+            }
+        }
     }
 }

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace GPS
+{
+    public class OknoDialogoweInformacyjneForm : Form
+    {
+    }
+}
