@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -8,6 +9,10 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using Xunit.Abstractions;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestCollectionOrderer("GPS.Tests.KolejnoscKolekcji", "GPS.Tests")]
 
 namespace GPS.Tests
 {
@@ -16,12 +21,16 @@ namespace GPS.Tests
     /// for all its tests as Program.Main starts it: the login window runs its message loop on a thread of
     /// its own, and the tests act on it through Invoke.
     /// </summary>
-    public sealed class Klient : IDisposable
+    public sealed class Klient
     {
+        /// <summary>One server and one client for the whole run: the client's windows are static.</summary>
+        public static Klient Wspolny => wspolny.Value;
+        static readonly Lazy<Klient> wspolny = new Lazy<Klient>(() => new Klient());
+
         readonly Process serwer;
         public readonly string Adres;
 
-        public Klient()
+        Klient()
         {
             var gniazdo = new TcpListener(IPAddress.Loopback, 0);
             gniazdo.Start();
@@ -32,6 +41,7 @@ namespace GPS.Tests
             string dll = Directory.GetFiles(Path.Combine(katalog, "stubs", "GpsServer", "bin"), "GpsServer.dll", SearchOption.AllDirectories).First();
             serwer = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --urls {Adres}") { UseShellExecute = false, RedirectStandardOutput = true });
             while (!serwer.StandardOutput.ReadLine().Contains("Now listening")) { }
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => serwer.Kill();
 
             foreach (var nazwa in new[] { "SerwerRest", "SerwerAktualizacji", "SerwerGeokodowania" })
                 Properties.Settings.Default[nazwa] = Adres;
@@ -60,14 +70,16 @@ namespace GPS.Tests
             Assert.Fail("warunek nie spełniony w " + sekundy + " s");
         }
 
-        /// <summary>Waits for a message box, answers it and returns its text.</summary>
-        public string Komunikat(DialogResult odpowiedz = DialogResult.OK)
+        static string Tekst(Form okno) => (string)okno.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(okno);
+
+        /// <summary>Waits for a message box (the first whose text starts with poczatek), answers it and returns its text.</summary>
+        public string Komunikat(DialogResult odpowiedz = DialogResult.OK, string poczatek = "", int sekundy = 30)
         {
             Form okno = null;
-            Czekaj(() => (okno = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null);
+            Czekaj(() => (okno = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && Tekst(f).StartsWith(poczatek))) != null, sekundy);
             return Ui(() =>
             {
-                string tekst = (string)okno.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(okno);
+                string tekst = Tekst(okno);
                 okno.DialogResult = odpowiedz;
                 okno.Close();
                 return tekst;
@@ -91,7 +103,7 @@ namespace GPS.Tests
         public void ZalogujDoKonca(string login, string haslo)
         {
             Zaloguj(login, haslo);
-            Czekaj(() => KliForm.Klientform.Visible && KliForm.Klientform.Text.Contains("połączony"));
+            Czekaj(() => KliForm.Klientform.Visible && !Program.Logform.Visible && KliForm.Klientform.Text.Contains("połączony"));
         }
 
         /// <summary>Shows the login window from the tray menu and presses Rozłącz.</summary>
@@ -101,13 +113,14 @@ namespace GPS.Tests
             Program.Logform.Wyloguj_button.PerformClick();
         });
 
-        public void Dispose()
-        {
-            if (Program.Logform != null && Program.Logform.IsHandleCreated) Ui(() => Application.Exit());
-            serwer.Kill();
-        }
     }
 
-    [CollectionDefinition("Klient")]
-    public class KlientKolekcja : ICollectionFixture<Klient> { }
+    /// <summary>
+    /// The tests that end the client (collection "Koniec") run after all the others, one collection at a time.
+    /// </summary>
+    public class KolejnoscKolekcji : ITestCollectionOrderer
+    {
+        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> kolekcje) =>
+            kolekcje.OrderBy(k => k.DisplayName.Contains("Koniec"));
+    }
 }

@@ -7,8 +7,7 @@ namespace GPS.Tests
     [Collection("Klient")]
     public class LogowanieTests
     {
-        readonly Klient klient;
-        public LogowanieTests(Klient klient) { this.klient = klient; }
+        readonly Klient klient = Klient.Wspolny;
 
         [Fact]
         public void AdminLogsInToFilledGridsAndTheAdminTools()

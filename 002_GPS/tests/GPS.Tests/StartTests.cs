@@ -6,8 +6,7 @@ namespace GPS.Tests
     [Collection("Klient")]
     public class StartTests
     {
-        readonly Klient klient;
-        public StartTests(Klient klient) { this.klient = klient; }
+        readonly Klient klient = Klient.Wspolny;
 
         [Fact]
         public void StartShowsTheLoginWindowWithItsFields()
