@@ -264,6 +264,7 @@ namespace GpsServer
         /// <summary>
         /// The account's orders. An order still running that was listed before is now done: the sample
         /// files asked for are cut into packets and their names, byte sums and sizes go on the order.
+        /// One that asked for no file ends in error instead, with the extended code 0C (no file requested).
         /// </summary>
         List<Tacho_zlecenia> WypiszZlecenia(Konto k, DateTime teraz)
         {
@@ -276,6 +277,7 @@ namespace GpsServer
                     continue;
                 }
                 (z.pop_status, z.status, z.CzasUtcStepStatus, z.CzasUtcStop) = (z.status, "finish_ok", teraz, teraz);
+                if (!z.PamiecMasowa && !z.KartaSlot1 && !z.KartaSlot2) (z.status, z.S1S2, z.BladPosz) = ("error", "E0,00", "00000C00");
                 foreach (var (typ, chce, dane) in new[] { (2, z.PamiecMasowa, d.Tacho.Pam), (3, z.KartaSlot1, d.Tacho.K1), (4, z.KartaSlot2, d.Tacho.K2) })
                 {
                     if (!chce) continue;
@@ -307,11 +309,11 @@ namespace GpsServer
             return z;
         }
 
-        /// <summary>The readers of the account's customer; a connected one reports every 30 s, a disconnected one last did at start.</summary>
+        /// <summary>The readers of the account's customer; a connected one reports every 30 s, a disconnected one last did an hour before start.</summary>
         List<Tacho_cardauthorizer_status> Czytniki(Konto k, DateTime teraz) =>
             d.Czytniki.Where(c => k.AdminUser == 1 || c.IdKli == k.IdKli).Select(c =>
             {
-                c.tca_updated_at = c.tca_reader_connected ? new DateTime(teraz.Ticks - teraz.Ticks % (30 * TimeSpan.TicksPerSecond), DateTimeKind.Utc) : start;
+                c.tca_updated_at = c.tca_reader_connected ? new DateTime(teraz.Ticks - teraz.Ticks % (30 * TimeSpan.TicksPerSecond), DateTimeKind.Utc) : start.AddHours(-1);
                 return c;
             }).ToList();
 

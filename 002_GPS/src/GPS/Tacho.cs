@@ -595,7 +595,8 @@ namespace GPS
         /// <summary>
         /// Tells whether sciezka lies inside katalog after both are made absolute, so names built
         /// from server data or object names cannot lead outside the chosen folder (for example
-        /// "..\\x"). Both get a trailing backslash so "C:\\DDD2" is not taken as inside "C:\\DDD".
+        /// "..\\x"). Both get a trailing separator (the system's, as GetFullPath gives it back; under
+        /// Mono that is '/') so "C:\\DDD2" is not taken as inside "C:\\DDD".
         /// With dopuscKatalog the folder itself counts as inside; without it the path must be
         /// longer than the folder, so a bare folder is refused. Any path error gives false.
         /// </summary>
@@ -603,10 +604,11 @@ namespace GPS
         {
             try
             {
+                string sep = Path.DirectorySeparatorChar.ToString();
                 string baza = Path.GetFullPath(katalog);
-                if (!baza.EndsWith("\\")) { baza += "\\"; }
+                if (!baza.EndsWith(sep)) { baza += sep; }
                 string pelna = Path.GetFullPath(sciezka);
-                if (dopuscKatalog && !pelna.EndsWith("\\")) { pelna += "\\"; }
+                if (dopuscKatalog && !pelna.EndsWith(sep)) { pelna += sep; }
                 if (!pelna.StartsWith(baza, StringComparison.OrdinalIgnoreCase)) { return false; }
                 return dopuscKatalog || pelna.Length > baza.Length;
             }
