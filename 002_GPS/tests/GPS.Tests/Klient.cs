@@ -39,9 +39,10 @@ namespace GPS.Tests
             string katalog = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(katalog, "stubs"))) katalog = Path.GetDirectoryName(katalog);
             string dll = Directory.GetFiles(Path.Combine(katalog, "stubs", "GpsServer", "bin"), "GpsServer.dll", SearchOption.AllDirectories).First();
-            serwer = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --urls {Adres}") { UseShellExecute = false, RedirectStandardOutput = true });
+            // The shell stops the stand-in when this process ends and its standard input closes.
+            serwer = Process.Start(new ProcessStartInfo("bash", $"-c \"dotnet '{dll}' --urls {Adres} & read; kill $!\"")
+                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = true });
             while (!serwer.StandardOutput.ReadLine().Contains("Now listening")) { }
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => serwer.Kill();
 
             foreach (var nazwa in new[] { "SerwerRest", "SerwerAktualizacji", "SerwerGeokodowania" })
                 Properties.Settings.Default[nazwa] = Adres;
@@ -50,7 +51,15 @@ namespace GPS.Tests
             watek.IsBackground = true;
             watek.Start();
             Czekaj(() => Program.Logform.Visible);
+            // The server's start-up message shows once a run, at the first poll after a login, and is
+            // modal: it is awaited here, so that it stops no click of a test, and its text is kept.
+            ZalogujDoKonca("demo", "demo1");
+            WiadomosciStartowe.Add(Komunikat(poczatek: "Serwer zastępczy", sekundy: 40));
+            Wyloguj();
         }
+
+        /// <summary>The start-up messages the server has shown, in order.</summary>
+        public readonly List<string> WiadomosciStartowe = new List<string>();
 
         public T Ui<T>(Func<T> co) => (T)Program.Logform.Invoke(co);
 
@@ -102,6 +111,7 @@ namespace GPS.Tests
         /// <summary>Logs in and waits for the main window to be filled.</summary>
         public void ZalogujDoKonca(string login, string haslo)
         {
+            if (Ui(() => Program.Logform.Wyloguj_button.Enabled)) Wyloguj();
             Zaloguj(login, haslo);
             Czekaj(() => KliForm.Klientform.Visible && !Program.Logform.Visible && KliForm.Klientform.Text.Contains("połączony"));
         }

@@ -16,10 +16,11 @@ namespace GPS.Tests
             klient.Ui(() =>
             {
                 var okno = KliForm.Klientform;
+                okno.tabControl1.SelectedIndex = 0;
                 Assert.StartsWith("GPS ver: 20240722", okno.Text);
-                Assert.Equal(4, okno.ObiektyOnLinedataGridView.Rows.Count);
-                Assert.Equal(4, okno.ObiektyHistdataGridView.Rows.Count);
-                Assert.Equal(4, okno.NazwyObiektUzytkownikaDataGridView.Rows.Count);
+                Assert.Equal(6, okno.ObiektyOnLinedataGridView.Rows.Count);
+                Assert.Equal(6, okno.ObiektyHistdataGridView.Rows.Count);
+                Assert.Equal(6, okno.NazwyObiektUzytkownikaDataGridView.Rows.Count);
                 Assert.Contains(okno.tabPage_Admin, okno.tabControl1.TabPages.Cast<TabPage>());
                 Assert.True(okno.AdminFiltrComboBox.Visible && okno.Hist_gMap.ContextMenuStrip == okno.KlmCcontextMenuStrip);
                 Assert.False(Program.Logform.Visible);

@@ -20,19 +20,11 @@ namespace GPS.Tests
         /// <summary>Presses a button without waiting, for handlers that open a modal window.</summary>
         internal static void Klik(Button b) => Program.Logform.BeginInvoke(new Action(b.PerformClick));
 
-        /// <summary>Answers the server's start-up message if it opens within 2 s: under Mono it disables every other window.</summary>
-        internal static void BezWiadomosciStartowej(Klient klient)
-        {
-            for (int i = 0; i < 20; i++, System.Threading.Thread.Sleep(100))
-                if (klient.Ui(() => Application.OpenForms.Cast<Form>().Any(f => f.Text.StartsWith("Wiadomość")))) { klient.Komunikat(poczatek: "Serwer zastępczy"); return; }
-        }
-
         [Fact]
         public void OrderIsRegisteredDoneAndItsFilesWrittenWithErrorsAndReadersShown()
         {
             string katalog = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ddd" + Guid.NewGuid().ToString("N"))).FullName;
             klient.ZalogujDoKonca("demo", "demo1");
-            BezWiadomosciStartowej(klient);
             var o = KliForm.Klientform;
             var (kolejka, pobrane) = (o.TachoZlezKolejkaDataGridView, o.TachoZlezPobraneDataGridView);
             var statusy = new HashSet<object>();
@@ -58,7 +50,6 @@ namespace GPS.Tests
             }
             // The first is done by the next listing; the one for no file ends in error at a poll.
             klient.Czekaj(() => pobrane.Rows.Count == 1 && kolejka.Rows.Count == 1 && kolejka[7, 0].Value.ToString().StartsWith("error"), 40);
-            BezWiadomosciStartowej(klient);
             klient.Ui(() =>
             {
                 Assert.Subset(statusy, new HashSet<object> { pobrane[1, 0].Value, kolejka[1, 0].Value });

@@ -14,7 +14,6 @@ namespace GPS.Tests
         void Otworz()
         {
             klient.ZalogujDoKonca("admin", "admin1");
-            TachoTests.BezWiadomosciStartowej(klient);
             klient.Ui(() => o.tabControl1.SelectedTab = o.tabPage_Udostępnianie);
         }
 
