@@ -46,12 +46,12 @@ namespace GPS
             if (e.Mode == PowerModes.Suspend)
             {
                 //Stop Timers
-                OnLine.TimerOnline2.Change(-1, -1);
+                OnLine.TimerOnline2?.Change(-1, -1);
             }
             else if (e.Mode == PowerModes.Resume)
             {
                 //Re-start Timers
-                OnLine.TimerOnline2.Change(OnLine.ARI, -1);
+                OnLine.TimerOnline2?.Change(OnLine.ARI, -1);
             }
         }
         internal const int VerKli = 20240722;
@@ -128,6 +128,7 @@ namespace GPS
         private void Wyloguj_button_Click(object sender, EventArgs e)
         {
             KliForm.Klientform.Hide();
+            OnLine.TimerOnline2.Change(-1, -1);
 
             KliForm.Klientform.ObiektyOnLinedataGridView.Rows.Clear();
             KliForm.Klientform.ObiektyOnLinedataGridView.Refresh();

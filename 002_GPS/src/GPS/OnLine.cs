@@ -67,8 +67,10 @@ namespace GPS
         internal static void OnLineRun()
         {
             // One-shot timer: fires once after ARI ms (15000 = 15 s) and is re-armed by the
-            // callback, so polls never overlap.
-            TimerOnline2 = new System.Threading.Timer(_ => TimerOnline2_ElapsedT(), null, ARI, Timeout.Infinite);
+            // callback, so polls never overlap. A re-login re-arms the same timer instead of adding
+            // a second one.
+            if (TimerOnline2 == null) TimerOnline2 = new System.Threading.Timer(_ => TimerOnline2_ElapsedT(), null, ARI, Timeout.Infinite);
+            else TimerOnline2.Change(ARI, Timeout.Infinite);
         }
         private static void TimerOnline2_ElapsedT()
         {

@@ -1,4 +1,12 @@
+using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -48,6 +56,150 @@ namespace GPS.Tests
             klient.Zaloguj("demo", "zle");
             Assert.Equal("Błędne hasło lub login.", klient.Komunikat());
             klient.Ui(() => Assert.False(KliForm.Klientform.Visible));
+        }
+
+        [Fact]
+        public void UnreachableServerShowsRestApiProblem()
+        {
+            var serwer = (Process)Serwer.GetValue(klient);
+            serwer.Kill();
+            serwer.WaitForExit();
+            try
+            {
+                klient.Zaloguj("demo", "demo1");
+                Assert.Equal("Problem Rest Api !", klient.Komunikat());
+            }
+            finally
+            {
+                Serwer.SetValue(klient, Uruchom(serwer.StartInfo, out _));
+            }
+            klient.ZalogujDoKonca("demo", "demo1");
+            klient.Wyloguj();
+        }
+
+        [Fact]
+        public void RememberedLoginAndPasswordComeBackAtTheNextStart()
+        {
+            foreach (bool zapamietaj in new[] { true, false })
+            {
+                klient.Ui(() => Pole<CheckBox>("zapLogin_checkBox").Checked = Pole<CheckBox>("zapPass_checkBox").Checked = zapamietaj);
+                klient.ZalogujDoKonca("demo", "demo1");
+                klient.Wyloguj();
+                string pola = klient.Ui(() =>
+                {
+                    using (var okno = new LogForm()) return Klient.Kontrolka<TextBox>(okno, "Login_textBox").Text + "/" + Klient.Kontrolka<TextBox>(okno, "Pass_textBox").Text;
+                });
+                Assert.Equal(zapamietaj ? "demo/demo1" : "/", pola);
+            }
+        }
+
+        [Fact]
+        public void RozlaczClearsTheMainWindowAndStopsPollingUntilTheNextLogin()
+        {
+            Diagnostyka("diagsesjistrtstop/true");
+            var zegar = Stopwatch.StartNew();
+            klient.ZalogujDoKonca("demo", "demo1");
+            string sesja = Konfiguracja.DaneLog.IdSesionKey;
+            Assert.True(klient.Ui(() => OnLine.markersOnLine.Markers.Count > 0 && KliForm.Klientform.onLineChart.Series.Count > 0));
+            klient.Wyloguj();
+            klient.Ui(() =>
+            {
+                var okno = KliForm.Klientform;
+                Assert.False(okno.Visible);
+                Assert.True(okno.ObiektyOnLinedataGridView.Rows.Count == 0 && OnLine.ListaOnLine.Count == 0);
+                Assert.True(OnLine.markersOnLine.Markers.Count == 0 && okno.onLineChart.Series.Count == 0);
+            });
+            Thread.Sleep(OnLine.ARI + 3000 - (int)zegar.ElapsedMilliseconds);
+            Assert.Equal(0, Odpytania(sesja));
+            klient.ZalogujDoKonca("demo", "demo1");
+            Thread.Sleep(OnLine.ARI + 3000);
+            if (klient.Ui(() => Application.OpenForms.Cast<Form>().Any(f => f.Text.StartsWith("Wiadomość")))) klient.Komunikat(poczatek: "Serwer zastępczy");
+            Assert.Equal(1, Odpytania(Konfiguracja.DaneLog.IdSesionKey));
+            klient.Wyloguj();
+        }
+
+        [Fact]
+        public void TrayMenuAndButtonsShowAndHideTheWindows()
+        {
+            klient.ZalogujDoKonca("demo", "demo1");
+            var menu = klient.Ui(() => Program.Logform.contextMenuStrip1.Items);
+            klient.Ui(() =>
+            {
+                menu["zalogujwylogujToolStripMenuItem"].PerformClick();
+                Assert.True(Program.Logform.Visible);
+                Pole<Button>("Zamknij_button").PerformClick();
+                Assert.False(Program.Logform.Visible);
+                KliForm.Klientform.Close();
+                Assert.True(KliForm.Klientform.Visible && !KliForm.Klientform.IsDisposed);
+            });
+            Program.Logform.BeginInvoke(new Action(KliForm.Klientform.button1.PerformClick));
+            klient.Komunikat(DialogResult.No, "Czy na pewno chcesz zakmnąć program");
+            klient.Ui(() => Assert.True(KliForm.Klientform.Visible && !Program.Logform.IsDisposed));
+            klient.Wyloguj();
+            klient.Ui(() =>
+            {
+                menu["startToolStripMenuItem"].PerformClick();
+                Assert.True(KliForm.Klientform.Visible);
+                KliForm.Klientform.Hide();
+            });
+        }
+
+        [Fact]
+        public void UpdateCheckTellsOfTheCurrentOrANewerVersion()
+        {
+            Label wersja = klient.Ui(() => Pole<Label>("VerKli_label"));
+            klient.Czekaj(() => wersja.Text == "Wersja: 20240722 (aktualna)", 40);
+            string katalog = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")), dane = Path.Combine(katalog, "dane.json");
+            Directory.CreateDirectory(katalog);
+            foreach (string plik in Directory.GetFiles(Path.GetDirectoryName(((Process)Serwer.GetValue(klient)).StartInfo.Arguments.Split('"')[1])))
+                File.Copy(plik, Path.Combine(katalog, Path.GetFileName(plik)));
+            File.WriteAllText(dane, Regex.Replace(File.ReadAllText(dane), "\"WersjaKlienta\": *\\d+", "\"WersjaKlienta\": 20240801"));
+            var nowszy = Uruchom(new ProcessStartInfo("dotnet", $"\"{katalog}/GpsServer.dll\" --urls http://127.0.0.1:0") { UseShellExecute = false, RedirectStandardOutput = true }, out string adres);
+            try
+            {
+                klient.Ui(() =>
+                {
+                    Properties.Settings.Default["SerwerAktualizacji"] = adres;
+                    Program.Logform.UpDate_button.PerformClick();
+                });
+                klient.Czekaj(() => UpdateSoftForm.UpdateSF.Visible);
+                klient.Ui(() =>
+                {
+                    Assert.Equal("Aktualna wersja programu : 20240722 wersja do pobrania: 20240801", UpdateSoftForm.UpdateSF.Text);
+                    Assert.Equal("Wersja: 20240722 (jest nowsza wersjaprogramu: 20240801)", wersja.Text);
+                    UpdateSoftForm.UpdateSF.Close();
+                });
+            }
+            finally
+            {
+                klient.Ui(() => Properties.Settings.Default["SerwerAktualizacji"] = klient.Adres);
+                nowszy.Kill();
+                nowszy.WaitForExit();
+                Directory.Delete(katalog, true);
+            }
+            klient.Ui(() => Program.Logform.UpDate_button.PerformClick());
+            Assert.Equal("Masz aktualną wersję programu", klient.Komunikat(poczatek: "Masz"));
+            klient.Czekaj(() => wersja.Text == "Wersja: 20240722 (aktualna)");
+        }
+
+        /// <summary>How many online polls the server stand-in saw in a session (from its session diagnostics).</summary>
+        int Odpytania(string sesja) => Regex.Matches(Diagnostyka("diagsesjigetlist/" + sesja), "obiektyonline").Count;
+
+        string Diagnostyka(string wywolanie) => new WebClient { Encoding = Encoding.UTF8 }.DownloadString(klient.Adres + "/gpsras/api/gpsrestappsadmin/" + wywolanie);
+
+        static T Pole<T>(string nazwa) where T : Control => Klient.Kontrolka<T>(Program.Logform, nazwa);
+
+        /// <summary>The fixture's server stand-in process.</summary>
+        static readonly FieldInfo Serwer = typeof(Klient).GetField("serwer", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        /// <summary>Starts a server stand-in and waits until it listens at adres.</summary>
+        static Process Uruchom(ProcessStartInfo info, out string adres)
+        {
+            var serwer = Process.Start(info);
+            string wiersz;
+            while (!(wiersz = serwer.StandardOutput.ReadLine()).Contains("Now listening")) { }
+            adres = wiersz.Substring(wiersz.IndexOf("http"));
+            return serwer;
         }
     }
 }
