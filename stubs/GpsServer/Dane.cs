@@ -1,7 +1,8 @@
 // Stand-in for the tracking server, the update page and the reverse-geocoding service: the data read
 // from dane.json at start (accounts, customers, objects with their daily routes, e-TOLL balances,
-// tachograph readers and sample files, start-up messages, links, the gazetteer, the client version),
-// and what follows from them: the points stored for each day and the position at a given time.
+// tachograph readers and sample files, start-up messages, links, past logins and logouts, the
+// gazetteer, the client version), and what follows from them: the points stored for each day and the
+// position at a given time.
 using System.Text.Encodings.Web;
 using System.Text.Json;
 using GpsClientRestApi;
@@ -29,6 +30,7 @@ namespace GpsServer
         public List<WiadomosciDoUzytkownikowProsta> Wiadomosci { get; set; } = new();
         public List<LinkUdostepnij> Linki { get; set; } = new();
         public List<OdslonaLinku> OdslonyLinkow { get; set; } = new();
+        public List<LogPrzeszly> Logi { get; set; } = new();
         public List<Miejsce> Miejsca { get; set; } = new();
 
         internal static Dane Wczytaj(string plik) => JsonSerializer.Deserialize<Dane>(File.ReadAllText(plik), Opcje);
@@ -134,6 +136,13 @@ namespace GpsServer
         public TimeSpan Przed { get; set; }
         public string Host { get; set; }
         public short Stan { get; set; }
+    }
+
+    /// <summary>A past login or logout of an account of customer IdKli, Przed before the server's start.</summary>
+    class LogPrzeszly : LogiKlientow
+    {
+        public int IdKli { get; set; }
+        public TimeSpan Przed { get; set; }
     }
 
     /// <summary>A gazetteer entry; Rodzaj is the element the place name goes in: city, town or village.</summary>

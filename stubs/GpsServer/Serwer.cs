@@ -29,7 +29,7 @@ namespace GpsServer
         readonly object blokada = new();
         readonly DateTime start = DateTime.UtcNow;
         readonly List<Sesja> sesje = new();
-        readonly List<(int IdKli, LogiKlientow Log)> logi = new();
+        readonly List<(int IdKli, LogiKlientow Log)> logi = d.Logi.Select(l => { l.Czas = DateTime.UtcNow - l.Przed; return (l.IdKli, (LogiKlientow)l); }).ToList();
         readonly Dictionary<(int IdUz, int IdObi), ObiektUstawienia> ustawienia = new();
         readonly List<Zlecenie> zlecenia = new();
         bool diagnostyka = d.Diagnostyka;

@@ -143,15 +143,26 @@ namespace GPS
             if (listaObiektUstawienia != null)
             {
                 KliForm.Klientform.NazwyObiektUzytkownikaDataGridView.DataSource = KliForm.Klientform.SetSortujNazwyObiektUzytkownikaList(listaObiektUstawienia);
-                KliForm.Klientform.NazwyObiektUzytkownikaDataGridView.Columns[0].ReadOnly = true;
-                KliForm.Klientform.NazwyObiektUzytkownikaDataGridView.Columns[0].Visible = false;
-                KliForm.Klientform.NazwyObiektUzytkownikaDataGridView.Columns[1].ReadOnly = true;
-                KliForm.Klientform.NazwyObiektUzytkownikaDataGridView.Columns[1].HeaderText = "nazwa";
-                KliForm.Klientform.NazwyObiektUzytkownikaDataGridView.Columns[2].HeaderText = "twoja nazwa";
-                KliForm.Klientform.NazwyObiektUzytkownikaDataGridView.Columns[3].HeaderText = "Max czas br. rap.";
-                KliForm.Klientform.NazwyObiektUzytkownikaDataGridView.Columns[4].Visible = false;
-                KliForm.Klientform.NazwyObiektUzytkownikaDataGridView.Columns[4].ReadOnly = true;
+                UstawKolumnyNazwWlasnych();
             }
+        }
+
+        /// <summary>
+        /// The own-names grid's column setup. It runs again on every DataBindingComplete, because
+        /// Mono builds the bound columns anew (all read-only) when the hidden tab is first shown.
+        /// </summary>
+        internal static void UstawKolumnyNazwWlasnych()
+        {
+            KliForm.Klientform.NazwyObiektUzytkownikaDataGridView.Columns[0].ReadOnly = true;
+            KliForm.Klientform.NazwyObiektUzytkownikaDataGridView.Columns[0].Visible = false;
+            KliForm.Klientform.NazwyObiektUzytkownikaDataGridView.Columns[1].ReadOnly = true;
+            KliForm.Klientform.NazwyObiektUzytkownikaDataGridView.Columns[1].HeaderText = "nazwa";
+            KliForm.Klientform.NazwyObiektUzytkownikaDataGridView.Columns[2].HeaderText = "twoja nazwa";
+            KliForm.Klientform.NazwyObiektUzytkownikaDataGridView.Columns[2].ReadOnly = false;
+            KliForm.Klientform.NazwyObiektUzytkownikaDataGridView.Columns[3].HeaderText = "Max czas br. rap.";
+            KliForm.Klientform.NazwyObiektUzytkownikaDataGridView.Columns[3].ReadOnly = false;
+            KliForm.Klientform.NazwyObiektUzytkownikaDataGridView.Columns[4].Visible = false;
+            KliForm.Klientform.NazwyObiektUzytkownikaDataGridView.Columns[4].ReadOnly = true;
         }
 
         /// <summary>

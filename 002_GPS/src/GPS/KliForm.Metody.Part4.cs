@@ -412,6 +412,7 @@ namespace GPS
             this.NazwyObiektUzytkownikaDataGridView.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.NazwyObiektUzytkownikaDataGridView_DataError);
             this.NazwyObiektUzytkownikaDataGridView.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.NazwyObiektUzytkownikaDataGridView_EditingControlShowing);
             this.NazwyObiektUzytkownikaDataGridView.SelectionChanged += new System.EventHandler(this.NazwyObiektUzytkownikaDataGridView_SelectionChanged);
+            this.NazwyObiektUzytkownikaDataGridView.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.NazwyObiektUzytkownikaDataGridView_DataBindingComplete);
             // groupBox5
             this.groupBox5.Controls.Add(this.groupBox7);
             this.groupBox5.Controls.Add(this.groupBox6);

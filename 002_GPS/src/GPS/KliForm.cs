@@ -1048,6 +1048,11 @@ namespace GPS
             }
         }
 
+        private void NazwyObiektUzytkownikaDataGridView_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            DaneRestApiClass.UstawKolumnyNazwWlasnych();
+        }
+
         /// <summary>
         /// A value the bound object cannot take is dropped, and the cell keeps its old one.
         /// </summary>
