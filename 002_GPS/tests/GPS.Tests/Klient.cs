@@ -27,8 +27,8 @@ namespace GPS.Tests
         public static Klient Wspolny => wspolny.Value;
         static readonly Lazy<Klient> wspolny = new Lazy<Klient>(() => new Klient());
 
-        readonly Process serwer;
-        public readonly string Adres;
+        Process serwer;
+        public readonly string Adres, SerwerDll;
 
         Klient()
         {
@@ -38,11 +38,8 @@ namespace GPS.Tests
             gniazdo.Stop();
             string katalog = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(katalog, "stubs"))) katalog = Path.GetDirectoryName(katalog);
-            string dll = Directory.GetFiles(Path.Combine(katalog, "stubs", "GpsServer", "bin"), "GpsServer.dll", SearchOption.AllDirectories).First();
-            // The shell stops the stand-in when this process ends and its standard input closes.
-            serwer = Process.Start(new ProcessStartInfo("bash", $"-c \"dotnet '{dll}' --urls {Adres} & read; kill $!\"")
-                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = true });
-            while (!serwer.StandardOutput.ReadLine().Contains("Now listening")) { }
+            SerwerDll = Directory.GetFiles(Path.Combine(katalog, "stubs", "GpsServer", "bin"), "GpsServer.dll", SearchOption.AllDirectories).First();
+            UruchomSerwer();
 
             foreach (var nazwa in new[] { "SerwerRest", "SerwerAktualizacji", "SerwerGeokodowania" })
                 Properties.Settings.Default[nazwa] = Adres;
@@ -56,6 +53,28 @@ namespace GPS.Tests
             ZalogujDoKonca("demo", "demo1");
             WiadomosciStartowe.Add(Komunikat(poczatek: "Serwer zastępczy", sekundy: 40));
             Wyloguj();
+        }
+
+        public void UruchomSerwer() => serwer = Serwer(SerwerDll, Adres, out _);
+
+        public void ZatrzymajSerwer()
+        {
+            serwer.StandardInput.Close();
+            serwer.WaitForExit();
+        }
+
+        /// <summary>
+        /// Starts a server stand-in and waits until it listens; the shell stops it when its standard input
+        /// closes, at the latest when this process ends.
+        /// </summary>
+        public static Process Serwer(string dll, string adres, out string nasluch)
+        {
+            var proces = Process.Start(new ProcessStartInfo("bash", $"-c \"dotnet '{dll}' --urls {adres} & read; kill $!; wait\"")
+                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = true });
+            string wiersz;
+            while (!(wiersz = proces.StandardOutput.ReadLine()).Contains("Now listening")) { }
+            nasluch = wiersz.Substring(wiersz.IndexOf("http"));
+            return proces;
         }
 
         /// <summary>The start-up messages the server has shown, in order.</summary>
@@ -114,6 +133,7 @@ namespace GPS.Tests
             if (Ui(() => Program.Logform.Wyloguj_button.Enabled)) Wyloguj();
             Zaloguj(login, haslo);
             Czekaj(() => KliForm.Klientform.Visible && !Program.Logform.Visible && KliForm.Klientform.Text.Contains("połączony"));
+            Ui(() => KliForm.Klientform.tabControl1.SelectedIndex = 0);
         }
 
         /// <summary>Shows the login window from the tray menu and presses Rozłącz.</summary>

@@ -62,9 +62,7 @@ namespace GPS.Tests
         [Fact]
         public void UnreachableServerShowsRestApiProblem()
         {
-            var serwer = (Process)Serwer.GetValue(klient);
-            serwer.Kill();
-            serwer.WaitForExit();
+            klient.ZatrzymajSerwer();
             try
             {
                 klient.Zaloguj("demo", "demo1");
@@ -72,7 +70,7 @@ namespace GPS.Tests
             }
             finally
             {
-                Serwer.SetValue(klient, Uruchom(serwer.StartInfo, out _));
+                klient.UruchomSerwer();
             }
             klient.ZalogujDoKonca("demo", "demo1");
             klient.Wyloguj();
@@ -114,7 +112,6 @@ namespace GPS.Tests
             Assert.Equal(0, Odpytania(sesja));
             klient.ZalogujDoKonca("demo", "demo1");
             Thread.Sleep(OnLine.ARI + 3000);
-            if (klient.Ui(() => Application.OpenForms.Cast<Form>().Any(f => f.Text.StartsWith("Wiadomość")))) klient.Komunikat(poczatek: "Serwer zastępczy");
             Assert.Equal(1, Odpytania(Konfiguracja.DaneLog.IdSesionKey));
             klient.Wyloguj();
         }
@@ -152,10 +149,10 @@ namespace GPS.Tests
             klient.Czekaj(() => wersja.Text == "Wersja: 20240722 (aktualna)", 40);
             string katalog = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")), dane = Path.Combine(katalog, "dane.json");
             Directory.CreateDirectory(katalog);
-            foreach (string plik in Directory.GetFiles(Path.GetDirectoryName(((Process)Serwer.GetValue(klient)).StartInfo.Arguments.Split('"')[1])))
+            foreach (string plik in Directory.GetFiles(Path.GetDirectoryName(klient.SerwerDll)))
                 File.Copy(plik, Path.Combine(katalog, Path.GetFileName(plik)));
             File.WriteAllText(dane, Regex.Replace(File.ReadAllText(dane), "\"WersjaKlienta\": *\\d+", "\"WersjaKlienta\": 20240801"));
-            var nowszy = Uruchom(new ProcessStartInfo("dotnet", $"\"{katalog}/GpsServer.dll\" --urls http://127.0.0.1:0") { UseShellExecute = false, RedirectStandardOutput = true }, out string adres);
+            var nowszy = Klient.Serwer(Path.Combine(katalog, "GpsServer.dll"), "http://127.0.0.1:0", out string adres);
             try
             {
                 klient.Ui(() =>
@@ -174,7 +171,7 @@ namespace GPS.Tests
             finally
             {
                 klient.Ui(() => Properties.Settings.Default["SerwerAktualizacji"] = klient.Adres);
-                nowszy.Kill();
+                nowszy.StandardInput.Close();
                 nowszy.WaitForExit();
                 Directory.Delete(katalog, true);
             }
@@ -189,18 +186,5 @@ namespace GPS.Tests
         string Diagnostyka(string wywolanie) => new WebClient { Encoding = Encoding.UTF8 }.DownloadString(klient.Adres + "/gpsras/api/gpsrestappsadmin/" + wywolanie);
 
         static T Pole<T>(string nazwa) where T : Control => Klient.Kontrolka<T>(Program.Logform, nazwa);
-
-        /// <summary>The fixture's server stand-in process.</summary>
-        static readonly FieldInfo Serwer = typeof(Klient).GetField("serwer", BindingFlags.NonPublic | BindingFlags.Instance);
-
-        /// <summary>Starts a server stand-in and waits until it listens at adres.</summary>
-        static Process Uruchom(ProcessStartInfo info, out string adres)
-        {
-            var serwer = Process.Start(info);
-            string wiersz;
-            while (!(wiersz = serwer.StandardOutput.ReadLine()).Contains("Now listening")) { }
-            adres = wiersz.Substring(wiersz.IndexOf("http"));
-            return serwer;
-        }
     }
 }

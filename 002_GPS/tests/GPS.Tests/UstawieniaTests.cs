@@ -165,7 +165,7 @@ namespace GPS.Tests
                     Okno.IdObiNazwaCheckBox.Checked = id;
                     Okno.ZapiszKonfAdminaLokalButton.PerformClick();
                 });
-                klient.Czekaj(() => NazwaOnLine(101) == (id ? "101 " : "") + "MAN TGX PO 4821K" && Okno.ObiektyHistdataGridView.Rows.Count == 4);
+                klient.Czekaj(() => NazwaOnLine(101) == (id ? "101 " : "") + "MAN TGX PO 4821K" && Okno.ObiektyHistdataGridView.Rows.Count == 6);
                 Assert.Equal(id, Properties.Settings.Default.ASetIdObiNazwa);
             }
             Wyloguj(klient);
