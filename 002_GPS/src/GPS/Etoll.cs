@@ -87,7 +87,7 @@ namespace GPS
 
             var S = await ClientRest.GetEtollSalda(LogForm.LoginDoTcp, LogForm.HasloDoTcp, IdTabela);
 
-            if (StatusE.status == HttpStatusCode.OK && S.lista != null)
+            if (S.status == HttpStatusCode.OK && S.lista != null)
             {
                 DataGridView d = KliForm.Klientform.EtollSaldaDataGridView;
                 d.Rows.Clear();
