@@ -67,7 +67,9 @@ namespace GPS
         internal static void OnLineRun()
         {
             // One-shot timer: fires once after ARI ms (15000 = 15 s) and is re-armed by the
-            // callback, so polls never overlap.
+            // callback, so polls never overlap. A timer left from an earlier login is stopped
+            // first, or its pending tick would poll once more beside the new one.
+            TimerOnline2?.Change(Timeout.Infinite, Timeout.Infinite);
             TimerOnline2 = new System.Threading.Timer(_ => TimerOnline2_ElapsedT(), null, ARI, Timeout.Infinite);
         }
         private static void TimerOnline2_ElapsedT()
