@@ -73,7 +73,6 @@ namespace GPS.Tests
         public void EachPollMovesTickedMarkersUpdatesSpeedIconsDetailsAndShowsStartUpMessages()
         {
             Zaloguj();
-            bool pierwsza = (DateTime)Pole("KiedyBylaWiadPrzyStarcie").GetValue(null) == DateTime.MinValue;
             Zaznacz(103);
             klient.Ui(() =>
             {
@@ -101,12 +100,13 @@ namespace GPS.Tests
                 Wybrany(102);
                 Assert.Contains(OnLine.ListaOnLine[102].CzasUTC.ToLocalTime().ToString("'Ostatni raport: 'dd'.'MM'.'yyyy HH':'mm':'ss"), Okno.DaneZazOnLineTextBox.Text);
             });
-            // The server's start-up message shows on the first poll of the run, and again once its interval has passed.
-            if (pierwsza || (short)Pole("InterwalWiadPrzyStarcie").GetValue(null) == -1)
-                klient.Komunikat(poczatek: "Serwer zastępczy");
+            // The server's start-up message showed on the first poll of the run (the fixture answered it), and
+            // shows again once its interval has passed.
+            const string wiadomosc = "Serwer zastępczy: pozycje i historia są wyliczane z tras przykładowych.";
+            Assert.Equal(new[] { wiadomosc }, klient.WiadomosciStartowe);
             klient.Czekaj(() => (short)Pole("InterwalWiadPrzyStarcie").GetValue(null) == 120);
             Pole("KiedyBylaWiadPrzyStarcie").SetValue(null, DateTime.UtcNow.AddMinutes(-121));
-            Assert.Equal("Serwer zastępczy: pozycje i historia są wyliczane z tras przykładowych.", klient.Komunikat(poczatek: "Serwer zastępczy", sekundy: 20));
+            Assert.Equal(wiadomosc, klient.Komunikat(poczatek: "Serwer zastępczy", sekundy: 20));
             klient.Ui(() => Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "MessageBoxForm"));
             klient.Wyloguj();
         }
