@@ -299,6 +299,13 @@ namespace GPS
             Hide();
         }
 
+        private void PotTrasyHistPdfForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Cancel so the shared static instance is never disposed; closing only hides it.
+            e.Cancel = true;
+            Hide();
+        }
+
         private void GenerujButton_Click(object sender, EventArgs e)
         {
             // At least one section must be chosen, or the PDF would hold only its title.
@@ -444,6 +451,7 @@ namespace GPS
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Potwierdzenie trasy";
             TopMost = true;
+            FormClosing += PotTrasyHistPdfForm_FormClosing;
             groupBox1.ResumeLayout(false);
             groupBox1.PerformLayout();
             ResumeLayout(false);

@@ -40,7 +40,7 @@ namespace GPS
             if (Visible)
             {
                 Top = KliForm.Klientform.DesktopLocation.Y + KliForm.Klientform.KoniecPracyButton1.Top + 85;
-                Left = KliForm.Klientform.DesktopLocation.X + KliForm.Klientform.Left + KliForm.Klientform.Width - Width;
+                Left = KliForm.Klientform.DesktopLocation.X + KliForm.Klientform.Width - Width;
             }
         }
 
