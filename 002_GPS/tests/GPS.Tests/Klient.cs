@@ -123,8 +123,9 @@ namespace GPS.Tests
                 if (!Program.Logform.Visible) Program.Logform.contextMenuStrip1.Items["zalogujwylogujToolStripMenuItem"].PerformClick();
                 Kontrolka<TextBox>(Program.Logform, "Login_textBox").Text = login;
                 Kontrolka<TextBox>(Program.Logform, "Pass_textBox").Text = haslo;
-                Kontrolka<Button>(Program.Logform, "Zaloguj_button").PerformClick();
             });
+            // Not inside Invoke: the click may open a message box before its first await returns.
+            Program.Logform.BeginInvoke(new Action(Kontrolka<Button>(Program.Logform, "Zaloguj_button").PerformClick));
         }
 
         /// <summary>Logs in and waits for the main window to be filled.</summary>
