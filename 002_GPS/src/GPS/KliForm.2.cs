@@ -48,7 +48,7 @@ namespace GPS
             int idObi = KtoryZanaczonyRadioButtom(TachoDataGridView);
             if (idObi == -1)
             {
-                MessageBox.Show("Musisz wybrać obiekt.", "DalraTor GPS", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("Musisz wybrać obiekt.", "GPS", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             await Tacho.ZapiszZlecenieTacho(idObi);
@@ -59,7 +59,7 @@ namespace GPS
             int idZlec = Tacho.KtoryZanaczonyTachoRadioButtom(TachoZlezKolejkaDataGridView);
             if (idZlec == -1)
             {
-                MessageBox.Show("Musisz wybrać zlecenie.", "DalraTor GPS", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("Musisz wybrać zlecenie.", "GPS", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             Tacho.PokaBledyTacho(idZlec);
@@ -70,7 +70,7 @@ namespace GPS
             int idZlec = Tacho.KtoryZanaczonyTachoRadioButtom(TachoZlezPobraneDataGridView);
             if (idZlec == -1)
             {
-                MessageBox.Show("Musisz wybrać zlecenie.", "DalraTor GPS", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("Musisz wybrać zlecenie.", "GPS", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             await Tacho.PobierzPlikiTacho(idZlec, Tacho.TachoZleceniaWszystkie.First(i => i.Id == idZlec).IdKli);

@@ -907,7 +907,7 @@ namespace GPS
             int idObi = KtoryZanaczonyRadioButtom(dataGrid);
             if (idObi == -1)
             {
-                MessageBox.Show("nie dokonano żadnego wyboru...", "DalraTor GPS", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("nie dokonano żadnego wyboru...", "GPS", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             return idObi;
         }
@@ -983,7 +983,7 @@ namespace GPS
         {
             if (await Conf.ZapiszKonfiguracjeProgramu())
             {
-                MessageBox.Show("Konfiguracja zapisana.", "DalraTor GPS", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("Konfiguracja zapisana.", "GPS", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -1138,7 +1138,7 @@ namespace GPS
         {
             if (nowy1.Text == "" || nowy1.Text != nowy2.Text)
             {
-                MessageBox.Show("Nowa wartość i jej powtórzenie różnią się...", "DalraTor GPS", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("Nowa wartość i jej powtórzenie różnią się...", "GPS", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             ZmianaHasloLogin zmiana = new ZmianaHasloLogin { StareHaslo = LogForm.HasloDoTcp, NoweHaslo = LogForm.HasloDoTcp, StaryLogin = LogForm.LoginDoTcp, NowyLogin = LogForm.LoginDoTcp };
@@ -1169,7 +1169,7 @@ namespace GPS
             stary.Clear();
             nowy1.Clear();
             nowy2.Clear();
-            MessageBox.Show("Zmiana zapisana.", "DalraTor GPS", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Zmiana zapisana.", "GPS", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         #endregion Ustawienia
         #region Admin

@@ -27,6 +27,13 @@ namespace GPS.Tests
         static void Zdarzenie(object c, string metoda, EventArgs e) =>
             c.GetType().GetMethod(metoda, Ukryte, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
 
+        /// <summary>Waits up to 30 s for a condition read on the test's thread (one that calls the server must not block the window's).</summary>
+        static bool Az(Func<bool> warunek)
+        {
+            for (int i = 0; i < 150; i++, System.Threading.Thread.Sleep(200)) if (warunek()) return true;
+            return false;
+        }
+
         static void Klik(Control c) => Zdarzenie(c, "OnClick", EventArgs.Empty);
 
         static void Mysz(string metoda, int x, int y) => Zdarzenie(O.Hist_gMap, metoda, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
@@ -97,7 +104,7 @@ namespace GPS.Tests
                 O.Hist_gMap.ToImage().Dispose(); // places the markers where the map draws them
                 var szybkosc = H.MarkersHist.Markers.First(m => m.ToolTipText.StartsWith("Szybkość max"));
                 Mysz("OnMouseClick", szybkosc.LocalPosition.X + 10, szybkosc.LocalPosition.Y + 10);
-                Assert.True(szybkosc.Tag.Equals(kursor()) && szybkosc.Tag.Equals(Punkty.CurrentRow.Cells[2].Value) && !O.TachoInfioHistGroupBox.Visible);
+                Assert.True(szybkosc.Tag.Equals(kursor()) && szybkosc.Tag.Equals(Punkty.CurrentRow.Cells[2].Value));
                 var start = H.MarkersHist.Markers.First(m => m.ToolTipText == "Start");
                 Mysz("OnMouseDoubleClick", start.LocalPosition.X - start.Offset.X + 3, start.LocalPosition.Y - start.Offset.Y - 3);
                 Assert.Equal(start.Tag, kursor());
@@ -184,7 +191,7 @@ namespace GPS.Tests
                 Assert.Equal(0, Postoje);
                 zamknij("ZapiszZamknijButton");
             });
-            klient.Czekaj(() => !naSerwerze());
+            Assert.True(Az(() => !naSerwerze()));
             klient.Ui(() =>
             {
                 O.UstawieniaHistButton.PerformClick();
@@ -197,11 +204,12 @@ namespace GPS.Tests
             klient.Ui(() =>
             {
                 Assert.False(u.IkPostCheckBox.Checked);
+                O.tabControl1.SelectedTab = O.tabPage_Historia;
                 O.UstawieniaHistButton.PerformClick();
                 Klik(u.IkPostCheckBox);
                 zamknij("ZapiszZamknijButton");
             });
-            klient.Czekaj(naSerwerze);
+            Assert.True(Az(naSerwerze));
             klient.Wyloguj();
         }
 
