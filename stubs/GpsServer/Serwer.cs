@@ -65,7 +65,8 @@ namespace GpsServer
                     "GET gpsrestappskonfig/kliencialladmin" => Json(Admin(k, d.Klienci)),
                     "PUT gpsrestappskonfig/sethaslo" => Json(ZmienHaslo(k, Czytaj<ZmianaHasloLogin>(tresc))),
                     "PUT gpsrestappskonfig/setlogin" => Json(ZmienLogin(k, Czytaj<ZmianaHasloLogin>(tresc))),
-                    "GET gpsrestappsonline/obiektyonline" => Json(Widoczne(k).Select(o => (ObiektOnLine)Online(k, o, teraz)).ToList()),
+                    // An account with no open session (the sessions are lost when the server restarts) gets 408: the client logs in again.
+                    "GET gpsrestappsonline/obiektyonline" => !sesje.Any(x => x.Konto == k) ? Results.StatusCode(408) : Json(Widoczne(k).Select(o => (ObiektOnLine)Online(k, o, teraz)).ToList()),
                     "GET gpsrestappsonline/histdziennaonline" => Json(Historia(Obiekt(k, a[2]), Czas(a[3]).AddSeconds(1), teraz).Cast<HistoriaDziennaDoOnLine>().ToList()),
                     "GET gpsrestappshistoria/historia" or "GET gpsrestappsraport/raportogolny" => Json(Historia(Obiekt(k, a[2]), Czas(a[3]), Czas(a[4]))),
                     "GET gpsrestappsliskudost/getlink" => Json(d.Linki.Where(l => l.IdUz == k.IdUz).ToList()),

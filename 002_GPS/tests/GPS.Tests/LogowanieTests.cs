@@ -180,6 +180,22 @@ namespace GPS.Tests
             klient.Czekaj(() => wersja.Text == "Wersja: 20240722 (aktualna)");
         }
 
+        [Fact]
+        public void AfterARestartOfTheServerThePollLogsTheClientInAgain()
+        {
+            klient.ZalogujDoKonca("demo", "demo1");
+            klient.ZatrzymajSerwer();
+            klient.UruchomSerwer();
+            // The restarted server knows no session: it answers the next poll with 408 and the client logs in again.
+            klient.Czekaj(() => LogForm.ReconInc == 1, OnLine.ARI / 1000 + 10);
+            DateTime czas = klient.Ui(() => Program.Logform.CzasSerweraUTC);
+            klient.Czekaj(() => Program.Logform.CzasSerweraUTC > czas, OnLine.ARI / 1000 + 10);
+            klient.Ui(() => Assert.EndsWith(" połączony było zerwań: 1", KliForm.Klientform.Text));
+            Assert.Equal(1, LogForm.ReconInc);
+            Assert.Equal(1, Assert.Single(ClientRest.GetLogiKlientow("demo", "demo1", 1).Result.listaLogiKlientowDb).ReconectInc);
+            klient.Wyloguj();
+        }
+
         /// <summary>How many online polls the server stand-in saw in a session (from its session diagnostics).</summary>
         int Odpytania(string sesja) => Regex.Matches(Diagnostyka("diagsesjigetlist/" + sesja), "obiektyonline").Count;
 
