@@ -82,7 +82,25 @@ namespace GPS.Tests
 
         public T Ui<T>(Func<T> co) => (T)Program.Logform.Invoke(co);
 
-        public void Ui(Action co) => Program.Logform.Invoke(co);
+        /// <summary>
+        /// Runs code on the window's thread and waits for it, unless it opens a message box first (a click may
+        /// show one before its first await): the box's own loop then finishes the code, and the test goes on
+        /// to answer it.
+        /// </summary>
+        public void Ui(Action co)
+        {
+            int okna = Skrzynki();
+            var wynik = Program.Logform.BeginInvoke(co);
+            while (!wynik.AsyncWaitHandle.WaitOne(100))
+                if (Skrzynki() > okna) return;
+            Program.Logform.EndInvoke(wynik);
+        }
+
+        static int Skrzynki()
+        {
+            try { return Application.OpenForms.Cast<Form>().ToList().Count(f => f.GetType().Name == "MessageBoxForm"); }
+            catch (InvalidOperationException) { return 0; } // the list changed while it was read from this thread
+        }
 
         /// <summary>A control of a window, found by its designer name.</summary>
         public static T Kontrolka<T>(Control okno, string nazwa) where T : Control => (T)okno.Controls.Find(nazwa, true)[0];
