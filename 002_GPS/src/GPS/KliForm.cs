@@ -503,8 +503,7 @@ namespace GPS
             // because both read SortDG again.
             Conf.KlientKonfiguracja.SortDG = konwsort;
             SetSortujDataGriView();
-            // Rebinding regenerates the columns, so the load also sets them up again.
-            DaneRestApiClass.LadujDataGrigNazwyWlasneUstawieniaUzytkownikowRestApi((List<ObiektUstawienia>)NazwyObiektUzytkownikaDataGridView.DataSource);
+            NazwyObiektUzytkownikaDataGridView.DataSource = SetSortujNazwyObiektUzytkownikaList((List<ObiektUstawienia>)Klientform.NazwyObiektUzytkownikaDataGridView.DataSource);
             // The grids are already sorted locally before the server save. If the save fails, only
             // a warning is shown and the local order stays.
             var response = await ClientRest.SetKonfig(LogForm.LoginDoTcp, LogForm.HasloDoTcp, Conf.KlientKonfiguracja);
