@@ -16,6 +16,8 @@ namespace GpsServer
             PropertyNameCaseInsensitive = true, ReadCommentHandling = JsonCommentHandling.Skip, Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping,
         };
         static readonly DateTime Epoka = new(2000, 1, 1);
+        /// <summary>The server's start, which a silent device's last report is counted back from.</summary>
+        internal static readonly DateTime Start = DateTime.UtcNow;
 
         public int WersjaKlienta { get; set; }
         /// <summary>How many days before today the routes are laid on.</summary>
@@ -37,7 +39,7 @@ namespace GpsServer
 
         /// <summary>
         /// The route points laid on each local day from DniHistorii days ago to today, those within
-        /// [od, do] and not later than now. The Id is unique per object: day number * 1000 + point index.
+        /// [od, do] and not later than now, nor than a silent device's last report. The Id is unique per object: day number * 1000 + point index.
         /// </summary>
         internal IEnumerable<(int Id, DateTime Czas, Punkt P)> Punkty(Obiekt o, DateTime od, DateTime @do)
         {
@@ -48,7 +50,7 @@ namespace GpsServer
                 for (int i = 0; i < o.Trasa.Count; i++)
                 {
                     DateTime czas = (dzien + o.Trasa[i].Czas).ToUniversalTime();
-                    if (czas >= od && czas <= @do && czas <= teraz) yield return ((int)(dzien - Epoka).TotalDays * 1000 + i, czas, o.Trasa[i]);
+                    if (czas >= od && czas <= @do && czas <= teraz && czas <= o.OstatniRaport) yield return ((int)(dzien - Epoka).TotalDays * 1000 + i, czas, o.Trasa[i]);
                 }
             }
         }
@@ -82,16 +84,21 @@ namespace GpsServer
     class Obiekt : ObiektOnLineFull
     {
         public List<Punkt> Trasa { get; set; } = new();
+        /// <summary>How long before the server's start a device that has gone silent last reported; zero for one that reports.</summary>
+        public TimeSpan Milczy { get; set; }
+
+        internal DateTime OstatniRaport => Milczy > TimeSpan.Zero ? Dane.Start - Milczy : DateTime.MaxValue;
 
         /// <summary>
         /// A copy at the position on today's route at time teraz (UTC): between two points it moves on
         /// the straight line between them; before the first point and after the last it stands at the
-        /// last one.
+        /// last one. A silent device gives where it was at its last report, and that report's time.
         /// </summary>
         internal Obiekt NaPozycji(DateTime teraz)
         {
             Obiekt w = (Obiekt)MemberwiseClone();
-            TimeSpan pora = teraz.ToLocalTime().TimeOfDay;
+            DateTime raport = teraz < OstatniRaport ? teraz : OstatniRaport;
+            TimeSpan pora = raport.ToLocalTime().TimeOfDay;
             int i = Trasa.FindLastIndex(p => p.Czas <= pora);
             Punkt a = i < 0 ? Trasa[^1] : Trasa[i], b = i < 0 || i == Trasa.Count - 1 ? a : Trasa[i + 1];
             double f = b == a ? 0 : (pora - a.Czas) / (b.Czas - a.Czas);
@@ -99,7 +106,8 @@ namespace GpsServer
             w.L_lng = a.Lng + f * (b.Lng - a.Lng);
             w.L_Speed = Math.Round(a.Speed + f * (b.Speed - a.Speed), 1);
             w.L_Stan_IO = a.Stan_IO;
-            w.CzasUTC = w.CzasSerweraUTC = teraz;
+            w.CzasUTC = raport;
+            w.CzasSerweraUTC = teraz;
             return w;
         }
     }

@@ -55,7 +55,8 @@ namespace GPS.Tests
             Wyloguj();
         }
 
-        public void UruchomSerwer() => serwer = Serwer(SerwerDll, Adres, out _);
+        /// <summary>Starts the server stand-in on the client's address, with more arguments when given.</summary>
+        public void UruchomSerwer(string argumenty = "") => serwer = Serwer(SerwerDll, Adres, out _, argumenty);
 
         public void ZatrzymajSerwer()
         {
@@ -67,9 +68,9 @@ namespace GPS.Tests
         /// Starts a server stand-in and waits until it listens; the shell stops it when its standard input
         /// closes, at the latest when this process ends.
         /// </summary>
-        public static Process Serwer(string dll, string adres, out string nasluch)
+        public static Process Serwer(string dll, string adres, out string nasluch, string argumenty = "")
         {
-            var proces = Process.Start(new ProcessStartInfo("bash", $"-c \"dotnet '{dll}' --urls {adres} & read; kill $!; wait\"")
+            var proces = Process.Start(new ProcessStartInfo("bash", $"-c \"dotnet '{dll}' --urls {adres} {argumenty} & read; kill $!; wait\"")
                 { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = true });
             string wiersz;
             while (!(wiersz = proces.StandardOutput.ReadLine()).Contains("Now listening")) { }

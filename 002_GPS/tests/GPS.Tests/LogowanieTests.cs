@@ -60,13 +60,17 @@ namespace GPS.Tests
         }
 
         [Fact]
-        public void UnreachableServerShowsRestApiProblem()
+        public void UnreachableServerShowsRestApiProblemAndOneDownForMaintenanceItsText()
         {
             klient.ZatrzymajSerwer();
             try
             {
                 klient.Zaloguj("demo", "demo1");
                 Assert.Equal("Problem Rest Api !", klient.Komunikat());
+                klient.UruchomSerwer("--przerwa 'Prace serwisowe do 12:00'");
+                klient.Zaloguj("demo", "demo1");
+                Assert.Equal("Problem serwera !\r\nPrace serwisowe do 12:00", klient.Komunikat());
+                klient.ZatrzymajSerwer();
             }
             finally
             {
