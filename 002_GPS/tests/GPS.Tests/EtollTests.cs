@@ -77,6 +77,7 @@ namespace GPS.Tests
                 Assert.Equal(16, g.Rows.Count);
                 Assert.Equal(DateTime.Today.AddDays(-1).ToString("dd'.'MM'.'yy") + " 05:20:00 (1200 s)", g.Rows[1].Cells[0].Value);
                 Assert.Equal(new[] { Color.Yellow, Color.Red }, new[] { g.Rows[0].DefaultCellStyle.BackColor, g.Rows[15].DefaultCellStyle.BackColor });
+                okno.ETOLL_gMap.Refresh(); // places the markers where the map draws them
                 var punkt = ETOLL.EtollPoints.Markers[5];
                 Zdarzenie(okno.ETOLL_gMap, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, punkt.LocalPosition.X + 2, punkt.LocalPosition.Y + 2, 0));
                 Assert.Equal(4, g.CurrentRow.Index);

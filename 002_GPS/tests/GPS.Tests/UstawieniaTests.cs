@@ -43,6 +43,12 @@ namespace GPS.Tests
 
         static string NazwaOnLine(int idObi) => Wiersz(Okno.ObiektyOnLinedataGridView, 2, idObi).Cells[1].Value.ToString();
 
+        /// <summary>
+        /// The grids' reload has ended: it ticks the saved objects last, and their markers are back. Its grids
+        /// let other clicks in while they fill, so a logout before this would meet the reload's tail.
+        /// </summary>
+        static bool Przeladowane(int obiektow) => OnLine.markersOnLine.Markers.Count(m => m.Tag is int) == obiektow;
+
         void Ustawienia(string login, string haslo)
         {
             klient.ZalogujDoKonca(login, haslo);
@@ -111,7 +117,7 @@ namespace GPS.Tests
                 Assert.False(Wpisz(101, 3, "90", 'x'));
                 Okno.ZabpszNazwyUzytkownikowButton.PerformClick();
             });
-            klient.Czekaj(() => NazwaOnLine(101) == "MAN TGX PO 4821K Moja ciężarówka");
+            klient.Czekaj(() => NazwaOnLine(101) == "MAN TGX PO 4821K Moja ciężarówka" && Przeladowane(3));
             klient.Ui(() =>
             {
                 var r = Wiersz(Okno.NazwyObiektUzytkownikaDataGridView, 0, 101);
@@ -120,7 +126,7 @@ namespace GPS.Tests
                 Wpisz(101, 3, "");
                 Okno.ZabpszNazwyUzytkownikowButton.PerformClick();
             });
-            klient.Czekaj(() => NazwaOnLine(101) == "MAN TGX PO 4821K");
+            klient.Czekaj(() => NazwaOnLine(101) == "MAN TGX PO 4821K" && Przeladowane(3));
             klient.Ui(() => Assert.Equal("60", Wiersz(Okno.NazwyObiektUzytkownikaDataGridView, 0, 101).Cells[3].Value));
             klient.Ui(() => Okno.PoNazUzcheckBox.Checked = false);
             Wyloguj(klient);
@@ -165,7 +171,7 @@ namespace GPS.Tests
                     Okno.IdObiNazwaCheckBox.Checked = id;
                     Okno.ZapiszKonfAdminaLokalButton.PerformClick();
                 });
-                klient.Czekaj(() => NazwaOnLine(101) == (id ? "101 " : "") + "MAN TGX PO 4821K" && Okno.ObiektyHistdataGridView.Rows.Count == 6);
+                klient.Czekaj(() => NazwaOnLine(101) == (id ? "101 " : "") + "MAN TGX PO 4821K" && Okno.ObiektyHistdataGridView.Rows.Count == 6 && Przeladowane(6));
                 Assert.Equal(id, Properties.Settings.Default.ASetIdObiNazwa);
             }
             Wyloguj(klient);
