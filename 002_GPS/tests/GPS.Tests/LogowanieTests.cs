@@ -28,7 +28,8 @@ namespace GPS.Tests
                 Assert.StartsWith("GPS ver: 20240722", okno.Text);
                 Assert.Equal(6, okno.ObiektyOnLinedataGridView.Rows.Count);
                 Assert.Equal(6, okno.ObiektyHistdataGridView.Rows.Count);
-                Assert.Equal(6, okno.NazwyObiektUzytkownikaDataGridView.Rows.Count);
+                // Object 13 is inactive: the object grids leave it out unless the admin's local setting asks for it.
+                Assert.Equal(7, okno.NazwyObiektUzytkownikaDataGridView.Rows.Count);
                 Assert.Contains(okno.tabPage_Admin, okno.tabControl1.TabPages.Cast<TabPage>());
                 Assert.True(okno.AdminFiltrComboBox.Visible && okno.Hist_gMap.ContextMenuStrip == okno.KlmCcontextMenuStrip);
                 Assert.False(Program.Logform.Visible);

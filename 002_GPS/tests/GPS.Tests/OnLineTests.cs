@@ -162,26 +162,29 @@ namespace GPS.Tests
         [Fact]
         public void AnObjectSilentPastItsLimitGetsTheWarningIconAndABoxUnlessBoxesAreOff()
         {
-            // Object 12's device went silent three days before the server's start; its warning is off until the account gives it a limit.
-            Assert.Equal(System.Net.HttpStatusCode.OK, ClientRest.SetObiektUstawienia("admin", "admin1", 12, new GpsClientRestApi.ObiektUstawienia { NazwaUzytkownika = "", MaxCzasBrakKli = "60" }).Result);
+            // Object 13's device went silent three days before the server's start; its warning is off until the account gives it a limit,
+            // and, being inactive, it is listed only when the admin's local setting asks for inactive objects.
+            klient.Ui(() => Properties.Settings.Default.ASetPokazujNieaktywneObi = true);
+            Assert.Equal(System.Net.HttpStatusCode.OK, ClientRest.SetObiektUstawienia("admin", "admin1", 13, new GpsClientRestApi.ObiektUstawienia { NazwaUzytkownika = "", MaxCzasBrakKli = "60" }).Result);
             try
             {
                 klient.ZalogujDoKonca("admin", "admin1");
-                Assert.Matches(@"^\[(12 )?Serwis Renault Kangoo PO 1S002: Brak raportu powyżej: 60 min\] Ostatni raport był o czasie: .+ \(3 dni, ", klient.Komunikat(poczatek: "["));
-                klient.Ui(() => Assert.Equal(new[] { 12 }, OnLine.ListaOnLine.Values.Where(o => o.JakaIkonaSystemowa() == 0).Select(o => o.IdObi)));
+                Assert.Matches(@"^\[(13 )?Serwis Opel Combo PO 1S003: Brak raportu powyżej: 60 min\] Ostatni raport był o czasie: .+ \(3 dni, ", klient.Komunikat(poczatek: "["));
+                klient.Ui(() => Assert.Equal(new[] { 13 }, OnLine.ListaOnLine.Values.Where(o => o.JakaIkonaSystemowa() == 0).Select(o => o.IdObi)));
                 ZapiszKonfiguracje(true, false, nieWyswietlaj: true);
                 klient.ZalogujDoKonca("admin", "admin1");
                 System.Threading.Thread.Sleep(13000);
                 klient.Ui(() =>
                 {
-                    Assert.Equal(0, OnLine.ListaOnLine[12].JakaIkonaSystemowa());
+                    Assert.Equal(0, OnLine.ListaOnLine[13].JakaIkonaSystemowa());
                     Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "MessageBoxForm");
                 });
             }
             finally
             {
                 ZapiszKonfiguracje(true, false);
-                ClientRest.DeleteObiektUstawienia("admin", "admin1", 12).Wait();
+                ClientRest.DeleteObiektUstawienia("admin", "admin1", 13).Wait();
+                klient.Ui(() => Properties.Settings.Default.ASetPokazujNieaktywneObi = false);
                 klient.Wyloguj();
             }
         }

@@ -168,11 +168,13 @@ namespace GPS.Tests
                 klient.Ui(() =>
                 {
                     Assert.True(Okno.UstawieniaLokalneAdminaGroupBox.Visible);
-                    Okno.IdObiNazwaCheckBox.Checked = id;
+                    Okno.IdObiNazwaCheckBox.Checked = Okno.PokazujNieaktywneObiCheckBox.Checked = id;
                     Okno.ZapiszKonfAdminaLokalButton.PerformClick();
                 });
-                klient.Czekaj(() => NazwaOnLine(101) == (id ? "101 " : "") + "MAN TGX PO 4821K" && Okno.ObiektyHistdataGridView.Rows.Count == 6 && Przeladowane(6));
-                Assert.Equal(id, Properties.Settings.Default.ASetIdObiNazwa);
+                // Object 13, the inactive one, is listed only with "Pokazuj nieaktywne obi.".
+                int obiektow = id ? 7 : 6;
+                klient.Czekaj(() => NazwaOnLine(101) == (id ? "101 " : "") + "MAN TGX PO 4821K" && Okno.ObiektyHistdataGridView.Rows.Count == obiektow && Przeladowane(obiektow));
+                Assert.Equal((id, id), (Properties.Settings.Default.ASetIdObiNazwa, Properties.Settings.Default.ASetPokazujNieaktywneObi));
             }
             Wyloguj(klient);
         }
