@@ -27,9 +27,8 @@ namespace GpsServer
         }
 
         readonly object blokada = new();
-        readonly DateTime start = DateTime.UtcNow;
         readonly List<Sesja> sesje = new();
-        readonly List<(int IdKli, LogiKlientow Log)> logi = d.Logi.Select(l => { l.Czas = DateTime.UtcNow - l.Przed; return (l.IdKli, (LogiKlientow)l); }).ToList();
+        readonly List<(int IdKli, LogiKlientow Log)> logi = d.Logi.Select(l => { l.Czas = Dane.Start - l.Przed; return (l.IdKli, (LogiKlientow)l); }).ToList();
         readonly Dictionary<(int IdUz, int IdObi), ObiektUstawienia> ustawienia = new();
         readonly List<Zlecenie> zlecenia = new();
         bool diagnostyka = d.Diagnostyka;
@@ -212,8 +211,8 @@ namespace GpsServer
         /// <summary>The views of the links that the account sees (an admin all), since od.</summary>
         List<LogiKlientowLink> OdslonyLinkow(Konto k, DateTime od) =>
             d.OdslonyLinkow.Select((v, i) => (v, i, l: d.Linki.FirstOrDefault(l => l.Id == v.IdLinku)))
-                .Where(x => x.l != null && (k.AdminUser == 1 || x.l.IdKli == k.IdKli) && start - x.v.Przed >= od)
-                .Select(x => new LogiKlientowLink { Id = x.i + 1, Czas = start - x.v.Przed, Log_In = 1, NazwaUzytkownika = x.l.NazwaUzytkownika, Host = x.v.Host, OdCzasu = x.l.OdCzasu, DoCzasu = x.l.DoCzasu, Opis = x.l.Opis, Stan = x.v.Stan })
+                .Where(x => x.l != null && (k.AdminUser == 1 || x.l.IdKli == k.IdKli) && Dane.Start - x.v.Przed >= od)
+                .Select(x => new LogiKlientowLink { Id = x.i + 1, Czas = Dane.Start - x.v.Przed, Log_In = 1, NazwaUzytkownika = x.l.NazwaUzytkownika, Host = x.v.Host, OdCzasu = x.l.OdCzasu, DoCzasu = x.l.DoCzasu, Opis = x.l.Opis, Stan = x.v.Stan })
                 .ToList();
 
         /// <summary>Queues an instruction for its session; it is only stored and handed over, never acted on here.</summary>
@@ -314,7 +313,7 @@ namespace GpsServer
         List<Tacho_cardauthorizer_status> Czytniki(Konto k, DateTime teraz) =>
             d.Czytniki.Where(c => k.AdminUser == 1 || c.IdKli == k.IdKli).Select(c =>
             {
-                c.tca_updated_at = c.tca_reader_connected ? new DateTime(teraz.Ticks - teraz.Ticks % (30 * TimeSpan.TicksPerSecond), DateTimeKind.Utc) : start.AddHours(-1);
+                c.tca_updated_at = c.tca_reader_connected ? new DateTime(teraz.Ticks - teraz.Ticks % (30 * TimeSpan.TicksPerSecond), DateTimeKind.Utc) : Dane.Start.AddHours(-1);
                 return c;
             }).ToList();
 
