@@ -85,8 +85,6 @@ namespace GpsServer
                     "GET tachografs/gettachozleceniezarejestrowane" => Json(WypiszZlecenia(k, teraz)),
                     "GET tachografs/gettachostatusczytnikatca" => Json(Czytniki(k, teraz)),
                     "GET tachografs/gettachofilezlec" => Json(ZlecenieKonta(k, a[3], int.Parse(a[2])).Pliki),
-                    "DELETE tachografs/deletetechozlecenie" => Json(zlecenia.Remove(ZlecenieKonta(k, a[2]))),
-                    "DELETE tachografs/statuszleceniaupdate" => Json(ZmienStatus(ZlecenieKonta(k, a[2]), a[3], teraz)),
                     _ => Results.NotFound(),
                 };
             }
@@ -303,12 +301,6 @@ namespace GpsServer
         Zlecenie ZlecenieKonta(Konto k, string id, int idKli = -1) =>
             zlecenia.FirstOrDefault(z => z.Id == int.Parse(id) && (idKli == -1 || z.IdKli == idKli) && (k.AdminUser == 1 || z.IdKli == k.IdKli)) ?? throw new BladHttp(404);
 
-        static Tacho_zlecenia ZmienStatus(Zlecenie z, string status, DateTime teraz)
-        {
-            (z.pop_status, z.status, z.CzasUtcStepStatus) = (z.status, status, teraz);
-            return z;
-        }
-
         /// <summary>The readers of the account's customer; a connected one reports every 30 s, a disconnected one last did an hour before start.</summary>
         List<Tacho_cardauthorizer_status> Czytniki(Konto k, DateTime teraz) =>
             d.Czytniki.Where(c => k.AdminUser == 1 || c.IdKli == k.IdKli).Select(c =>
@@ -323,10 +315,10 @@ namespace GpsServer
             Miejsce m = d.Najblizsze(lat, lng);
             var ramka = string.Join(",", new[] { m.Lat - 0.001, m.Lat + 0.001, m.Lng - 0.001, m.Lng + 0.001 }.Select(x => x.ToString("0.0000000", CultureInfo.InvariantCulture)));
             var xml = new XElement("reversegeocode",
-                new XElement("result", new XAttribute("place_id", d.Miejsca.IndexOf(m) + 1), new XAttribute("lat", m.Lat), new XAttribute("lon", m.Lng), new XAttribute("boundingbox", ramka),
+                new XElement("result", new XAttribute("boundingbox", ramka),
                     $"{m.Ulica} {m.Numer}, {m.Nazwa}, {m.Kod}, {m.Kraj}"),
                 new XElement("addressparts", new XElement("road", m.Ulica), new XElement("house_number", m.Numer), new XElement(m.Rodzaj, m.Nazwa),
-                    new XElement("postcode", m.Kod), new XElement("country", m.Kraj), new XElement("country_code", m.KodKraju.ToLowerInvariant())));
+                    new XElement("postcode", m.Kod), new XElement("country", m.Kraj)));
             return Results.Text("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>\n" + xml.ToString(SaveOptions.DisableFormatting), "text/xml", Encoding.UTF8);
         }
     }

@@ -27,17 +27,10 @@ namespace GPS
         }
 
         /// <summary>
-        /// Rebuilds the e-TOLL grid for the test or the production account. With the admin customer
-        /// filter on, only that customer's objects are loaded, so the grids are rebuilt from the
-        /// filtered list as the filter itself does.
+        /// Rebuilds the e-TOLL grid for the test or the production account.
         /// </summary>
         private async void EtollKontoTestCheckBox_Click(object sender, EventArgs e)
         {
-            if (AdminFiltrComboBox.SelectedValue is int idKli && idKli > -1)
-            {
-                AdminFiltrComboBox_SelectedIndexChanged(sender, e);
-                return;
-            }
             await DaneRestApiClass.LadujGridy(true);
         }
         #endregion

@@ -1029,19 +1029,11 @@ namespace GPS
         }
 
         /// <summary>
-        /// Remembers the objects whose row changed, for the save. The limit takes digits only, so
-        /// pasted text that is not a number brings the old value back.
+        /// Remembers the objects whose row changed, for the save.
         /// </summary>
         private void NazwyObiektUzytkownikaDataGridView_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            DataGridViewCell cell = NazwyObiektUzytkownikaDataGridView[e.ColumnIndex, e.RowIndex];
-            string wartosc = cell.Value?.ToString() ?? "";
-            if (e.ColumnIndex == 3 && !wartosc.All(char.IsDigit))
-            {
-                cell.Value = WartoscPrzedEdycja;
-                return;
-            }
-            if (wartosc != WartoscPrzedEdycja)
+            if ((NazwyObiektUzytkownikaDataGridView[e.ColumnIndex, e.RowIndex].Value?.ToString() ?? "") != WartoscPrzedEdycja)
             {
                 ZmienioneNazwyObiektow.Add(int.Parse(NazwyObiektUzytkownikaDataGridView[0, e.RowIndex].Value.ToString()));
             }

@@ -22,7 +22,10 @@ namespace GPS
         internal static string StringToHex(string s, int n)
         {
             StringBuilder sb = new StringBuilder();
-            foreach (char c in s ?? "") sb.Append(((int)c).ToString("X" + n));
+            foreach (char c in s ?? "")
+            {
+                sb.Append(((int)c).ToString("X" + n));
+            }
             return sb.ToString();
         }
         /// <summary>
@@ -30,11 +33,17 @@ namespace GPS
         /// </summary>
         internal static string HexToString(string hex, int n)
         {
-            if (string.IsNullOrEmpty(hex) || n <= 0 || hex.Length % n != 0) return "";
+            if (string.IsNullOrEmpty(hex) || n <= 0 || hex.Length % n != 0)
+            {
+                return "";
+            }
             StringBuilder sb = new StringBuilder();
             for (int i = 0; i < hex.Length; i += n)
             {
-                if (!int.TryParse(hex.Substring(i, n), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out int c) || c > 0xFFFF) return "";
+                if (!int.TryParse(hex.Substring(i, n), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out int c) || c > 0xFFFF)
+                {
+                    return "";
+                }
                 sb.Append((char)c);
             }
             return sb.ToString();
@@ -45,9 +54,15 @@ namespace GPS
         /// </summary>
         internal static string KoderHas(string s, string key)
         {
-            if (string.IsNullOrEmpty(s) || string.IsNullOrEmpty(key)) return s ?? "";
+            if (string.IsNullOrEmpty(s) || string.IsNullOrEmpty(key))
+            {
+                return s ?? "";
+            }
             char[] wynik = s.ToCharArray();
-            for (int i = 0; i < wynik.Length; i++) wynik[i] = (char)(wynik[i] ^ (key[i % key.Length] & 0x0FFF));
+            for (int i = 0; i < wynik.Length; i++)
+            {
+                wynik[i] = (char)(wynik[i] ^ (key[i % key.Length] & 0x0FFF));
+            }
             return new string(wynik);
         }
         internal static int MStrToInt(string s, int def = 0)
@@ -64,7 +79,10 @@ namespace GPS
         internal static string WytnijPoCiaguDoCiągu(string tekst, string od, string doCiagu)
         {
             int p = (tekst ?? "").IndexOf(od, StringComparison.Ordinal);
-            if (p < 0) return "";
+            if (p < 0)
+            {
+                return "";
+            }
             p += od.Length;
             int k = tekst.IndexOf(doCiagu, p, StringComparison.Ordinal);
             return k < 0 ? tekst.Substring(p) : tekst.Substring(p, k - p);

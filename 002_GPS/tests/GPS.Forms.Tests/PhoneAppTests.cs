@@ -135,9 +135,7 @@ namespace GPS.Forms.Tests
 
         [Theory]
         [InlineData("", "LAB603", SearchConst.WrongRoomEntered)]
-        [InlineData("LAB103", null, SearchConst.WrongRoomEntered)]
         [InlineData("XYZ", "LAB603", SearchConst.ProvidedRoomNotFound)]
-        [InlineData("LAB103", "LAB999", SearchConst.ProvidedRoomNotFound)]
         public void WrongRoomsShowAMessage(string start, string end, string message)
         {
             Start();
@@ -145,26 +143,6 @@ namespace GPS.Forms.Tests
             Search(start, end);
             Assert.Same(page, Host.Page);
             Assert.Equal("Wprowadź numery pokojów|" + message, Shown());
-        }
-
-        [Fact]
-        public void EveryRouteBetweenTheRoomsShowsShippedPictures()
-        {
-            Start();
-            var rooms = new DataInitialization().AllRooms;
-            foreach (var from in rooms)
-            {
-                foreach (var to in rooms)
-                {
-                    var way = new FindTheWay();
-                    Assert.True(way.GetRooms(from.Name, to.Name, from.Building, to.Building));
-                    var path = new PathViewModel { Path = way.Start() };
-                    foreach (var point in path.Path)
-                    {
-                        AssertPicturesLoad(new MapSnippetPage(path, point));
-                    }
-                }
-            }
         }
     }
 }

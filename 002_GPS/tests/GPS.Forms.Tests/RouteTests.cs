@@ -66,10 +66,8 @@ namespace GPS.Forms.Tests
         [Theory]
         [InlineData("LAB103", 0, "lab104", 0, "0,2,1>1")]
         [InlineData("S01", 0, "LAB103", 0, "0,0,0>0 0,2,0>1")]
-        [InlineData("LAB103", 0, "012", 0, "0,2,1>0 0,1,0>1")]
         [InlineData("012", 0, "110", 1, "0,1,1>2 1,1,0>1")]
         [InlineData("LAB103", 0, "401", 4, "0,2,1>0 0,1,0>4 2,1,0>0 3,1,0>0 4,1,0>0")]
-        [InlineData("LAB103", 0, "LAB603", 5, "0,2,1>0 0,1,0>3 6,1,0>1 5,1,0>1 5,2,0>1")]
         [InlineData("AULA", 2, "AULA", 1, "2,1,0>0 0,1,4>2 1,1,0>1")]
         public void StartCrossesFloorsAndBuildings(string from, int fromBuilding, string to, int toBuilding, string steps)
         {

@@ -99,7 +99,7 @@ namespace GPS.Tests
         }
 
         [Fact]
-        public void AdminTestAccountSwitchesGridsAndCallsAlsoUnderCustomerFilter()
+        public void AdminTestAccountSwitchesGridsAndCalls()
         {
             Zaloguj("admin", "admin1");
             klient.Czekaj(() => okno.EtollSaldaDataGridView.Rows.Count > 0);
@@ -111,13 +111,7 @@ namespace GPS.Tests
             });
             klient.Czekaj(() => Kolumna(okno.ETOLLdataGridView, 2).SequenceEqual(new[] { "101" }));
             klient.Czekaj(() => Kolumna(okno.EtollSaldaDataGridView, 1).SequenceEqual(new[] { "9900012345" }));
-            klient.Ui(() =>
-            {
-                okno.AdminFiltrComboBox.SelectedValue = 3;
-                Zdarzenie(okno.EtollKontoTestCheckBox, "OnClick", EventArgs.Empty);
-                Assert.False(okno.EtollKontoTestCheckBox.Checked);
-            });
-            klient.Czekaj(() => Kolumna(okno.ETOLLdataGridView, 2).SequenceEqual(new[] { "201" }), 10);
+            klient.Ui(() => okno.EtollKontoTestCheckBox.Checked = false);
             Wyloguj();
         }
     }

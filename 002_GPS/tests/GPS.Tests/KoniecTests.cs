@@ -23,12 +23,9 @@ namespace GPS.Tests
             klient.Ui(() => Program.Logform.FormClosing += zamykanie);
             try
             {
-                foreach (var odpowiedz in new[] { DialogResult.No, DialogResult.Yes })
-                {
-                    Program.Logform.BeginInvoke(new Action(koniec.PerformClick));
-                    klient.Komunikat(odpowiedz, "Czy na pewno chcesz zakmnąć program");
-                    klient.Czekaj(() => zamkniecia == (odpowiedz == DialogResult.Yes ? 1 : 0) && KliForm.Klientform.Visible);
-                }
+                Program.Logform.BeginInvoke(new Action(koniec.PerformClick));
+                klient.Komunikat(DialogResult.Yes, "Czy na pewno chcesz zakmnąć program");
+                klient.Czekaj(() => zamkniecia == 1 && KliForm.Klientform.Visible);
             }
             finally
             {

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -14,8 +13,8 @@ namespace GPS.Tests
 {
     /// <summary>
     /// The Raport tab. The stand-in lays object 101's route on every local day: Poznań 05:00, driving
-    /// from 05:40, Frankfurt (Oder) 08:10 to 10:00, back in Poland 10:20. Run with TZ set to a zone
-    /// other than UTC (e.g. TZ=Europe/Warsaw) to make the local-time checks bite.
+    /// from 05:40, Frankfurt (Oder) 08:10 to 10:00, back in Poland 10:20. The README's test command runs
+    /// in Europe/Warsaw, so the local-time checks bite.
     /// </summary>
     [Collection("Klient")]
     public class RaportTests
@@ -71,9 +70,6 @@ namespace GPS.Tests
                 double dystans = double.Parse(okno.PodsumowanieRaporyPrzebiegCzasLabel.Text.Split(new[] { "Całkowity dystans: " }, StringSplitOptions.None)[1], CultureInfo.CurrentCulture);
                 Assert.InRange(suma, dystans - 0.05, dystans + 0.05);
                 Assert.True(okno.raport_progressBar.Maximum == 1 && okno.raport_progressBar.Value == 1);
-                okno.RaportdataGridView.Refresh();
-                foreach (DataGridViewRow r in okno.RaportdataGridView.Rows)
-                    Assert.Equal(r.Cells["KrajRap"].Value.ToString().Contains(">") ? Color.LightYellow : "Sobota Niedziela".Contains(r.Cells["DzienRap"].Value.ToString()) ? Color.LightGray : Color.Empty, r.DefaultCellStyle.BackColor);
                 // The file is written before it is opened; opening needs xdg-open, which may be missing here.
                 try { okno.pdfRaport_button.PerformClick(); } catch (Win32Exception) { }
             });

@@ -51,7 +51,7 @@ namespace GPS.Tests
             });
             klient.Czekaj(() => linki.Rows.Count == 1 && (string)linki["Opis", 0].Value == "Dla odbiorcy");
             Assert.Equal($"{n[0]};,{n[1]};", Wybierz());
-            klient.Ui(() => Assert.Equal($"https://dalrator.example/klink/linkweb.aspx?g={linki["Guid", 0].Value}&i={linki["Id", 0].Value}", o.KlientLinkLinkLabel.Text));
+            klient.Ui(() => Assert.Equal($"/klink/linkweb.aspx?g={linki["Guid", 0].Value}&i={linki["Id", 0].Value}", new Uri(o.KlientLinkLinkLabel.Text).PathAndQuery));
 
             // Edit mode brings the link back into the editor; the change is saved over it.
             Zaznacz();

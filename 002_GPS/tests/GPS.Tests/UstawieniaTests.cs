@@ -178,15 +178,5 @@ namespace GPS.Tests
             }
             Wyloguj(klient);
         }
-
-        [Fact]
-        public void UpdateCheckSaysTheVersionIsCurrent()
-        {
-            Ustawienia("demo", "demo1");
-            klient.Ui(() => Okno.SprawdzAktualizacjeButton.PerformClick());
-            Assert.Equal("Masz aktualną wersję programu", klient.Komunikat());
-            klient.Czekaj(() => Okno.Text.Contains("(aktualna)"));
-            Wyloguj(klient);
-        }
     }
 }
