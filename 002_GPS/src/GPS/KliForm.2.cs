@@ -108,6 +108,11 @@ namespace GPS
             IleJestZaznaczonychObiektowLinkUdostepnij();
         }
 
+        private void LinkUzytkownikaDataGridView_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            UdostepnianieLink.UstawKolumnyLinkow();
+        }
+
         private void KlientLinkLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             if (KlientLinkLinkLabel.Text != "")

@@ -2393,6 +2393,7 @@ namespace GPS
             this.KlientLinkLinkLabel.Name = "KlientLinkLinkLabel";
             this.KlientLinkLinkLabel.Size = new System.Drawing.Size(0, 13);
             this.KlientLinkLinkLabel.TabIndex = 12;
+            this.KlientLinkLinkLabel.UseMnemonic = false;
             this.KlientLinkLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.KlientLinkLinkLabel_LinkClicked);
             // WybreneObiektyDoLinkDataGridView
             this.WybreneObiektyDoLinkDataGridView.AllowUserToAddRows = false;
@@ -2436,6 +2437,7 @@ namespace GPS
             this.LinkUzytkownikaDataGridView.Size = new System.Drawing.Size(790, 280);
             this.LinkUzytkownikaDataGridView.TabIndex = 14;
             this.LinkUzytkownikaDataGridView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.PokazWybranyLink);
+            this.LinkUzytkownikaDataGridView.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.LinkUzytkownikaDataGridView_DataBindingComplete);
             // panel6
             this.panel6.Controls.Add(this.IloscWybranychObiektowLinkUdostepnienieLabel);
             this.panel6.Controls.Add(this.button8);

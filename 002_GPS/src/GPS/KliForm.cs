@@ -1002,8 +1002,8 @@ namespace GPS
         /// <summary>
         /// Rebuilds the object grids from a fresh object list, so that own names, limits and the
         /// admin's local settings show. The online objects are created anew, so the old ones, their
-        /// chart series and markers go first. The admin's customer filter applies again, and the
-        /// objects configured for the start come back ticked.
+        /// chart series and markers go first. The admin's grids are built once, through his customer
+        /// filter, and the objects configured for the start come back ticked.
         /// </summary>
         private async Task PrzeladujGridyObiektow()
         {
@@ -1011,10 +1011,18 @@ namespace GPS
             onLineChart.Series.Clear();
             OnLine.markersOnLine.Markers.Clear();
             OnLine.KursorCelownikOnLIne.IdObi = -1;
-            await DaneRestApiClass.LadujGridy(false);
-            if (Conf.DaneLog.AdminUser == 1)
+            if (Conf.DaneLog.AdminUser != 1)
             {
-                DaneRestApiClass.LadujGridyFiltrAdmin(false);
+                await DaneRestApiClass.LadujGridy(false);
+            }
+            else
+            {
+                var listaObiektFull = await ClientRest.GetObiektyFullInfo(LogForm.LoginDoTcp, LogForm.HasloDoTcp);
+                if (listaObiektFull.statusCode == HttpStatusCode.OK && listaObiektFull.listaObiektFull != null)
+                {
+                    Konfiguracja.ListaObiektFullInf = listaObiektFull.listaObiektFull;
+                    DaneRestApiClass.LadujGridyFiltrAdmin(false);
+                }
             }
             Conf.ZaznaczZapisaneOnLine();
         }

@@ -147,6 +147,8 @@ namespace GPS
             UstawieniaHistoriiForm.UstawieniaHistForm.TopMost= false;
             if (MessageBox.Show("Czy na pewno chcesz zakmnąć program ?", "DalraTor GPS", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
+                // Taken down here: left to its finalizer, the tray icon keeps the process alive under Mono.
+                notifyIcon1.Dispose();
                 Close();
             }
         }

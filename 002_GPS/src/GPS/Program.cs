@@ -15,6 +15,8 @@ namespace GPS
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // An exception that leaves an event handler is shown, and the program goes on (Mono would close it).
+            Application.ThreadException += (s, e) => MessageBox.Show(e.Exception.Message, "GPS", MessageBoxButtons.OK, MessageBoxIcon.Error);
             Logform = new LogForm();
             Application.Run(Logform);
         }

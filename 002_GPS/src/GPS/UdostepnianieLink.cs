@@ -146,28 +146,36 @@ namespace GPS
                     if (rowSelect < KliForm.Klientform.LinkUzytkownikaDataGridView.RowCount)
                         KliForm.Klientform.LinkUzytkownikaDataGridView.CurrentCell = KliForm.Klientform.LinkUzytkownikaDataGridView.Rows[rowSelect].Cells["Opis"];
                 }
-
-                KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["Id"].Visible = false;
-                KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["IdUz"].Visible = false;
-                KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["IdKli"].Visible = false;
-                KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["TypUzytkownik"].Visible = false;
-                KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["Guid"].Visible = false;
-                KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["Obiekty"].Visible = false;
-                KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["ObiektyNazwy"].Visible = false;
-                KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["NazwaUzytkownika"].HeaderText = "Użytkownik";
-                KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["Opis"].Width = 230;
-
-                KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["OdCzasu"].HeaderText = "Od czasu";
-                KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["OdCzasu"].AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
-                KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["OdCzasu"].DefaultCellStyle.Format = "dd/MM/yyyy HH:mm:ss";
-
-                KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["DoCzasu"].HeaderText = "Do czasu";
-                KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["DoCzasu"].AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
-                KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["DoCzasu"].DefaultCellStyle.Format = "dd/MM/yyyy HH:mm:ss";
-
-                KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["PokazOpis"].HeaderText = "opis";
-                KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["PokazOpis"].Width = 28;
+                UstawKolumnyLinkow();
             }
+        }
+
+        /// <summary>
+        /// The links grid's column setup. It runs again on every DataBindingComplete, because Mono
+        /// builds the bound columns anew when the hidden tab is first shown.
+        /// </summary>
+        internal static void UstawKolumnyLinkow()
+        {
+            KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["Id"].Visible = false;
+            KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["IdUz"].Visible = false;
+            KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["IdKli"].Visible = false;
+            KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["TypUzytkownik"].Visible = false;
+            KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["Guid"].Visible = false;
+            KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["Obiekty"].Visible = false;
+            KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["ObiektyNazwy"].Visible = false;
+            KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["NazwaUzytkownika"].HeaderText = "Użytkownik";
+            KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["Opis"].Width = 230;
+
+            KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["OdCzasu"].HeaderText = "Od czasu";
+            KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["OdCzasu"].AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
+            KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["OdCzasu"].DefaultCellStyle.Format = "dd/MM/yyyy HH:mm:ss";
+
+            KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["DoCzasu"].HeaderText = "Do czasu";
+            KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["DoCzasu"].AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
+            KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["DoCzasu"].DefaultCellStyle.Format = "dd/MM/yyyy HH:mm:ss";
+
+            KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["PokazOpis"].HeaderText = "opis";
+            KliForm.Klientform.LinkUzytkownikaDataGridView.Columns["PokazOpis"].Width = 28;
         }
 
         internal static async void UsunLink()

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -101,6 +102,23 @@ namespace GPS.Tests
         {
             try { return Application.OpenForms.Cast<Form>().ToList().Count(f => f.GetType().Name == "MessageBoxForm"); }
             catch (InvalidOperationException) { return 0; } // the list changed while it was read from this thread
+        }
+
+        /// <summary>Clicks a control with the display's own mouse (xdotool), so that the click comes through the window's message loop as a user's does.</summary>
+        public void Kliknij(Control c)
+        {
+            Point p = Ui(() => c.PointToScreen(new Point(c.Width / 2, c.Height / 2)));
+            Xdotool($"mousemove {p.X} {p.Y} click 1");
+        }
+
+        /// <summary>Runs xdotool on the display, for 40 s at most, and returns what it printed.</summary>
+        public static string Xdotool(string argumenty)
+        {
+            var p = Process.Start(new ProcessStartInfo("timeout", "40 xdotool " + argumenty) { UseShellExecute = false, RedirectStandardOutput = true });
+            string wynik = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            Assert.True(p.ExitCode == 0, "xdotool " + argumenty);
+            return wynik;
         }
 
         /// <summary>A control of a window, found by its designer name.</summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -94,6 +95,56 @@ namespace GPS.Tests
                     using (var okno = new LogForm()) return Klient.Kontrolka<TextBox>(okno, "Login_textBox").Text + "/" + Klient.Kontrolka<TextBox>(okno, "Pass_textBox").Text;
                 });
                 Assert.Equal(zapamietaj ? "demo/demo1" : "/", pola);
+            }
+        }
+
+        /// <summary>
+        /// GPS.exe run as its users run it, twice, from a copy whose configuration points at a stand-in of its own and
+        /// with a home of its own for user.config: a login remembered at the first run logs in with one click at the next.
+        /// </summary>
+        [Fact]
+        public void RememberedLoginAndPasswordLogInAfterARestartOfTheProgram()
+        {
+            string katalog = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")), konfiguracja = Path.Combine(katalog, "GPS.exe.config");
+            Directory.CreateDirectory(katalog);
+            foreach (string plik in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
+                File.Copy(plik, Path.Combine(katalog, Path.GetFileName(plik)));
+            var serwer = Klient.Serwer(klient.SerwerDll, "http://127.0.0.1:0", out string adres);
+            File.WriteAllText(konfiguracja, Regex.Replace(File.ReadAllText(konfiguracja), "<value>https?://[^<]*</value>", $"<value>{adres}</value>"));
+            // The places of the login window's controls, and that window out of the way.
+            var miejsca = klient.Ui(() => new[] { "Login_textBox", "Pass_textBox", "zapLogin_checkBox", "zapPass_checkBox", "Zaloguj_button" }
+                .ToDictionary(n => n, n => { var c = Pole<Control>(n); return new Point(c.Left + c.Width / 2, c.Top + c.Height / 2); }));
+            klient.Ui(() => Program.Logform.Hide());
+            try
+            {
+                foreach (bool pierwszy in new[] { true, false })
+                {
+                    var gps = Process.Start(new ProcessStartInfo("mono", $"\"{katalog}/GPS.exe\"") { UseShellExecute = false, EnvironmentVariables = { ["HOME"] = katalog } });
+                    string okno = Klient.Xdotool("search --sync --onlyvisible --name '^Zaloguj si'").Split('\n')[0];
+                    // The window, and each click, is taken in before the next key or click.
+                    Thread.Sleep(1000);
+                    void Klik(string nazwa) => Klient.Xdotool($"mousemove --window {okno} {miejsca[nazwa].X} {miejsca[nazwa].Y} click 1 sleep 0.5");
+                    if (pierwszy)
+                    {
+                        Klik("Login_textBox");
+                        Klient.Xdotool("type demo");
+                        Klik("Pass_textBox");
+                        Klient.Xdotool("type demo1");
+                        Klik("zapLogin_checkBox");
+                        Klik("zapPass_checkBox");
+                    }
+                    Klik("Zaloguj_button");
+                    Klient.Xdotool("search --sync --onlyvisible --name '^GPS ver'");
+                    gps.Kill();
+                    gps.WaitForExit();
+                }
+            }
+            finally
+            {
+                serwer.StandardInput.Close();
+                serwer.WaitForExit();
+                klient.Ui(() => Program.Logform.Show());
+                Directory.Delete(katalog, true);
             }
         }
 

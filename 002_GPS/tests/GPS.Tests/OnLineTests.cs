@@ -160,7 +160,7 @@ namespace GPS.Tests
         }
 
         [Fact]
-        public void AnObjectSilentPastItsLimitGetsTheWarningIconAndABoxUnlessBoxesAreOff()
+        public void AnObjectSilentPastItsLimitGetsTheWarningIconAndABoxAtLoginAndAtASaveUnlessBoxesAreOff()
         {
             // Object 13's device went silent three days before the server's start; its warning is off until the account gives it a limit,
             // and, being inactive, it is listed only when the admin's local setting asks for inactive objects.
@@ -171,6 +171,15 @@ namespace GPS.Tests
                 klient.ZalogujDoKonca("admin", "admin1");
                 Assert.Matches(@"^\[(13 )?Serwis Opel Combo PO 1S003: Brak raportu powyżej: 60 min\] Ostatni raport był o czasie: .+ \(3 dni, ", klient.Komunikat(poczatek: "["));
                 klient.Ui(() => Assert.Equal(new[] { 13 }, OnLine.ListaOnLine.Values.Where(o => o.JakaIkonaSystemowa() == 0).Select(o => o.IdObi)));
+                // A save of own names rebuilds the grids once: one box.
+                klient.Ui(() =>
+                {
+                    Okno.tabControl1.SelectedTab = Okno.tabPage_Ustawienia;
+                    Okno.ZabpszNazwyUzytkownikowButton.PerformClick();
+                });
+                klient.Komunikat(poczatek: "[");
+                System.Threading.Thread.Sleep(3000);
+                klient.Ui(() => Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "MessageBoxForm"));
                 ZapiszKonfiguracje(true, false, nieWyswietlaj: true);
                 klient.ZalogujDoKonca("admin", "admin1");
                 System.Threading.Thread.Sleep(13000);

@@ -70,9 +70,11 @@ namespace GPS.Tests
                 double dystans = double.Parse(okno.PodsumowanieRaporyPrzebiegCzasLabel.Text.Split(new[] { "Całkowity dystans: " }, StringSplitOptions.None)[1], CultureInfo.CurrentCulture);
                 Assert.InRange(suma, dystans - 0.05, dystans + 0.05);
                 Assert.True(okno.raport_progressBar.Maximum == 1 && okno.raport_progressBar.Value == 1);
-                // The file is written before it is opened; opening needs xdg-open, which may be missing here.
-                try { okno.pdfRaport_button.PerformClick(); } catch (Win32Exception) { }
             });
+            // The file is written, then opening it fails (Mono hands it to no viewer): the error shows in a box and the client goes on.
+            klient.Kliknij(okno.pdfRaport_button);
+            Assert.Equal(new Win32Exception(5).Message, klient.Komunikat(poczatek: new Win32Exception(5).Message));
+            klient.Ui(() => Assert.True(okno.Visible));
             string pdf = Directory.GetFiles(katalog, "raportGPS*.pdf").Except(byly).Single();
             string tresc = File.ReadAllText(pdf);
             File.Delete(pdf);

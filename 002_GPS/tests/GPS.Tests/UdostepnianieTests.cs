@@ -41,6 +41,8 @@ namespace GPS.Tests
         {
             Otworz();
             var linki = o.LinkUzytkownikaDataGridView;
+            // Bound at login while the tab was hidden: the link's inner columns stay hidden once it shows.
+            klient.Ui(() => Assert.Equal(new[] { "NazwaUzytkownika", "Opis", "OdCzasu", "DoCzasu", "PokazOpis" }, linki.Columns.Cast<DataGridViewColumn>().Where(k => k.Visible).Select(k => k.Name)));
             Zaznacz(0, 1);
             var n = klient.Ui(() => o.UdostepnijDataGridView.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value).ToArray());
             klient.Ui(() =>
