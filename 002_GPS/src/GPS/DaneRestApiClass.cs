@@ -143,13 +143,12 @@ namespace GPS
             if (listaObiektUstawienia != null)
             {
                 KliForm.Klientform.NazwyObiektUzytkownikaDataGridView.DataSource = KliForm.Klientform.SetSortujNazwyObiektUzytkownikaList(listaObiektUstawienia);
-                UstawKolumnyNazwWlasnych();
             }
         }
 
         /// <summary>
-        /// The own-names grid's column setup. It runs again on every DataBindingComplete, because
-        /// Mono builds the bound columns anew (all read-only) when the hidden tab is first shown.
+        /// The own-names grid's column setup, on every DataBindingComplete: after each binding, and
+        /// again when Mono builds the bound columns anew (all read-only) as the hidden tab is first shown.
         /// </summary>
         internal static void UstawKolumnyNazwWlasnych()
         {

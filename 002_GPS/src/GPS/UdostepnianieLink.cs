@@ -136,9 +136,9 @@ namespace GPS
             var res = await ClientRest.GetLinkUdostepnij(LogForm.LoginDoTcp, LogForm.HasloDoTcp);
             if (res.Item2 == System.Net.HttpStatusCode.OK && res.Item1 != null)
             {
-                // Hidden columns and headers are set after binding because the columns come from
-                // the bound list. When the call fails or returns null, the grid keeps its old
-                // data.
+                // Hidden columns and headers are set after binding (UstawKolumnyLinkow, on
+                // DataBindingComplete) because the columns come from the bound list. When the call
+                // fails or returns null, the grid keeps its old data.
                 KliForm.Klientform.LinkUzytkownikaDataGridView.DataSource = res.Item1;
                 if (rowSelect != -1)
                 {
@@ -146,13 +146,12 @@ namespace GPS
                     if (rowSelect < KliForm.Klientform.LinkUzytkownikaDataGridView.RowCount)
                         KliForm.Klientform.LinkUzytkownikaDataGridView.CurrentCell = KliForm.Klientform.LinkUzytkownikaDataGridView.Rows[rowSelect].Cells["Opis"];
                 }
-                UstawKolumnyLinkow();
             }
         }
 
         /// <summary>
-        /// The links grid's column setup. It runs again on every DataBindingComplete, because Mono
-        /// builds the bound columns anew when the hidden tab is first shown.
+        /// The links grid's column setup, on every DataBindingComplete: after each binding, and again
+        /// when Mono builds the bound columns anew as the hidden tab is first shown.
         /// </summary>
         internal static void UstawKolumnyLinkow()
         {
