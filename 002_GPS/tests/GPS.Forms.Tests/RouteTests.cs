@@ -47,6 +47,7 @@ namespace GPS.Forms.Tests
         [InlineData(new[] { 0, 4 }, 3, 4)]  // upward wins when nearer by more than one floor
         [InlineData(new[] { 3 }, 1, 3)]
         [InlineData(new[] { 1, 2 }, 2, 2)]
+        [InlineData(new[] { 4 }, 0, 4)]  // only the top floor has a passage
         public void ListGoToTheNextBuildingPicksThePassageFloor(int[] passageFloors, int currentFloor, int expectedFloor)
         {
             int finalFloor = -1;

@@ -45,9 +45,9 @@ namespace GPS.Models
         {
             List<int> finalAreaList = new List<int>();
             List<int> tempAreasList = new List<int>();
-            // Starts at Floors.Count so any floor found on the way down beats the upward search
-            // only when it is nearer.
-            int counter = Floors.Count;
+            // Starts above any upward distance plus its one-floor penalty, so with nothing found
+            // on the way down every upper floor is searched.
+            int counter = Floors.Count + 1;
             // Searches downward first, so on equal distance a lower floor wins.
             for (int i = currentFloor; i >= 0; i--)//from currentFloor to basement
             {
