@@ -108,7 +108,7 @@ namespace GPS.Models
         /// </summary>
         public int ClosestPoint(List<int> List, List<List<int>> Graph, int area, Algorithm path)
         {
-            int size = Graph.Count;
+            int size = Graph.Count + 1;
             int closestPoint = area;
             if (List.Count == 1)
             {

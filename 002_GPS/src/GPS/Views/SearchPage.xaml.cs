@@ -80,6 +80,7 @@ namespace GPS.Views
                             buildingsNames.ToArray());
                         switch (actionSheet)
                         {
+                            case null:
                             case "Anuluj":
                                 nextCheck = false;
                                 break;
@@ -107,6 +108,7 @@ namespace GPS.Views
                                 buildingsNames.ToArray());
                             switch (actionSheet)
                             {
+                                case null:
                                 case "Anuluj":
                                     nextCheck = false;
                                     break;
