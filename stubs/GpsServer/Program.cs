@@ -16,7 +16,7 @@ app.Run(async ctx =>
 {
     string cel = ctx.Features.Get<IHttpRequestFeature>().RawTarget;
     int q = cel.IndexOf('?');
-    string[] s = Uri.UnescapeDataString(q < 0 ? cel : cel[..q]).Split('/', StringSplitOptions.RemoveEmptyEntries);
+    string[] s = Uri.UnescapeDataString(q < 0 ? cel : cel[..q])[1..].Split('/');
     string tresc = await new StreamReader(ctx.Request.Body, Encoding.UTF8).ReadToEndAsync();
     IResult wynik;
     try

@@ -39,7 +39,8 @@ namespace GPS
             {
                 HttpResponseMessage response = await ClientHTTP.GetAsync(linkLogSerwer_gGpsRestAppsLog + WebUtility.UrlEncode(path));
                 LogIn login = null;
-                login = await response.Content.ReadAsAsync<LogIn>();
+                // An error answer may carry no login data; its own status is returned all the same.
+                try { login = await response.Content.ReadAsAsync<LogIn>(); } catch { }
                 return (login: login, httpStatusCode: response.StatusCode);
             }
             catch
@@ -628,7 +629,7 @@ namespace GPS
         {
             try
             {
-                string path = "/posttachozlecenie/" + ProceduryMoje.StringToHex(logn) + "/" + ProceduryMoje.StringToHex(haslo);
+                string path = "posttachozlecenie/" + ProceduryMoje.StringToHex(logn) + "/" + ProceduryMoje.StringToHex(haslo);
                 var response = await ClientHTTP.PostAsJsonAsync(linkLogSerwer_GpsRestTacho + WebUtility.UrlEncode(path), tachoZlecenie);
                 return response.StatusCode;
             }

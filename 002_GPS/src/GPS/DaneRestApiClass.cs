@@ -265,7 +265,7 @@ namespace GPS
                     // back to 180 minutes, presumably through MStrToInt.
                     if (MaxCzasBrakKli == -1000)
                     {
-                        MaxCzasBrakKli = (short)ProceduryMoje.MStrToInt(KliForm.Klientform.GlobalMaxBrekKli_textBox.Text, 180);
+                        MaxCzasBrakKli = (short)Math.Min(ProceduryMoje.MStrToInt(KliForm.Klientform.GlobalMaxBrekKli_textBox.Text, 180), short.MaxValue);
                     }
                     bool przekroczonyCzasBrakKli = false;
                     // Zero or a negative limit turns the no-report warning off. For example, a

@@ -205,6 +205,7 @@ namespace GPS
                     };
 
                     PoprzedniaData = etoll.Czas;
+                    numer++;
 
                 }
 

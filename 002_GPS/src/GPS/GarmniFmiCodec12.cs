@@ -30,19 +30,22 @@ namespace GPS
             KliForm.Klientform.Wiadomosci_dataGridView.Refresh();
 
         }
+        // Made once: the text box keeps using the font it is given.
+        private static readonly Font czcionkaObiektu = new Font("Tahoma", 10, FontStyle.Regular);
+        private static readonly Font czcionkaInfo = new Font("Tahoma", 8, FontStyle.Regular);
         /// <summary>
         /// The object line is in red 10 pt and the info line in black 8 pt; each font is set before
         /// its text is appended so it applies to that text.
         /// </summary>
         internal static void WyswietlWiadomoscCodec12(string obiekt, string info)
         {
-            Font font = new Font("Tahoma", 10, FontStyle.Regular);
+            Font font = czcionkaObiektu;
 
             KliForm.Klientform.Codec12richTextBox.SelectionFont = font;
             KliForm.Klientform.Codec12richTextBox.SelectionColor = Color.Red;
             KliForm.Klientform.Codec12richTextBox.AppendText(Environment.NewLine + obiekt);
 
-            font = new Font("Tahoma", 8, FontStyle.Regular);
+            font = czcionkaInfo;
             KliForm.Klientform.Codec12richTextBox.SelectionFont = font;
             KliForm.Klientform.Codec12richTextBox.SelectionColor = Color.Black;
             KliForm.Klientform.Codec12richTextBox.AppendText(Environment.NewLine + info);

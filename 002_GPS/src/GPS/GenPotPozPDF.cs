@@ -114,6 +114,7 @@ namespace GPS
             Bitmap qrCodeImage = qrCode.GetGraphic(2);
 
             var imageYouNeedInMigraDocFormat = PotTraHistPdfForm.ImageToMigraImage(qrCodeImage);
+            qrCodeImage.Dispose(); qrCode.Dispose(); qrCodeData.Dispose(); qrGenerator.Dispose();
 
             var rowOpis = tabelaOpis.AddRow();
             rowOpis.Cells[0].AddParagraph("Położenie:");

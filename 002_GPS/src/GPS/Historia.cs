@@ -110,8 +110,7 @@ namespace GPS
             // map rather than the old route.
             CzyscMapeHistoria();
             var historiaTuple = await ClientRest.GetHistoriaObi(LogForm.LoginDoTcp, LogForm.HasloDoTcp, idObi, odDaty, doDaty);
-            // With no points the method returns here, so the stop and top speed markers are not
-            // rebuilt and keep their old objects.
+            // With no points the method returns here, with no start, stop or top speed marker.
             if (historiaTuple.Item1 == null || historiaTuple.Item1.Count == 0)
             {
                 MessageBox.Show("Brak danych.", "DalraTor GPS", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
@@ -469,6 +468,8 @@ namespace GPS
             LineLayer.Clear();
             KursorCelownikHistoria.UsunCelownik();
             MarkersHist.Markers.Clear();
+            // The start, stop and top speed markers belong to the cleared search.
+            startHistoriiMarker = null; stopHistoriiMarker = null; topSpeedMarker = null;
             ListaHist.Clear();
 
             speedSeries.Enabled = false;

@@ -373,7 +373,7 @@ namespace GPS
             {
                 // Module 3 distance comes from channel 199 in the status text; -1 is returned for
                 // unknown modules or frame types.
-                return ProceduryMoje.MStrToInt(ProceduryMoje.WytnijPoCiaguDoCiągu(this.StanIoWartosci, "199:", ","));
+                return ProceduryMoje.MStrToInt(ProceduryMoje.WytnijPoCiaguDoCiągu(this.StanIoWartosci, ",199:", ","));
             }
 
             if (ModulID == 4)

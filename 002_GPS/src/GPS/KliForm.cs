@@ -37,13 +37,14 @@ namespace GPS
             RbKolejnoscDodnia.Text = "kolejność dodania \u02C5";
             RbKolejnoscDodnia.Click += RadioButtomContextMenuSortowania_Click;
             ToolStripControlHost tchRbDnodnia = new ToolStripControlHost(RbKolejnoscDodnia);
-            // The same separator instance is added twice. A ToolStrip item has a single owner, so
-            // the second Add moves it rather than creating a copy.
+            // One separator above the radio buttons and one below: a ToolStrip item has a single
+            // owner, so a second Add of the same one would move it.
             ToolStripSeparator toolStripSeparator = new ToolStripSeparator { Alignment = ToolStripItemAlignment.Left, Overflow = ToolStripItemOverflow.Never, BackColor = Color.White };
+            ToolStripSeparator toolStripSeparatorPod = new ToolStripSeparator { Alignment = ToolStripItemAlignment.Left, Overflow = ToolStripItemOverflow.Never, BackColor = Color.White };
             ((ObiektyOnLineContextMenuStrip.Items["SortujWedlugToolStripMenuItem"] as ToolStripMenuItem).DropDownItems).Add(toolStripSeparator);
             ((ObiektyOnLineContextMenuStrip.Items["SortujWedlugToolStripMenuItem"]as ToolStripMenuItem).DropDownItems).Add(tchRbNazwa);
             ((ObiektyOnLineContextMenuStrip.Items["SortujWedlugToolStripMenuItem"] as ToolStripMenuItem).DropDownItems).Add(tchRbDnodnia);
-            ((ObiektyOnLineContextMenuStrip.Items["SortujWedlugToolStripMenuItem"] as ToolStripMenuItem).DropDownItems).Add(toolStripSeparator);
+            ((ObiektyOnLineContextMenuStrip.Items["SortujWedlugToolStripMenuItem"] as ToolStripMenuItem).DropDownItems).Add(toolStripSeparatorPod);
             
         }
 
@@ -105,8 +106,9 @@ namespace GPS
 
         private void KliForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing the window is cancelled and the form is only minimised. The form is hidden
-            // this way instead of being disposed.
+            // Closing the window by the user is cancelled and the form is only minimised, instead
+            // of being disposed; a shutdown or the application's exit closes it.
+            if (e.CloseReason != CloseReason.UserClosing) { return; }
             e.Cancel = true;
             this.WindowState = FormWindowState.Minimized;
         }

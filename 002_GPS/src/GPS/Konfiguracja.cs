@@ -29,11 +29,10 @@ namespace GPS
 
         internal static void LadujIzastosujKonfiguracjeProgramu(KlientKonfig konfig)
         {
-            // The reference is stored even when null, so a later save with a null configuration
-            // would fail on the first field assignment.
-            KlientKonfiguracja = konfig;
+            // A null configuration is not stored, so a later save still has one to fill.
             if (konfig != null)
             {
+                KlientKonfiguracja = konfig;
                 //OnLine
                 Klientform.KonfProgWszystkiePrzyStarcieCheckBox.Checked = konfig.OnLineAll;
                 if (konfig.OnLineSel)
@@ -153,7 +152,7 @@ namespace GPS
             KlientKonfiguracja.NiePokBrRap = Klientform.NieWyswInfOBrRapCheckBox.Checked;
 
             //OnLine ustawienie Brak łąćznoscis z koordynatroem
-            KlientKonfiguracja.GlobalMaxCzasBrakKli = (Int16)ProceduryMoje.MStrToInt(Klientform.GlobalMaxBrekKli_textBox.Text, 180);
+            KlientKonfiguracja.GlobalMaxCzasBrakKli = (Int16)Math.Min(ProceduryMoje.MStrToInt(Klientform.GlobalMaxBrekKli_textBox.Text, 180), Int16.MaxValue);
 
             //Historia
             KlientKonfiguracja.HistIkoPost = UstawieniaHistForm.IkPostCheckBox.Checked;

@@ -167,8 +167,9 @@ namespace GPS
             {
                 try
                 {
-                    WebClient wb = new WebClient();
-                    int iVerSoft = ProceduryMoje.MStrToInt(Encoding.UTF8.GetString(wb.DownloadData(Properties.Settings.Default.SerwerAktualizacji + "/updatesoft/updategps_net/kligps_net.html")));
+                    int iVerSoft;
+                    using (WebClient wb = new WebClient())
+                        iVerSoft = ProceduryMoje.MStrToInt(Encoding.UTF8.GetString(wb.DownloadData(Properties.Settings.Default.SerwerAktualizacji + "/updatesoft/updategps_net/kligps_net.html")));
                     if (iVerSoft > VerKli)
                     {
                         nVer = iVerSoft;
@@ -212,6 +213,7 @@ namespace GPS
             }
             else if(nowaVersjaNumerOdleglOdStarej == -2)
             {
+                if (czyReczny) { MessageBox.Show("Brak połączenia z serwerem aktualizacji.", "DalraTor GPS", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
                 UpDateAutoPo30SecAsync();
             }
         }

@@ -345,6 +345,7 @@ namespace GPS
                     //wstawianie danych 
                     RowGridETOLL.Cells["ETOLLdataGridViewLCzas"].Value = EtollSt.Czas.ToLocalTime();
                     RowGridETOLL.DefaultCellStyle.BackColor = System.Drawing.Color.Empty;
+                    RowGridETOLL.DefaultCellStyle.ForeColor = System.Drawing.Color.Empty;
                     if (minPoEtolStatus < 15) { RowGridETOLL.Cells["ETOLLdataGridViewIleCzasuTemu"].Style.ForeColor = System.Drawing.Color.Green; RowGridETOLL.Cells["ETOLLdataGridViewIleCzasuTemu"].Style.SelectionForeColor = System.Drawing.Color.Green; RowGridETOLL.Cells["ETOLLdataGridViewIleCzasuTemu"].Value = minPoEtolStatus.ToString() + " min. OK"; }
 
                     else { RowGridETOLL.Cells["ETOLLdataGridViewIleCzasuTemu"].Style.ForeColor = System.Drawing.Color.Red; RowGridETOLL.Cells["ETOLLdataGridViewIleCzasuTemu"].Style.SelectionForeColor = System.Drawing.Color.Red; RowGridETOLL.Cells["ETOLLdataGridViewIleCzasuTemu"].Value = minPoEtolStatus.ToString() + " min.>15"; }
@@ -436,6 +437,7 @@ namespace GPS
             {
                 OnLine.markersOnLine.Markers.Remove(marker);
             }
+            marker?.Dispose();
 
             if (alarm == -1) // ikona z IO GPS
             {
@@ -537,9 +539,8 @@ namespace GPS
                 }
             }
 
-            // Blocks the calling thread before the first await, so the wait happens on the
-            // caller's thread.
-            Thread.Sleep(setwait);
+            // Waits without blocking the calling thread.
+            await Task.Delay(setwait);
             
             var tmpglat = this.Lat.ToString();
             var tmpglon = this.Lng.ToString();
@@ -629,6 +630,7 @@ namespace GPS
                                         if (popCoord.Latitude != 0 && popCoord.Longitude != 0) { dystansTmpInc += popCoord.GetDistanceTo(nowCoord); }
                                         popCoord.Latitude = nowCoord.Latitude; popCoord.Longitude = nowCoord.Longitude;
                                     }
+                                    else { popCoord.Latitude = historiaDziennaDoOnLine.Lat; popCoord.Longitude = historiaDziennaDoOnLine.Lng; }
                                     // od do speed
                                     if (TopSpeed < historiaDziennaDoOnLine.Speed) { TopSpeed = historiaDziennaDoOnLine.Speed; }
                                     // czas postoju / czas jazdy
@@ -677,6 +679,8 @@ namespace GPS
                             }
                         }
                     }
+                    // Released too when the call failed or brought no list, so a later report tries again.
+                    locOdswChartsMysqlPrzebiegowCzasowPracy = false;
 
                 }
             }
@@ -704,6 +708,7 @@ namespace GPS
                     }
                     if (speedSeries != null)
                         speedSeries.Dispose();
+                    timerMaxCzasBrakKli.Dispose();
                     // Finalizer suppression sits inside the disposing branch, so it happens only
                     // through Dispose().
                     GC.SuppressFinalize(this);

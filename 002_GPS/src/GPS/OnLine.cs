@@ -39,7 +39,10 @@ namespace GPS
                 Lat = lat;
                 Lng = lng;
                 if (lat == 0 && lng == 0)
+                {
+                    markersOnLine.Markers.Remove(Celownik_Marker);
                     return;
+                }
                 if (IdObi != -1)
                 {
                     if (markersOnLine.Markers.Any(a => a == Celownik_Marker))
@@ -67,8 +70,8 @@ namespace GPS
         internal static void OnLineRun()
         {
             // One-shot timer: fires once after ARI ms (15000 = 15 s) and is re-armed by the
-            // callback, so polls never overlap. A re-login re-arms the same timer instead of adding
-            // a second one.
+            // callback; a poll still running then is not started again (UpdateOnLineUI). A re-login
+            // re-arms the same timer instead of adding a second one.
             if (TimerOnline2 == null) TimerOnline2 = new System.Threading.Timer(_ => TimerOnline2_ElapsedT(), null, ARI, Timeout.Infinite);
             else TimerOnline2.Change(ARI, Timeout.Infinite);
         }
@@ -81,7 +84,7 @@ namespace GPS
                 TimerOnline2.Change(Timeout.Infinite, -1);
 
                 // Invoke blocks this pool thread until UpdateOnLineUI returns at its first await,
-                // not until the whole async chain finishes.
+                // not until the whole async chain finishes; UpdateOnLineUI keeps polls apart.
                 KliForm.Klientform.Invoke(new Action(() => UpdateOnLineUI()));
             }
             finally
@@ -92,15 +95,27 @@ namespace GPS
         }
         private static bool CzyPokazywacBledneRapotyZPrzyszlosci = true;
         private static bool bylaUreataPoloCzenia = false;
+        private static bool trwaOdpytywanie = false;
         /// <summary>
         /// async void: exceptions from the awaited calls are not observed by the timer callback.
+        /// The timer is re-armed at the first await, so a poll that outlasts the interval makes
+        /// the next tick return here instead of starting a second poll beside it.
         /// </summary>
         private static async void UpdateOnLineUI()
         {
-            await GetOnlineObiekt();
-            await ETOLL.GetEtollStatus();
-            await Tacho.GetTacho();
-            await GetWiadomosciPrzyStarcie();
+            if (trwaOdpytywanie) return;
+            trwaOdpytywanie = true;
+            try
+            {
+                await GetOnlineObiekt();
+                await ETOLL.GetEtollStatus();
+                await Tacho.GetTacho();
+                await GetWiadomosciPrzyStarcie();
+            }
+            finally
+            {
+                trwaOdpytywanie = false;
+            }
         }
         private static async Task GetOnlineObiekt()
         {
@@ -127,12 +142,14 @@ namespace GPS
                 }
                 if (Konfiguracja.DaneLog.AdminUser == 1 && CzyPokazywacBledneRapotyZPrzyszlosci && BledneRaportyZprzyslosci != "")
                 {
-                    // Shown on a pool thread so the modal box does not block the UI thread;
-                    // answering No turns these warnings off for the session.
+                    // Shown on a pool thread so the modal box does not block the UI thread; no other
+                    // box opens while it is shown, and answering No turns these warnings off for the
+                    // session.
+                    CzyPokazywacBledneRapotyZPrzyszlosci = false;
                     Task.Run(() =>
                     {
-                        if (System.Windows.Forms.MessageBox.Show("Błedne raporty \"z przysłości\":" + BledneRaportyZprzyslosci + ". Pokazać przy kolejnym wystąpieniu ?", "DalraTor GPS " + System.DateTime.Now.ToString("dd'.'MM'.'yyyy HH':'mm':'ss"), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.No)
-                            CzyPokazywacBledneRapotyZPrzyszlosci = false;
+                        if (System.Windows.Forms.MessageBox.Show("Błedne raporty \"z przysłości\":" + BledneRaportyZprzyslosci + ". Pokazać przy kolejnym wystąpieniu ?", "DalraTor GPS " + System.DateTime.Now.ToString("dd'.'MM'.'yyyy HH':'mm':'ss"), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.Yes)
+                            CzyPokazywacBledneRapotyZPrzyszlosci = true;
                     });
                 }
                 // Once a drop has happened, the title keeps showing the reconnect count after
@@ -230,7 +247,7 @@ namespace GPS
                             KiedyBylaWiadPrzyStarcie = System.DateTime.UtcNow;
                             InterwalWiadPrzyStarcie = -1;
                             widomoscWyswietlona = true;
-                            System.Windows.Forms.MessageBox.Show(w.Wiadomosc, string.Format("Wiadomość: {0}", licznikWiad++), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question);
+                            System.Windows.Forms.MessageBox.Show(w.Wiadomosc, string.Format("Wiadomość: {0}", Interlocked.Increment(ref licznikWiad) - 1), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question);
                             widomoscWyswietlona = false;
                             InterwalWiadPrzyStarcie = w.EmisjaCoIleMin;
 

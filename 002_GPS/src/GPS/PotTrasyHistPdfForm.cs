@@ -165,6 +165,7 @@ namespace GPS
                 // Mapa w PDF
                 Image zdjecie = KliForm.Klientform.Hist_gMap.ToImage();
                 var zdj = ImageToMigraImage(zdjecie);
+                zdjecie.Dispose();
 
                 Row row12 = tableTitle1.AddRow();
                 Cell cell12 = row12.Cells[0];
@@ -191,7 +192,7 @@ namespace GPS
                 tableBaza.Rows.LeftIndent = Unit.FromMillimeter(5);
 
                 // Before you can add a row, you must define the columns
-                Column columnBaza = tableBaza.AddColumn("1,5cm");
+                Column columnBaza = tableBaza.AddColumn("1.5cm");
                 columnBaza.Format.Alignment = ParagraphAlignment.Left;
                 Column columnBaza1 = tableBaza.AddColumn("7cm");
                 columnBaza1.Format.Alignment = ParagraphAlignment.Left;
@@ -201,7 +202,7 @@ namespace GPS
                 columnBaza3.Format.Alignment = ParagraphAlignment.Left;
                 Column columnBaza4 = tableBaza.AddColumn("3cm");
                 columnBaza4.Format.Alignment = ParagraphAlignment.Left;
-                Column columnBaza5 = tableBaza.AddColumn("2,5cm");
+                Column columnBaza5 = tableBaza.AddColumn("2.5cm");
                 columnBaza5.Format.Alignment = ParagraphAlignment.Left;
 
                 // Create the header of the table.

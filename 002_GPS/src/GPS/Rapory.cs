@@ -153,14 +153,14 @@ namespace GPS
                                                                         AddMilliseconds(100).ToOADate();
                             }
                             // For ModulID 3, unless the vehicle is set to always use coordinates,
-                            // distance comes from the value after "199:" in Stan_IO. The day's
+                            // distance comes from the value after ",199:" in Stan_IO. The day's
                             // first record is left out because ileRazyWChange is 1 there.
                             if (enumerator.Current.ModulID == 3 && przebiegZLatLngZawsze == false)
                             {
                                 if (ileRazyWChange > 1 )
                                 dystansRap += ProceduryMoje.MStrToFloat(ProceduryMoje.
                                     WytnijPoCiaguDoCiągu(enumerator.Current.Stan_IO,
-                                                                                    "199:", ","));
+                                                                                    ",199:", ","));
                             }
                             else
                             {
@@ -299,9 +299,11 @@ namespace GPS
                             if (dataRap.Date == DateTime.Now.Date)
                             {
                                 // For the current day, stop time and stay are measured up to the
-                                // present moment, not to the end of the day.
-                                KliForm.Klientform.RaportdataGridView.Rows[nowyWiersz].Cells["CzasPobytuRap"].Value = $"dni:{czasPobytuInc.ToString("%d")} godzin:{(DateTime.Now.Subtract(DateTime.Now.Date) + czasPobytuInc).ToString("hh\\:mm\\:ss")}";
-                                KliForm.Klientform.RaportdataGridView.Rows[nowyWiersz].Cells["CzasPostojuRap"].Value = DateTime.FromOADate(DateTime.Now.ToOADate() - czasJazdyRap).ToString("HH:mm:ss");
+                                // present moment, not to the end of the day; after a crossing on
+                                // this day, from that crossing.
+                                TimeSpan pobytDzis = rysujLinieMiedzyPunktami == true ? DateTime.Now.Subtract(dataRapPopCaloscwDanymKraju) : DateTime.Now.Subtract(DateTime.Now.Date) + czasPobytuInc;
+                                KliForm.Klientform.RaportdataGridView.Rows[nowyWiersz].Cells["CzasPobytuRap"].Value = $"dni:{czasPobytuInc.ToString("%d")} godzin:{pobytDzis.ToString("hh\\:mm\\:ss")}";
+                                KliForm.Klientform.RaportdataGridView.Rows[nowyWiersz].Cells["CzasPostojuRap"].Value = rysujLinieMiedzyPunktami == true ? (pobytDzis - DateTime.FromOADate(czasJazdyRap).TimeOfDay).ToString("hh\\:mm\\:ss") : DateTime.FromOADate(DateTime.Now.ToOADate() - czasJazdyRap).ToString("HH:mm:ss");
                             }
                             else if (rysujLinieMiedzyPunktami == true)
                             {

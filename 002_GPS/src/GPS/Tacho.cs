@@ -341,6 +341,7 @@ namespace GPS
             if ((DateTime.UtcNow - OstatnioPobraneZlecenia).TotalMinutes < 1) { return; }
 
             if (KliForm.Klientform.tabControl1.SelectedIndex != 4) { return; }
+            OstatnioPobraneZlecenia = DateTime.UtcNow;
 
             // pobranie info o zleceniach
             Func<DateTime, bool, string> ShowDateTimeGrigTachoLocalTime = (DateTime dt, bool czyPam) => dt == DateTime.MinValue || !czyPam ? "---" : dt.ToLocalTime().ToString();
@@ -507,6 +508,8 @@ namespace GPS
                 // Messages are shown off the UI thread so the grid refresh goes on without waiting
                 // for the user.
                 _ = Task.Run(() => { MessageBox.Show("Zlecenie zarejestrowane", "DalraTor GPS", MessageBoxButtons.OK, MessageBoxIcon.Information); });
+                // The new order shows at once, whenever the last refresh was.
+                OstatnioPobraneZlecenia = DateTime.MinValue;
                 await GetTacho();
             }
             else

@@ -61,7 +61,8 @@ namespace GPS
             // accepted.
             if (czasOd > czasDo) { MessageBox.Show("data początkowa musi być mniejsza od daty końcowej...", "DalraTor GPS", MessageBoxButtons.OK, MessageBoxIcon.Information); return; }
     
-            if (KliForm.Klientform.EdycjaLinkCheckBox.Checked)
+            // With no link in the grid there is nothing to edit, and a new link is saved.
+            if (KliForm.Klientform.EdycjaLinkCheckBox.Checked && KliForm.Klientform.LinkUzytkownikaDataGridView.RowCount > 0)
             {
                 if (KliForm.Klientform.LinkUzytkownikaDataGridView.RowCount > 0)
                     rowSelect = KliForm.Klientform.LinkUzytkownikaDataGridView.SelectedRows[0].Index;

@@ -22,7 +22,9 @@ namespace GPS
 
         private void UstawieniaHistoriiForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancel so the shared static instance is never disposed; closing only hides it.
+            // Cancel so the shared static instance is never disposed by the user; closing only hides
+            // it. A shutdown or the application's exit closes it.
+            if (e.CloseReason != CloseReason.UserClosing) { return; }
             e.Cancel = true;
             Hide();
         }

@@ -39,9 +39,8 @@ namespace GPS
                 // file are ignored.
                 XmlNode oldChild = xmlDocument.GetElementsByTagName("coordinates")[0];
                 string innerText = oldChild?.InnerText.Trim() ?? "";
-                // Tuples are separated by single spaces only. Newlines or repeated spaces produce
-                // fragments that are parsed as points anyway.
-                string[] textLine = innerText.Split(new char[] { ' ' });
+                // Tuples are separated by any run of spaces, tabs or line breaks.
+                string[] textLine = innerText.Split(new char[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
                 if ((innerText != "") && (Enumerable.Count<string>(textLine) > 0))
                 {
                     GMapRoute item = new GMapRoute("KML_single_line")

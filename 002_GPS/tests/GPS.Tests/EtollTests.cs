@@ -75,7 +75,7 @@ namespace GPS.Tests
                 // 17 points: a green and a red marker at the ends, a dot and a row for each but the last.
                 Assert.Equal(18, ETOLL.EtollPoints.Markers.Count);
                 Assert.Equal(16, g.Rows.Count);
-                Assert.Equal(DateTime.Today.AddDays(-1).ToString("dd'.'MM'.'yy") + " 05:20:00 (1200 s)", g.Rows[1].Cells[0].Value);
+                Assert.Equal(DateTime.Today.AddDays(-1).ToString("dd'.'MM'.'yy") + " 05:20:00 (1200 s) -> ", g.Rows[1].Cells[0].Value);
                 Assert.Equal(new[] { Color.Yellow, Color.Red }, new[] { g.Rows[0].DefaultCellStyle.BackColor, g.Rows[15].DefaultCellStyle.BackColor });
                 okno.ETOLL_gMap.Refresh(); // places the markers where the map draws them
                 var punkt = ETOLL.EtollPoints.Markers[5];

@@ -218,7 +218,7 @@ namespace GPS.Tests
         {
             klient.ZalogujDoKonca("admin", "admin1");
             string plik = Path.GetTempFileName();
-            File.WriteAllText(plik, "<kml><Placemark><LineString><coordinates>16.9,52.4,0 17.0,52.45,0 17.1,52.5,0</coordinates></LineString></Placemark></kml>");
+            File.WriteAllText(plik, "<kml><Placemark><LineString><coordinates>16.9,52.4,0\n17.0,52.45,0  17.1,52.5,0</coordinates></LineString></Placemark></kml>");
             var menu = klient.Ui(() => O.Hist_gMap.ContextMenuStrip.Items);
             // The file dialog is modal: the menu is clicked without waiting, then the file's name is typed and Open pressed.
             Program.Logform.BeginInvoke((Action)(() => menu["OtworzPlikKmlToolStripMenuItem"].PerformClick()));

@@ -185,6 +185,13 @@ namespace GPS.Tests
                 Assert.False(Program.Logform.Visible);
                 KliForm.Klientform.Close();
                 Assert.True(KliForm.Klientform.Visible && !KliForm.Klientform.IsDisposed);
+                // A shutdown's close is not cancelled, neither by the main window nor by the history settings.
+                foreach (Form f in new Form[] { KliForm.Klientform, UstawieniaHistoriiForm.UstawieniaHistForm })
+                {
+                    var zamykanie = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
+                    typeof(Form).GetMethod("OnFormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { zamykanie });
+                    Assert.False(zamykanie.Cancel);
+                }
             });
             Program.Logform.BeginInvoke(new Action(KliForm.Klientform.button1.PerformClick));
             klient.Komunikat(DialogResult.No, "Czy na pewno chcesz zakmnąć program");

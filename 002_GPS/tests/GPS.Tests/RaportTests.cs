@@ -22,8 +22,8 @@ namespace GPS.Tests
         readonly Klient klient = Klient.Wspolny;
         KliForm okno => KliForm.Klientform;
 
-        /// <summary>Ticks object 101, sets the last two whole days and presses Raport; waits for rows (day rows, plus crossings when granice).</summary>
-        void Raport(bool granice, int wierszy)
+        /// <summary>Ticks object 101, sets the days (the last two whole ones unless given) and presses Raport; waits for rows (day rows, plus crossings when granice).</summary>
+        void Raport(bool granice, int wierszy, int odDnia = -2, int doDnia = -1)
         {
             klient.Ui(() =>
             {
@@ -31,8 +31,8 @@ namespace GPS.Tests
                 var g = okno.ObiektyRaportdataGridView;
                 int w = g.Rows.Cast<DataGridViewRow>().First(r => (int)r.Cells[2].Value == 101).Index;
                 typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { new DataGridViewCellEventArgs(0, w) });
-                okno.OdDatyRaportdateTimePicker.Value = new DateTime(DateTime.Today.AddDays(-2).Ticks); // as picked: Kind Unspecified
-                okno.DoDatyRaportdateTimePicker.Value = new DateTime(DateTime.Today.AddDays(-1).Ticks);
+                okno.OdDatyRaportdateTimePicker.Value = new DateTime(DateTime.Today.AddDays(odDnia).Ticks); // as picked: Kind Unspecified
+                okno.DoDatyRaportdateTimePicker.Value = new DateTime(DateTime.Today.AddDays(doDnia).Ticks);
                 okno.oznaczPrzekroczeniaGranic_checkBox.Checked = granice;
                 okno.raport_button.PerformClick();
             });
@@ -87,6 +87,25 @@ namespace GPS.Tests
             klient.Ui(() => Assert.True(okno.RaportdataGridView.Rows.Count == 0 && okno.PodsumowanieRaporyPrzebiegCzasLabel.Text == "" && okno.raportDla_label.Text == ""));
             Program.Logform.BeginInvoke((Action)(() => okno.pdfRaport_button.PerformClick()));
             Assert.Equal("Najpierw wygeneruj raport...", klient.Komunikat(poczatek: "Najpierw"));
+            Wyloguj();
+        }
+
+        /// <summary>
+        /// After a crossing today (08:10 and 10:20 on today's route, from 05:00), today's day row is measured from
+        /// the last crossing up to now: its stop and driving times make up its stay. Earlier in the day it has none.
+        /// </summary>
+        [Fact]
+        public void AfterACrossingTodayStopAndDrivingMakeUpTheStayUpToNow()
+        {
+            klient.ZalogujDoKonca("demo", "demo1");
+            TimeSpan teraz = DateTime.Now.TimeOfDay;
+            int dzis = teraz < new TimeSpan(5, 0, 0) ? 0 : 1 + new[] { new TimeSpan(8, 10, 0), new TimeSpan(10, 20, 0) }.Count(t => teraz > t);
+            Raport(true, 3 + dzis, -1, 0);
+            klient.Ui(() =>
+            {
+                TimeSpan Czas(string kolumna) => TimeSpan.Parse(Komorka(2 + dzis, kolumna).Split(new[] { "godzin:" }, StringSplitOptions.None).Last());
+                if (dzis > 1) Assert.InRange((Czas("CzasPostojuRap") + Czas("CzasPracyRap") - Czas("CzasPobytuRap")).Duration().TotalSeconds, 0, 2);
+            });
             Wyloguj();
         }
     }

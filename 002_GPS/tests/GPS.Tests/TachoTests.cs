@@ -49,7 +49,11 @@ namespace GPS.Tests
                 Assert.Equal("Zlecenie zarejestrowane", klient.Komunikat(poczatek: "Zlecenie"));
             }
             // The first is done by the next listing; the one for no file ends in error at a poll.
-            klient.Czekaj(() => pobrane.Rows.Count == 1 && kolejka.Rows.Count == 1 && kolejka[7, 0].Value.ToString().StartsWith("error"), 40);
+            klient.Czekaj(() => pobrane.Rows.Count == 1 && kolejka.Rows.Count == 1 && kolejka[7, 0].Value.ToString().StartsWith("error"), 100);
+            // The grids were just refreshed, and are refreshed at most once a minute: one asked for at once leaves them as they are.
+            var stan = klient.Ui(() => kolejka[7, 0].Value);
+            klient.Ui(() => { kolejka[7, 0].Value = "-"; return Tacho.GetTacho(); }).Wait();
+            klient.Ui(() => { Assert.Equal("-", kolejka[7, 0].Value); kolejka[7, 0].Value = stan; });
             klient.Ui(() =>
             {
                 Assert.Subset(statusy, new HashSet<object> { pobrane[1, 0].Value, kolejka[1, 0].Value });

@@ -49,6 +49,7 @@ namespace GPS.Tests
             {
                 Assert.Equal((5, "Zaznaczone: 2"), (o.tabControl1.SelectedIndex, o.IloscWybranychObiektowLinkUdostepnienieLabel.Text));
                 (o.OdDatyUdostepnijDateTimePicker.Value, o.DoDatyUdostepnijDateTimePicker.Value, o.OpisLinkTextBox.Text) = (DateTime.Today, DateTime.Today.AddDays(3), "Dla odbiorcy");
+                o.EdycjaLinkCheckBox.Checked = true; // with no link to edit yet, a new one is saved
                 o.ZapisLinkButton.PerformClick();
             });
             klient.Czekaj(() => linki.Rows.Count == 1 && (string)linki["Opis", 0].Value == "Dla odbiorcy");
