@@ -12,7 +12,7 @@ namespace GPS.Models
         /// </summary>
         public List<int> Path(List<List<int>> Graph, int start, int stop)    
         {
-            List<int> P = new List<int>();
+            List<int> parents = new List<int>();
             List<int> result = new List<int>();
 
             if (start == stop)
@@ -25,10 +25,10 @@ namespace GPS.Models
             {
                 // -10 marks an unvisited node; every node index in Graph must be below
                 // Graph.Count.
-                P.Add(-10);
+                parents.Add(-10);
             }
 
-            int j = CreatePath(Graph, P, start, stop);
+            int j = CreatePath(Graph, parents, start, stop);
 
             if (j == -500)
             {               
@@ -40,7 +40,7 @@ namespace GPS.Models
             do
             {
                 result.Add(j);
-                j = P[j];
+                j = parents[j];
             } while (j != -1);
 
             result.Reverse();
@@ -50,37 +50,37 @@ namespace GPS.Models
         }
 
         /// <summary>
-        /// Processes the graph one BFS layer at a time, filling P with each node's parent; returns
+        /// Processes the graph one BFS layer at a time, filling parents with each node's parent; returns
         /// stop, or -500 when the frontier empties.
         /// </summary>
-        public int CreatePath(List<List<int>> Graph, List<int> P, int start, int stop)
+        public int CreatePath(List<List<int>> Graph, List<int> parents, int start, int stop)
         {
-            List<int> M = new List<int>();
-            List<int> M2 = new List<int>();
+            List<int> layer = new List<int>();
+            List<int> nextLayer = new List<int>();
 
-            M.Add(start);
+            layer.Add(start);
             // -1 marks the start as visited and ends the parent walk in Path.
-            P[start] = -1;
+            parents[start] = -1;
             do
             {
-                foreach (int k in M)
+                foreach (int k in layer)
                 {
                     foreach (int j in Graph[k])
                     {
-                        if (P[j] == -10)
+                        if (parents[j] == -10)
                         {
-                            P[j] = k;
+                            parents[j] = k;
                             if (j == stop)
                             {
                                 return j;
                             }
-                            M2.Add(j);
+                            nextLayer.Add(j);
                         }
                     }
                 }
-                M = M2;
-                M2 = new List<int>();
-            } while (M.Count != 0);
+                layer = nextLayer;
+                nextLayer = new List<int>();
+            } while (layer.Count != 0);
             return -500;
         }
     }

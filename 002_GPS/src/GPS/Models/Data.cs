@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using Newtonsoft.Json;
 using System.IO;
-using GPS.Models;
 
 namespace GPS.Models
 {
@@ -14,7 +13,6 @@ namespace GPS.Models
         /// </summary>
         public List<AnyType> GetData(string path)
         {
-            List<AnyType> ListToFill = new List<AnyType>();
             Stream data = Consts.AssemblyData.Assembly.GetManifestResourceStream(path);
             var json = "";
             using (var reader = new StreamReader(data))

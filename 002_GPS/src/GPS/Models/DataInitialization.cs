@@ -14,10 +14,6 @@ namespace GPS.Models
 
         public DataInitialization()
         {
-            AllBuildings = new List<Building>();
-            BuildingGraph = new List<List<GraphParameters>>();
-            AllRooms = new List<ParamethersRoom>();
-
             // All three resources load synchronously in the constructor, so
             // Consts.AssemblyData.Assembly must already be set.
             AllBuildings = GetAllBuildings.GetData("GPS.Assets.JsonFiles.AllBuildings.json");

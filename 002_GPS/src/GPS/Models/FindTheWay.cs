@@ -52,9 +52,7 @@ namespace GPS.Models
         public FindTheWay()
         {
             data = new DataInitialization();
-            allBuildings = new List<Building>();
             allBuildings = data.AllBuildings;
-            buildingGraph = new List<List<GraphParameters>>();
             buildingGraph = data.BuildingGraph;
             path = new Algorithm();
             methods = new Methods();
@@ -68,13 +66,10 @@ namespace GPS.Models
         /// </summary>
         public List<List<ParamethersRoom>> CheckRooms(string room1, string room2)
         {
-            List<ParamethersRoom> rooms = new List<ParamethersRoom>();
             List<List<ParamethersRoom>> listOfRooms = new List<List<ParamethersRoom>>();
-            rooms = data.AllRooms;
-            listOfRooms.Add(new List<ParamethersRoom>());
-            listOfRooms[0] = rooms.Where(s => s.Name.ToLower() == room1.ToLower()).ToList();
-            listOfRooms.Add(new List<ParamethersRoom>());
-            listOfRooms[1] = rooms.Where(s => s.Name.ToLower() == room2.ToLower()).ToList();
+            List<ParamethersRoom> rooms = data.AllRooms;
+            listOfRooms.Add(rooms.Where(s => s.Name.ToLower() == room1.ToLower()).ToList());
+            listOfRooms.Add(rooms.Where(s => s.Name.ToLower() == room2.ToLower()).ToList());
             return listOfRooms;
         }
 
@@ -84,16 +79,15 @@ namespace GPS.Models
         /// </summary>
         public bool GetRooms(string room1, string room2, int building1, int building2)
         {
-            List<ParamethersRoom> search2d = new List<ParamethersRoom>();
             List<ParamethersRoom> rooms = data.AllRooms;
-            List<ParamethersRoom> search1d = rooms.Where(s => s.Name.ToLower() == room1.ToLower() && s.Building == building1).ToList();
-            List<ParamethersRoom> search2 = rooms.Where(s => s.Name.ToLower() == room2.ToLower() && s.Building == building2).ToList();
-            if (search1d.Count == 0 || search2.Count == 0)
+            List<ParamethersRoom> room1Matches = rooms.Where(s => s.Name.ToLower() == room1.ToLower() && s.Building == building1).ToList();
+            List<ParamethersRoom> room2Matches = rooms.Where(s => s.Name.ToLower() == room2.ToLower() && s.Building == building2).ToList();
+            if (room1Matches.Count == 0 || room2Matches.Count == 0)
             {
                 return false;
             }
-            this.room1 = search1d[0];
-            this.room2 = search2[0];
+            this.room1 = room1Matches[0];
+            this.room2 = room2Matches[0];
             return true;
         }
 
@@ -149,18 +143,18 @@ namespace GPS.Models
             // intermediate floor and loop again.
             while (currentFloor != finalFloor)
             {
-                // StairsList can move minus toward currentFloor until some staircase serves both
-                // floors.
-                int minus = finalFloor;
-                List<int> StairsList = methods.StairsList(allBuildings[way[building]].Stairs, ref minus, currentFloor);
-                ObjectsReturned toFunctionFindPoint = methods.FindPoint(StairsList, currentFloor, allBuildings[way[building]].Stairs);
-                int closestPoint = methods.ClosestPoint(toFunctionFindPoint.AreasList, allBuildings[way[building]].Floors[currentFloor].Graph, currentArea, path);
+                // StairsList can move landingFloor toward currentFloor until some staircase serves
+                // both floors.
+                int landingFloor = finalFloor;
+                List<int> StairsList = methods.StairsList(allBuildings[way[building]].Stairs, ref landingFloor, currentFloor);
+                ObjectsReturned stairsAreas = methods.FindPoint(StairsList, currentFloor, allBuildings[way[building]].Stairs);
+                int closestPoint = methods.ClosestPoint(stairsAreas.AreasList, allBuildings[way[building]].Floors[currentFloor].Graph, currentArea, path);
                 nextArea = closestPoint;
-                int numberOfStaircase = toFunctionFindPoint.StairsList[toFunctionFindPoint.AreasList.IndexOf(closestPoint)];
-                Stairs Stair = allBuildings[way[building]].Stairs[numberOfStaircase];
-                int index = Stair.Floors.IndexOf(minus);
-                currentArea = Stair.Areas[index];
-                currentFloor = minus;
+                int numberOfStaircase = stairsAreas.StairsList[stairsAreas.AreasList.IndexOf(closestPoint)];
+                Stairs staircase = allBuildings[way[building]].Stairs[numberOfStaircase];
+                int index = staircase.Floors.IndexOf(landingFloor);
+                currentArea = staircase.Areas[index];
+                currentFloor = landingFloor;
             }
         }
 
@@ -174,21 +168,20 @@ namespace GPS.Models
             {
                 int closestPoint = methods.ClosestPoint(finalAreas, allBuildings[way[building]].Floors[currentFloor].Graph, currentArea, path);
                 nextArea = closestPoint;
-                Area Area = allBuildings[way[building]].Floors[currentFloor].Areas[closestPoint];
-                int BuildingNumber = Area.NeighboursBuildings.IndexOf(way[building + 1]);
-                currentArea = Area.NeighboursAreas[BuildingNumber];
+                Area area = allBuildings[way[building]].Floors[currentFloor].Areas[closestPoint];
+                int passage = area.NeighboursBuildings.IndexOf(way[building + 1]);
+                currentArea = area.NeighboursAreas[passage];
             }
             else
             {
                 nextArea = finalAreas[0];
-                currentArea = (finalAreas[0]);
+                currentArea = finalAreas[0];
             }
         }
 
         public List<ParamethersRoom> GetRoomsListOnSpecifiedArea(int areaIndex, int floorIndex, int buildingIndex)
         {
-            var result = data.AllRooms.Where(room => room.Area == areaIndex && room.Building == buildingIndex && room.Floor == floorIndex).ToList();
-            return result;
+            return data.AllRooms.Where(room => room.Area == areaIndex && room.Building == buildingIndex && room.Floor == floorIndex).ToList();
         }
 
         /// <summary>

@@ -13,10 +13,10 @@ namespace GPS.Models
         public List<int> StairsList(List<Stairs> Stairs, ref int tempFloor, int currentFloor)
         {
             List<int> StairsIndex = new List<int>();
-            int minus = 1;
+            int step = 1;
             if (tempFloor - currentFloor > 0)
             {
-                minus = -1;
+                step = -1;
             }
             do
             {
@@ -35,7 +35,7 @@ namespace GPS.Models
                 {
                     return StairsIndex;
                 }
-                tempFloor += minus;
+                tempFloor += step;
             }
             while (tempFloor != currentFloor);
             return StairsIndex;
@@ -106,16 +106,15 @@ namespace GPS.Models
         /// Chooses the candidate with the shortest path from area; a single candidate is returned
         /// without searching, and unreachable ones are skipped.
         /// </summary>
-        public int ClosestPoint(List<int> List, List<List<int>> Graph, int area, Algorithm path)
+        public int ClosestPoint(List<int> candidates, List<List<int>> Graph, int area, Algorithm path)
         {
             int size = Graph.Count + 1;
             int closestPoint = area;
-            if (List.Count == 1)
+            if (candidates.Count == 1)
             {
-                closestPoint = List[0];
-                return closestPoint;
+                return candidates[0];
             }
-            foreach (int i in List)
+            foreach (int i in candidates)
             {
                 List<int> way = path.Path(Graph, area, i);
                 if (way.Count == 0)
