@@ -1,3 +1,5 @@
+using GPS.Consts;
+
 namespace GPS.Services
 {
     public class MappingService
@@ -11,19 +13,19 @@ namespace GPS.Services
             switch (buildingIndex)
             {
                 case 0:
-                    return "L-28";
+                    return BuildingConsts.L28;
                 case 1:
-                    return "L-27";
+                    return BuildingConsts.L27;
                 case 2:
-                    return "L-29";
+                    return BuildingConsts.L29;
                 case 3:
-                    return "L-30";
+                    return BuildingConsts.L30;
                 case 4:
-                    return "L-31";
+                    return BuildingConsts.L31;
                 case 5:
-                    return "L-33";
+                    return BuildingConsts.L33;
                 case 6:
-                    return "L-33 ";       
+                    return BuildingConsts.L33b;
                 default:
                     return string.Empty;
             }
@@ -33,19 +35,19 @@ namespace GPS.Services
         {
             switch (buildingName)
             {
-                case "L-27":
+                case BuildingConsts.L27:
                     return 1;
-                case "L-28":
+                case BuildingConsts.L28:
                     return 0;
-                case "L-29":
+                case BuildingConsts.L29:
                     return 2;
-                case "L-30":
+                case BuildingConsts.L30:
                     return 3;
-                case "L-31":
+                case BuildingConsts.L31:
                     return 4;
-                case "L-33":
+                case BuildingConsts.L33:
                     return 5;
-                case "L-33 ":
+                case BuildingConsts.L33b:
                     return 6;
                 default:
                     // Unknown names return -500, the same sentinel Algorithm uses for "no path".
@@ -62,17 +64,17 @@ namespace GPS.Services
             switch (floorIndex)
             {
                 case 0:
-                    return -1;
+                    return FloorConsts.Basement;
                 case 1:
-                    return 0;
+                    return FloorConsts.GroundFloor;
                 case 2:
-                    return 1;
+                    return FloorConsts.FirstFloor;
                 case 3:
-                    return 2;
+                    return FloorConsts.SecondFloor;
                 case 4:
-                    return 3;
+                    return FloorConsts.ThirdFloor;
                 case 5:
-                    return 4;                
+                    return FloorConsts.FourthFloor;
                 default:
                     return int.MaxValue;
             }

@@ -1,3 +1,4 @@
+using GPS.Consts;
 using GPS.Models;
 using GPS.Services;
 using GPS.ViewModels;
@@ -37,7 +38,7 @@ namespace GPS.Views
                 return;
             }
 
-            PushNotification("Wyszukiwanie w toku...", Color.FromRgb(244, 92, 66));
+            PushNotification(SearchConst.SearchInProgress, Color.FromRgb(244, 92, 66));
 
             var searchService = new FindTheWay();
             var nextCheck = true;
@@ -61,7 +62,7 @@ namespace GPS.Views
 
                 if (checkResult)
                 {
-                    var _mappingService = new MappingService();
+                    var mappingService = new MappingService();
 
                     if (buildingsList[0].Count > 1)
                     {
@@ -69,7 +70,7 @@ namespace GPS.Views
                         var buildingsNames = new List<string>();
                         foreach (var building in buildings)
                         {
-                            buildingsNames.Add(_mappingService.GetBuildingNameByIndex(building));
+                            buildingsNames.Add(mappingService.GetBuildingNameByIndex(building));
                         }
                         // When a room number exists in several buildings the user picks one;
                         // cancelling stops the search without reporting an error.
@@ -87,7 +88,7 @@ namespace GPS.Views
                             default:
                                 // Converts the displayed name back to an index; names must
                                 // round-trip through MappingService for this to work.
-                                startPointBuilding = _mappingService.GetBuildingIndexByName(actionSheet.ToString());
+                                startPointBuilding = mappingService.GetBuildingIndexByName(actionSheet);
                                 break;
                         }
                     }
@@ -99,7 +100,7 @@ namespace GPS.Views
                             var buildingsNames = new List<string>();
                             foreach (var building in buildings)
                             {
-                                buildingsNames.Add(_mappingService.GetBuildingNameByIndex(building));
+                                buildingsNames.Add(mappingService.GetBuildingNameByIndex(building));
                             }
                             var actionSheet = await this.DisplayActionSheet(
                                 $"Pokój {EndPoint.Text} znajduje się w kilku budynkach. Wybierz budynek",
@@ -113,7 +114,7 @@ namespace GPS.Views
                                     nextCheck = false;
                                     break;
                                 default:
-                                    endPointBuilding = _mappingService.GetBuildingIndexByName(actionSheet.ToString());
+                                    endPointBuilding = mappingService.GetBuildingIndexByName(actionSheet);
                                     break;
                             }
                         }
@@ -135,7 +136,7 @@ namespace GPS.Views
 
             if (checkResult == false)
             {
-                PushNotification("Wyszukiwanie dla podanych pokojów nie dało rezultatów.", Color.FromRgb(244, 92, 66));
+                PushNotification(SearchConst.ProvidedRoomNotFound, Color.FromRgb(244, 92, 66));
             }
             else
             {
@@ -162,7 +163,7 @@ namespace GPS.Views
         {
             if (string.IsNullOrEmpty(roomEntry.Text))
             {
-                PushNotification("Wprowadzono błędne dane, wpisz prawidłowe numery pokojów.", Color.FromRgb(244, 92, 66));
+                PushNotification(SearchConst.WrongRoomEntered, Color.FromRgb(244, 92, 66));
                 return false;
             }
 
