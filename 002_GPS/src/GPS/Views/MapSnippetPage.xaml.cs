@@ -44,27 +44,23 @@ namespace GPS.Views
             Title.Text = BuildTitle(actualPoint);
             Hint.Text = BuildHint(actualPoint, _previousPoint, _pathViewModel.Path);
 
-            var imagePath = GetImagePath(actualPoint);
-            MapImage.Source = ImageSource.FromResource(imagePath);
+            MapImage.Source = ImageSource.FromResource(GetImagePath(actualPoint));
 
-            string red = ImageRed(actualPoint);
-            RedPoint.Source = ImageSource.FromResource(red);
+            RedPoint.Source = ImageSource.FromResource(ImageRed(actualPoint));
 
             // On the last snippet the green marker uses the "f" image suffix instead of "g", so
             // both resource variants must exist for every area.
             if (_isNotLastMapSnippet == true)
             {
-                string green = ImageGreen(actualPoint, "g");
-                GreenPoint.Source = ImageSource.FromResource(green);
+                GreenPoint.Source = ImageSource.FromResource(ImageGreen(actualPoint, "g"));
             }
             else
             {
-                string green = ImageGreen(actualPoint, "f");
-                GreenPoint.Source = ImageSource.FromResource(green);
+                GreenPoint.Source = ImageSource.FromResource(ImageGreen(actualPoint, "f"));
             }
         }
 
-        private void LoadPrevoiusPoint(object sender, EventArgs e)
+        private void LoadPreviousPoint(object sender, EventArgs e)
         {
             MoveToNextPage(_pathViewModel, _previousPoint);
         }
@@ -80,14 +76,12 @@ namespace GPS.Views
         /// </summary>
         private void HomeButton(object sender, EventArgs e)
         {
-            var searchPage = new SearchPage();
-            Application.Current.MainPage = searchPage;
+            Application.Current.MainPage = new SearchPage();
         }
 
         private void MoveToNextPage(PathViewModel path, NextPoint point)
         {
-            var nextPage = new MapSnippetPage(path, point);
-            Application.Current.MainPage = nextPage;
+            Application.Current.MainPage = new MapSnippetPage(path, point);
         }
 
         /// <summary>
@@ -107,8 +101,7 @@ namespace GPS.Views
                 return null;
             }
 
-            var previous = _pathViewModel.Path[index - 1];
-            return previous;
+            return _pathViewModel.Path[index - 1];
         }
 
         /// <summary>
@@ -128,8 +121,7 @@ namespace GPS.Views
                 return null;
             }
 
-            var next = _pathViewModel.Path[index + 1];
-            return next;
+            return _pathViewModel.Path[index + 1];
         }
 
         private bool IsButtonEnabled(NextPoint point)
@@ -233,20 +225,17 @@ namespace GPS.Views
         /// </summary>
         private string GetImagePath(NextPoint actualPoint)
         {
-            var imagePath = $"GPS.Assets.Pictures.{actualPoint.Building}-{actualPoint.Floor}.png";
-            return imagePath;
+            return $"GPS.Assets.Pictures.{actualPoint.Building}-{actualPoint.Floor}.png";
         }
 
         private string ImageRed(NextPoint actualPoint)
         {
-            var imagePath = $"GPS.Assets.Pictures.{actualPoint.Building}-{actualPoint.Floor}-{actualPoint.Area}r.png";
-            return imagePath;
+            return $"GPS.Assets.Pictures.{actualPoint.Building}-{actualPoint.Floor}-{actualPoint.Area}r.png";
         }
 
         private string ImageGreen(NextPoint actualPoint, string letter)
         {
-            var imagePath = $"GPS.Assets.Pictures.{actualPoint.Building}-{actualPoint.Floor}-{actualPoint.NextArea}{letter}.png";
-            return imagePath;
+            return $"GPS.Assets.Pictures.{actualPoint.Building}-{actualPoint.Floor}-{actualPoint.NextArea}{letter}.png";
         }
     }
 }
