@@ -2,7 +2,7 @@ namespace GPS
 {
     public partial class KliForm : System.Windows.Forms.Form
     {
-        private void InitializeComponentPart2()
+        private void InitializeHistoriaRaportEtollTabs()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(KliForm));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
@@ -960,20 +960,20 @@ namespace GPS
         }
 
         /// <summary>
-        /// The designer code is split into four parts, run in this order.
+        /// The designer code is split by tabs into four methods, run in this order.
         /// </summary>
         private void InitializeComponent()
         {
-            this.InitializeComponentPart1();
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
+            this.InitializeComponentCreate();
+            this.InitializeHistoriaRaportEtollTabs();
+            this.InitializeOnLineTachoUdostepnianieTabs();
+            this.InitializeLogUstawieniaAdminTabs();
         }
 
         /// <summary>
-        /// Creates every component and suspends layout; Part4 resumes it.
+        /// Creates every component and suspends layout; InitializeLogUstawieniaAdminTabs resumes it.
         /// </summary>
-        private void InitializeComponentPart1()
+        private void InitializeComponentCreate()
         {
             this.components = new System.ComponentModel.Container();
             this.tabControl1 = new System.Windows.Forms.TabControl();
@@ -1413,10 +1413,10 @@ namespace GPS
         }
 
         /// <summary>
-        /// Sets what Parts 2 and 4 leave unset and puts each control into its parent. The tab
-        /// order matters: Tacho is read as index 4 of tabControl1, once Load has removed Garmin.
+        /// Sets what the other tab methods leave unset and puts each control into its parent. The
+        /// tab order matters: Tacho is read as index 4 of tabControl1, once Load has removed Garmin.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeOnLineTachoUdostepnianieTabs()
         {
             System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea2 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
             System.Windows.Forms.DataVisualization.Charting.Legend legend2 = new System.Windows.Forms.DataVisualization.Charting.Legend();

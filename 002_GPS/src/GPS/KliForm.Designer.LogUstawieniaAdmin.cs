@@ -9,7 +9,7 @@ namespace GPS
         /// <summary>
         /// Must run last: it resumes layout and ends init for all containers.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeLogUstawieniaAdminTabs()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(KliForm));
             this.dataGridViewLogKlient.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
