@@ -25,7 +25,7 @@ namespace GPS
         
         RadioButton RbNazwa = new RadioButton { Name = "RbNazwa" };
         RadioButton RbKolejnoscDodnia = new RadioButton { Name = "RbKolejnoscDodnia" };
-        string rbNazwa = "";
+        string ostatniRbSortowania = "";
 
         public KliForm()
         {            
@@ -59,11 +59,11 @@ namespace GPS
             SkalaMapyEtoll_trackBar.Minimum = 40;
             SkalaMapyEtoll_trackBar.Maximum = 180;
 
-            var providerMapya = GMapProviders.OpenStreetMap;
+            var providerMapy = GMapProviders.OpenStreetMap;
             //OnLine mapa
             OnLine_gMap.DragButton = MouseButtons.Left;
             OnLine_gMap.CanDragMap = true;
-            OnLine_gMap.MapProvider = (GMapProvider)providerMapya;
+            OnLine_gMap.MapProvider = providerMapy;
             OnLine_gMap.Position = new PointLatLng(49.6960618191156, 12.041015625);
             OnLine_gMap.MinZoom = 4;
             OnLine_gMap.MaxZoom = 18;
@@ -74,7 +74,7 @@ namespace GPS
             //Historia mapa
             Hist_gMap.DragButton = MouseButtons.Left;
             Hist_gMap.CanDragMap = true;
-            Hist_gMap.MapProvider = (GMapProvider)providerMapya;
+            Hist_gMap.MapProvider = providerMapy;
             Hist_gMap.Position = new PointLatLng(49.6960618191156, 12.041015625);
             Hist_gMap.MinZoom = 4;
             Hist_gMap.MaxZoom = 18;
@@ -86,7 +86,7 @@ namespace GPS
             //E-TOLL mapa
             ETOLL_gMap.DragButton = MouseButtons.Left;
             ETOLL_gMap.CanDragMap = true;
-            ETOLL_gMap.MapProvider = (GMapProvider)providerMapya;
+            ETOLL_gMap.MapProvider = providerMapy;
             ETOLL_gMap.Position = new PointLatLng(49.6960618191156, 12.041015625);
             ETOLL_gMap.MinZoom = 4;
             ETOLL_gMap.MaxZoom = 18;
@@ -243,14 +243,14 @@ namespace GPS
             
             
            // This tooltip is a local variable. The button keeps it in use after Load returns.
-           ToolTip _Tooltip = new ToolTip()
+           ToolTip toolTip = new ToolTip()
             {
                 AutoPopDelay = 5000,
                 InitialDelay = 350,
                 ReshowDelay = 500,
                 ShowAlways = true
             };
-            _Tooltip.SetToolTip(UsunKursorButton, "Usuń kursor z mapy.");
+            toolTip.SetToolTip(UsunKursorButton, "Usuń kursor z mapy.");
 
         }
         #endregion
@@ -406,10 +406,10 @@ namespace GPS
             char[] sort = Convert.ToString(Conf.KlientKonfiguracja.SortDG, 2).PadLeft(8, '0').ToCharArray();
             if (sort[0] == '1')
             {
-                // rbNazwa records which radio button last set the sort. The click handler compares
-                // against it to tell a repeat click (toggle direction) from a switch to the other
-                // key.
-                rbNazwa = RbNazwa.Name;
+                // ostatniRbSortowania records which radio button last set the sort. The click handler
+                // compares against it to tell a repeat click (toggle direction) from a switch to the
+                // other key.
+                ostatniRbSortowania = RbNazwa.Name;
                 RbNazwa.Checked = true;
                 if (sort[1] == '1')
                 {                
@@ -425,7 +425,7 @@ namespace GPS
             }
             if (sort[2] == '1')
             {
-                rbNazwa = this.RbKolejnoscDodnia.Name;
+                ostatniRbSortowania = this.RbKolejnoscDodnia.Name;
                 this.RbKolejnoscDodnia.Checked = true;
                 if (sort[3] == '1')
                 {
@@ -452,7 +452,7 @@ namespace GPS
 
             // When the user switches to the other key or clicks for the first time, the Tag is
             // forced to '0', so that key starts ascending.
-            if (radio.Tag == null || radio.Name != rbNazwa)
+            if (radio.Tag == null || radio.Name != ostatniRbSortowania)
             {
                 radio.Tag = '0';
             }
@@ -477,7 +477,7 @@ namespace GPS
                     radio.Tag = '0';
                     bsort[1] = 1;
                 }
-                rbNazwa = radio.Name;
+                ostatniRbSortowania = radio.Name;
             }
             if(radio.Name == "RbKolejnoscDodnia")
             {
@@ -494,7 +494,7 @@ namespace GPS
                     radio.Tag = '0';
                     bsort[3] = 1;
                 }
-                rbNazwa = radio.Name;
+                ostatniRbSortowania = radio.Name;
             }
         // string.Join over the byte values gives one character per digit, for example "10000000".
         // This parses as binary to 128, which is name ascending. With name descending, "11000000"
@@ -639,7 +639,7 @@ namespace GPS
         }
         #endregion Dane Zaznaczonego
 
-        #region Mapa OnLlline
+        #region Mapa OnLine
         private void OnLine_gMap_OnMarkerClick(GMapMarker item, MouseEventArgs e)
         {
             // The marker Tag is expected to hold the object's IdObi as an int.
