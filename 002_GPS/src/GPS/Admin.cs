@@ -20,9 +20,9 @@ namespace GPS
         {
             var ret = await ClientRest.GetZalogowaniuz(LogForm.LoginDoTcp, LogForm.HasloDoTcp);
 
-            if (ret.Item2 == HttpStatusCode.OK && ret.Item1 != null)
+            if (ret.httpStatusCode == HttpStatusCode.OK && ret.sesLogUsers != null)
             {
-                     KliForm.Klientform.ZalogowaniUzytkownicyDataGridView.DataSource  =  ret.Item1.OrderBy(x => x.CzasStart).ToList();
+                     KliForm.Klientform.ZalogowaniUzytkownicyDataGridView.DataSource  =  ret.sesLogUsers.OrderBy(x => x.CzasStart).ToList();
                      // The column names must match SesLogUser property names, or this lookup
                      // throws.
                      KliForm.Klientform.ZalogowaniUzytkownicyDataGridView.Columns["CzasStart"].DefaultCellStyle.Format = "dd/MM/yyyy HH:mm:ss";  
@@ -67,9 +67,9 @@ namespace GPS
         internal static async Task WykonajInstrukcjeAdmina(string idSes)
         {
              var ret = await ClientRest.GetInstrUz(LogForm.LoginDoTcp, LogForm.HasloDoTcp, idSes);
-             if (ret.Item2 == HttpStatusCode.OK && ret.Item1 != null)
+             if (ret.httpStatusCode == HttpStatusCode.OK && ret.instrLis != null)
              {
-                 foreach (var instr in ret.Item1)
+                 foreach (var instr in ret.instrLis)
                  {
                      if (instr.Instr == 999)
                      {
@@ -111,9 +111,9 @@ namespace GPS
                     // The session key is read from the "IdSesionKey" cell of the selected row. A
                     // null cell value makes ToString throw.
                     var ret = await ClientRest.GetDiagnostykaSesjiList(KliForm.Klientform.ZalogowaniUzytkownicyDataGridView.Rows[ind].Cells["IdSesionKey"].Value.ToString());
-                    if (ret.Item2 == HttpStatusCode.OK && ret.Item1 != null)
+                    if (ret.httpStatusCode == HttpStatusCode.OK && ret.diagList != null)
                     {
-                             KliForm.Klientform.GiagnozaSesjiDataGridView.DataSource           = ret.Item1.OrderBy(x => x.Czas).ToList();
+                             KliForm.Klientform.GiagnozaSesjiDataGridView.DataSource           = ret.diagList.OrderBy(x => x.Czas).ToList();
                              KliForm.Klientform.GiagnozaSesjiDataGridView.Columns["Czas"].DefaultCellStyle.Format = "dd/MM/yyyy HH:mm:ss";
                              KliForm.Klientform.GiagnozaSesjiDataGridView.Columns["Czas"].AutoSizeMode            = DataGridViewAutoSizeColumnMode.DisplayedCells;
                     }
@@ -126,7 +126,7 @@ namespace GPS
         internal static async Task DiagnostykaSesjiClearAllList()
         {
             var ret = await ClientRest.GetDiagnostykaClearList();
-            if (ret.Item2 == HttpStatusCode.OK && ret.Item1 != null)
+            if (ret.httpStatusCode == HttpStatusCode.OK && ret.diagList != null)
             {
               MessageBox.Show("Listy diagnostycne czyste.", "DalraTor GPS", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

@@ -22,8 +22,8 @@ namespace GPS
             KliForm.Klientform.Icon = Properties.Resources.iconSoft;
             Login_textBox.Text = Properties.Settings.Default.Login;
 
-            string ss = ProceduryMoje.KoderHas(ProceduryMoje.HexToString(Properties.Settings.Default.Pass, 3), Login_textBox.Text);
-            Pass_textBox.Text = ProceduryMoje.HexToString(ss, 4);
+            string hasloHex = ProceduryMoje.KoderHas(ProceduryMoje.HexToString(Properties.Settings.Default.Pass, 3), Login_textBox.Text);
+            Pass_textBox.Text = ProceduryMoje.HexToString(hasloHex, 4);
             zapLogin_checkBox.Checked = Properties.Settings.Default.Zlogin;
             zapPass_checkBox.Checked = Properties.Settings.Default.Zpass;
 
@@ -76,32 +76,32 @@ namespace GPS
                 HasloDoTcp = Pass_textBox.Text;
 
                 var loginWynik = await ClientRest.GetLogin("loginget/" + TypKlienta + "/" + VerKli + "/" + 0 + "/" + ProceduryMoje.StringToHex(LoginDoTcp) + "/" + ProceduryMoje.StringToHex(HasloDoTcp));
-                if (loginWynik.Item2 == HttpStatusCode.Forbidden)
+                if (loginWynik.httpStatusCode == HttpStatusCode.Forbidden)
                 {
                     MessageBox.Show("Błędne hasło lub login.", "DalraTor GPS", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     Zaloguj_button.Enabled = true;
                     return;
                 }
-                else if (loginWynik.Item2 == HttpStatusCode.ServiceUnavailable)
+                else if (loginWynik.httpStatusCode == HttpStatusCode.ServiceUnavailable)
                 {
                     //503 - serwis niedostepny
-                    string talbePerm = "";
-                    if (loginWynik.Item1 != null)
+                    string infoBledu = "";
+                    if (loginWynik.login != null)
                     {
-                        talbePerm = loginWynik.Item1.InfError ?? "";
+                        infoBledu = loginWynik.login.InfError ?? "";
                     }
 
-                    MessageBox.Show("Problem serwera !\r\n" + talbePerm, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("Problem serwera !\r\n" + infoBledu, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Zaloguj_button.Enabled = true;
                     return;
                 }
-                else if (loginWynik.Item2 == (HttpStatusCode)801)
+                else if (loginWynik.httpStatusCode == (HttpStatusCode)801)
                 {
                     MessageBox.Show("Problem Rest Api !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Zaloguj_button.Enabled = true;
                     return;
                 }
-                else if (loginWynik.Item2 != HttpStatusCode.OK)
+                else if (loginWynik.httpStatusCode != HttpStatusCode.OK)
                 {
                     MessageBox.Show("dziwny problem podczas logowania ! ", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Zaloguj_button.Enabled = true;
@@ -113,7 +113,7 @@ namespace GPS
                 Properties.Settings.Default.Zpass = zapPass_checkBox.Checked;
                 Properties.Settings.Default.Save();
 
-                if (loginWynik.Item1 != null) await DaneRestApiClass.DaneKonfiguracyjneStart(loginWynik.Item1);
+                if (loginWynik.login != null) await DaneRestApiClass.DaneKonfiguracyjneStart(loginWynik.login);
 
                 InfoPasekStanPolacenia = " połączony ";
                 KliForm.Klientform.Text = "GPS ver: " + VerKli.ToString() + InfoPasekCzyAktualnaWersjaProgramu + InfoPasekStanPolacenia;
