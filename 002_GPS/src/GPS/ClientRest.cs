@@ -397,13 +397,13 @@ namespace GPS
                 string requestUri = linkLogSerwer_GpsRestAppsLogiKlientow + path;
 
                 HttpResponseMessage response = await ClientHTTP.GetAsync(requestUri);
-                var sesLogUsers = (List<LogiKlientow>)null;
+                List<LogiKlientow> logiKlientow = null;
 
                 if (response.IsSuccessStatusCode)
                 {
-                    sesLogUsers = await response.Content.ReadAsAsync<List<LogiKlientow>>();
+                    logiKlientow = await response.Content.ReadAsAsync<List<LogiKlientow>>();
                 }
-                return (listaLogiKlientowDb: sesLogUsers, statusCode: response.StatusCode);
+                return (listaLogiKlientowDb: logiKlientow, statusCode: response.StatusCode);
             }
             catch
             {
@@ -419,13 +419,13 @@ namespace GPS
                 string requestUri = linkLogSerwer_GpsRestAppsLogiKlientow + path;
 
                 HttpResponseMessage response = await ClientHTTP.GetAsync(requestUri);
-                var sesLogUsers = (List<LogiKlientowLink>)null;
+                List<LogiKlientowLink> logiKlientowLink = null;
 
                 if (response.IsSuccessStatusCode)
                 {
-                    sesLogUsers = await response.Content.ReadAsAsync<List<LogiKlientowLink>>();
+                    logiKlientowLink = await response.Content.ReadAsAsync<List<LogiKlientowLink>>();
                 }
-                return (listaLogiKlientowLink: sesLogUsers, statusCode: response.StatusCode);
+                return (listaLogiKlientowLink: logiKlientowLink, statusCode: response.StatusCode);
             }
             catch
             {
@@ -443,7 +443,7 @@ namespace GPS
                 string requestUri = linkLogSerwer_GpsRestAppsAdmin + path;
 
                 HttpResponseMessage response = await ClientHTTP.GetAsync(requestUri);
-                var sesLogUsers = (List<SesLogUser>)null;
+                List<SesLogUser> sesLogUsers = null;
 
                 if (response.IsSuccessStatusCode)
                 {
@@ -479,7 +479,7 @@ namespace GPS
                 string requestUri = linkLogSerwer_GpsRestAppsAdmin + path;
 
                 HttpResponseMessage response = await ClientHTTP.GetAsync(requestUri);
-                var instrLis = (List<InstrukcjaDoKli>)null;
+                List<InstrukcjaDoKli> instrLis = null;
 
                 if (response.IsSuccessStatusCode)
                 {
@@ -519,10 +519,10 @@ namespace GPS
             {
 
                 string path = @"diagsesjigetlist/" + sesId;
-                string requestUri = $@"{linkLogSerwer_GpsRestAppsAdmin}" + path;
+                string requestUri = linkLogSerwer_GpsRestAppsAdmin + path;
 
                 HttpResponseMessage response = await ClientHTTP.GetAsync(requestUri);
-                var diagList = (List<DiagnostykaSesji>)null;
+                List<DiagnostykaSesji> diagList = null;
 
                 if (response.IsSuccessStatusCode)
                 {
@@ -541,7 +541,7 @@ namespace GPS
             try
             {
                 string path = @"diagsesjiclearalllist";
-                string requestUri = $@"{linkLogSerwer_GpsRestAppsAdmin}" + path;
+                string requestUri = linkLogSerwer_GpsRestAppsAdmin + path;
 
                 HttpResponseMessage response = await ClientHTTP.GetAsync(requestUri);
                 var diagList = (string)null;
@@ -563,11 +563,11 @@ namespace GPS
         {
             try
             {
-                string path = $"getetollstatus/" + ProceduryMoje.StringToHex(logn) + "/" + ProceduryMoje.StringToHex(haslo) + @"/" + IdTabela;
+                string path = "getetollstatus/" + ProceduryMoje.StringToHex(logn) + "/" + ProceduryMoje.StringToHex(haslo) + @"/" + IdTabela;
                 string requestUri = linkLogSerwer_GpsRestETOLL + path;
 
                 HttpResponseMessage response = await ClientHTTP.GetAsync(requestUri);
-                var eTollStatus = (List<EtollStatus>)null;
+                List<EtollStatus> eTollStatus = null;
 
                 if (response.IsSuccessStatusCode)
                 {
@@ -584,11 +584,11 @@ namespace GPS
         {
             try
             {
-                string path = $"getetollsalda/" + ProceduryMoje.StringToHex(logn) + "/" + ProceduryMoje.StringToHex(haslo) + @"/" + IdTabela;
+                string path = "getetollsalda/" + ProceduryMoje.StringToHex(logn) + "/" + ProceduryMoje.StringToHex(haslo) + @"/" + IdTabela;
                 string requestUri = linkLogSerwer_GpsRestETOLL + path;
 
                 HttpResponseMessage response = await ClientHTTP.GetAsync(requestUri);
-                var eTollSalda = (List<EtollSalda>)null;
+                List<EtollSalda> eTollSalda = null;
 
                 if (response.IsSuccessStatusCode)
                 {
@@ -610,7 +610,7 @@ namespace GPS
                 string path = $"getetollhistoria/{ProceduryMoje.StringToHex(logn)}/{ProceduryMoje.StringToHex(haslo)}/{IdTabela}/{idObi}/{odCzasUnix}/{doCzasUnix}";
                 string requestUri = linkLogSerwer_GpsRestETOLL + path;
                 HttpResponseMessage response = await ClientHTTP.GetAsync(requestUri);
-                var eTollHisto = (List<EtollHistoria>)null;
+                List<EtollHistoria> eTollHisto = null;
 
                 if (response.IsSuccessStatusCode)
                 {
@@ -643,10 +643,10 @@ namespace GPS
             try
             {
                 string path = @"gettachozleceniezarejestrowane/" + ProceduryMoje.StringToHex(logn) + "/" + ProceduryMoje.StringToHex(haslo);
-                string requestUri = $@"{linkLogSerwer_GpsRestTacho}" + path;
+                string requestUri = linkLogSerwer_GpsRestTacho + path;
 
                 HttpResponseMessage response = await ClientHTTP.GetAsync(requestUri);
-                var datas = (List<Tacho_zlecenia>)null;
+                List<Tacho_zlecenia> datas = null;
 
                 if (response.IsSuccessStatusCode)
                 {
@@ -664,10 +664,10 @@ namespace GPS
             try
             {
                 string path = @"gettachostatusczytnikatca/" + ProceduryMoje.StringToHex(logn) + "/" + ProceduryMoje.StringToHex(haslo);
-                string requestUri = $@"{linkLogSerwer_GpsRestTacho}" + path;
+                string requestUri = linkLogSerwer_GpsRestTacho + path;
 
                 HttpResponseMessage response = await ClientHTTP.GetAsync(requestUri);
-                var datas = (List<Tacho_cardauthorizer_status>)null;
+                List<Tacho_cardauthorizer_status> datas = null;
 
                 if (response.IsSuccessStatusCode)
                 {
@@ -686,10 +686,10 @@ namespace GPS
             try
             {
                 string path = $@"gettachofilezlec/{ProceduryMoje.StringToHex(logn)}/{ProceduryMoje.StringToHex(haslo)}/{idKli}/{idZlec}";
-                string requestUri = $@"{linkLogSerwer_GpsRestTacho}" + path;
+                string requestUri = linkLogSerwer_GpsRestTacho + path;
 
                 HttpResponseMessage response = await ClientHTTP.GetAsync(requestUri);
-                var liPlikow = (List<Tacho_file>)null;
+                List<Tacho_file> liPlikow = null;
 
                 if (response.IsSuccessStatusCode)
                 {
