@@ -76,25 +76,25 @@ namespace GPS
         /// </summary>
         private static string ZczytajAktualnieZazaczoneOnLine()
         {
-            string id = "";
+            string zaznaczoneId = "";
             foreach (DataGridViewRow item in Klientform.ObiektyOnLinedataGridView.Rows)
             {
                 if (Convert.ToBoolean(item.Cells[0].Value) == true)
                 {
-                    if (id == "")
+                    if (zaznaczoneId == "")
                     {
                         // "X1" means hex with at least one digit, so the stored text is compact
                         // but must be compared in the same format when read back.
-                        id += int.Parse(item.Cells[2].Value.ToString()).ToString("X1");
+                        zaznaczoneId += int.Parse(item.Cells[2].Value.ToString()).ToString("X1");
                     }
                     else
                     {
-                        id += "," + int.Parse(item.Cells[2].Value.ToString()).ToString("X1");
+                        zaznaczoneId += "," + int.Parse(item.Cells[2].Value.ToString()).ToString("X1");
                     }
                 }
             }
 
-            return id;
+            return zaznaczoneId;
         }
 
         /// <summary>
