@@ -10,7 +10,7 @@ namespace GPS
         /// <summary>
         /// Wyczyść wszystkie używane zasoby
         /// </summary>
-        /// <param name="disposing">wartość true, gdy zasoby zarządzalne powinny zostać zlikwidowane; Ppowodzenie false.</param>
+        /// <param name="disposing">wartość true, gdy zasoby zarządzalne powinny zostać zlikwidowane; w przeciwnym razie false.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

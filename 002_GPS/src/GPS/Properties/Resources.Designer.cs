@@ -1,6 +1,6 @@
 namespace GPS.Properties {
     /// <summary>
-    ///   Klasa zasobu wymawianego, służąca do wyszukiwania zlokalizowanych ciągów itp.
+    ///   Silnie typowana klasa zasobu, służąca do wyszukiwania zlokalizowanych ciągów itp.
     /// </summary>
     /// <remarks>
     /// Wygenerowana automatycznie klasa
@@ -36,7 +36,7 @@ namespace GPS.Properties {
         }
         
         /// <summary>
-        ///   Ustawia bieżącą kulturę wątku dla wszystkich przeszukań zasobu przy użyciu tej klasy zasobu wymawianego.
+        ///   Zastępuje CurrentUICulture bieżącego wątku we wszystkich przeszukaniach zasobu przy użyciu tej silnie typowanej klasy zasobu.
         /// </summary>
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static global::System.Globalization.CultureInfo Culture {
