@@ -13,34 +13,31 @@ namespace GPS
             KliForm.Klientform.TachoInfioOnLineGroupBox.Show();
             // Card fields are ';'-separated: field 0 is driver 1, field 2 is driver 2, and field 1
             // is skipped. An empty field drops that driver's line.
-            string str = ProceduryMoje.PoKtorymZnaku(tachoKarty, 0, ';');
-            string str2 = ProceduryMoje.PoKtorymZnaku(tachoKarty, 2, ';');
-            string str3 = "";
-            if (str != "")
+            string driver1 = ProceduryMoje.PoKtorymZnaku(tachoKarty, 0, ';');
+            string driver2 = ProceduryMoje.PoKtorymZnaku(tachoKarty, 2, ';');
+            string driverLines = "";
+            if (driver1 != "")
             {
-                object[] objArray1 = new object[] { str3, "Kierowca1: ", str, Sep };
-                str3 = string.Concat(objArray1);
+                driverLines = driverLines + "Kierowca1: " + driver1 + Sep;
             }
-            if (str2 != "")
+            if (driver2 != "")
             {
-                object[] objArray2 = new object[] { str3, "Kierowca2: ", str2, Sep };
-                str3 = string.Concat(objArray2);
+                driverLines = driverLines + "Kierowca2: " + driver2 + Sep;
             }
-            string str4 = "";
+            string statusText = "";
             // Only a 4-hex-digit status is decoded. Any other length leaves the activity part
             // empty, and a non-hex digit throws FormatException from Convert.ToInt32.
             if ((tachoInfo != "") && (tachoInfo.Length == 4))
             {
-                // These two conversions discard their results and only repeat the parsing.
-                Convert.ToString(Convert.ToInt32(tachoInfo.Substring(2, 2), 0x10), 2).PadLeft(8, '0');
+                // This conversion discards its result; it is kept because it throws on a non-hex
+                // digit in the high byte.
                 Convert.ToString(Convert.ToInt32(tachoInfo.Substring(0, 2), 0x10), 2).PadLeft(8, '0');
                 // Only the low byte (digits 3-4) is decoded, as 8 binary chars MSB first: "1B" ->
                 // 27 -> "00011011". The high byte (digits 1-2) is never used, and the slot label
                 // is always '1'.
-                str4 = DecodeStatusTacho(Convert.ToString(Convert.ToInt32(tachoInfo.Substring(2, 2), 0x10), 2).PadLeft(8, '0'), '1');
+                statusText = DecodeStatusTacho(Convert.ToString(Convert.ToInt32(tachoInfo.Substring(2, 2), 0x10), 2).PadLeft(8, '0'), '1');
             }
-            string text = str3 + str4;
-            KliForm.Klientform.KierownaTachoOnLineLabel.Text = text;
+            KliForm.Klientform.KierownaTachoOnLineLabel.Text = driverLines + statusText;
         }
 
         internal static void PokazOnkoTachoHist(string tachoInfo, string tachoKarty)
@@ -50,28 +47,24 @@ namespace GPS
             // end up at the same position.
             KliForm.Klientform.TachoInfioHistGroupBox.Left = (KliForm.Klientform.splitContainerOnLine.Panel2.Size.Width - KliForm.Klientform.TachoInfioOnLineGroupBox.Width) - 5;
             KliForm.Klientform.TachoInfioHistGroupBox.Show();
-            string str = ProceduryMoje.PoKtorymZnaku(tachoKarty, 0, ';');
-            string str2 = ProceduryMoje.PoKtorymZnaku(tachoKarty, 2, ';');
-            string str3 = "";
-            if (str != "")
+            string driver1 = ProceduryMoje.PoKtorymZnaku(tachoKarty, 0, ';');
+            string driver2 = ProceduryMoje.PoKtorymZnaku(tachoKarty, 2, ';');
+            string driverLines = "";
+            if (driver1 != "")
             {
-                object[] objArray1 = new object[] { str3, "Kierowca1: ", str, Sep };
-                str3 = string.Concat(objArray1);
+                driverLines = driverLines + "Kierowca1: " + driver1 + Sep;
             }
-            if (str2 != "")
+            if (driver2 != "")
             {
-                object[] objArray2 = new object[] { str3, "Kierowca2: ", str2, Sep };
-                str3 = string.Concat(objArray2);
+                driverLines = driverLines + "Kierowca2: " + driver2 + Sep;
             }
-            string str4 = "";
+            string statusText = "";
             if ((tachoInfo != "") && (tachoInfo.Length == 4))
             {
-                Convert.ToString(Convert.ToInt32(tachoInfo.Substring(2, 2), 0x10), 2).PadLeft(8, '0');
                 Convert.ToString(Convert.ToInt32(tachoInfo.Substring(0, 2), 0x10), 2).PadLeft(8, '0');
-                str4 = DecodeStatusTacho(Convert.ToString(Convert.ToInt32(tachoInfo.Substring(2, 2), 0x10), 2).PadLeft(8, '0'), '1');
+                statusText = DecodeStatusTacho(Convert.ToString(Convert.ToInt32(tachoInfo.Substring(2, 2), 0x10), 2).PadLeft(8, '0'), '1');
             }
-            string text = str3 + str4;
-            KliForm.Klientform.KierownaTachoHistLabel.Text = text;
+            KliForm.Klientform.KierownaTachoHistLabel.Text = driverLines + statusText;
         }
 
         /// <summary>
@@ -81,81 +74,78 @@ namespace GPS
         /// </summary>
         private static string DecodeStatusTacho(string tachoSlot, char slot)
         {
-            string str = tachoSlot.Substring(5, 3);
-            string str2 = tachoSlot.Substring(4, 1);
-            string str3 = tachoSlot.Substring(2, 2);
-            string str5 = tachoSlot.Substring(0, 2);
-            string str6 = "";
-            string str7 = "";
-            string str8 = "";
-            if (str.Equals("000"))
+            string limitBits = tachoSlot.Substring(5, 3);
+            string cardBit = tachoSlot.Substring(4, 1);
+            string activityBits = tachoSlot.Substring(2, 2);
+            string topBits = tachoSlot.Substring(0, 2);
+            string limitText = "";
+            string cardText = "";
+            string activityText = "";
+            if (limitBits.Equals("000"))
             {
-                str6 = "poniżej limitów";
+                limitText = "poniżej limitów";
             }
-            else if (str.Equals("001"))
+            else if (limitBits.Equals("001"))
             {
-                str6 = "15 minut poniżej 4,5 godziny jazdy";
+                limitText = "15 minut poniżej 4,5 godziny jazdy";
             }
-            else if (str.Equals("010"))
+            else if (limitBits.Equals("010"))
             {
-                str6 = "powyżej 4,5 godziny jazdy";
+                limitText = "powyżej 4,5 godziny jazdy";
             }
-            else if (str.Equals("011"))
+            else if (limitBits.Equals("011"))
             {
-                str6 = "15 minut poniżej 9 godzin jazdy";
+                limitText = "15 minut poniżej 9 godzin jazdy";
             }
-            else if (str.Equals("100"))
+            else if (limitBits.Equals("100"))
             {
-                str6 = "powyżej 9 godzin jazdy";
+                limitText = "powyżej 9 godzin jazdy";
             }
-            else if (str.Equals("101"))
+            else if (limitBits.Equals("101"))
             {
-                str6 = "15 minut poniżej 16 godzin jazdy";
+                limitText = "15 minut poniżej 16 godzin jazdy";
             }
-            else if (str.Equals("110"))
+            else if (limitBits.Equals("110"))
             {
-                str6 = "powyżej 16 godzin jazdy";
+                limitText = "powyżej 16 godzin jazdy";
             }
-            else if (str.Equals("111"))
+            else if (limitBits.Equals("111"))
             {
-                str6 = "inna granica";
-            }
-            else
-            {
-                str6 = "";
-            }
-            if (str2.Equals("1"))
-            {
-                object[] args = new object[] { slot };
-                str7 = string.Format("Karta w slocie: {0}", args);
+                limitText = "inna granica";
             }
             else
             {
-                object[] objArray2 = new object[] { slot };
-                str7 = string.Format("brak kartu w slocie: {0}", objArray2);
+                limitText = "";
             }
-            if (str3.Equals("00"))
+            if (cardBit.Equals("1"))
             {
-                str8 = "odpoczynek";
-            }
-            else if (str3.Equals("10"))
-            {
-                str8 = "praca(załadunek/rozładunek/prace biurowe)";
-            }
-            else if (str3.Equals("11"))
-            {
-                str8 = "jazda";
+                cardText = string.Format("Karta w slocie: {0}", slot);
             }
             else
             {
-                str8 = "";
+                cardText = string.Format("brak kartu w slocie: {0}", slot);
+            }
+            if (activityBits.Equals("00"))
+            {
+                activityText = "odpoczynek";
+            }
+            else if (activityBits.Equals("10"))
+            {
+                activityText = "praca(załadunek/rozładunek/prace biurowe)";
+            }
+            else if (activityBits.Equals("11"))
+            {
+                activityText = "jazda";
+            }
+            else
+            {
+                activityText = "";
             }
             // If the two top bits are not "00", the status text is discarded and only the driver
             // lines are shown.
-            if (str5.Equals("00"))
+            if (topBits.Equals("00"))
             {
-                object[] objArray3 = new object[] { str6, Sep, str7, Sep, str8 };
-                return string.Concat(objArray3);
+                return limitText + Sep + cardText + Sep + activityText;
             }
             return "";
         }
