@@ -3,10 +3,10 @@ using System.Drawing;
 
 namespace GPS
 {
-    static class GarmniFmiCodec12
+    static class GarminFmiCodec12
     {
 
-        static GarmniFmiCodec12()
+        static GarminFmiCodec12()
         {
 
         }
@@ -39,14 +39,11 @@ namespace GPS
         /// </summary>
         internal static void WyswietlWiadomoscCodec12(string obiekt, string info)
         {
-            Font font = czcionkaObiektu;
-
-            KliForm.Klientform.Codec12richTextBox.SelectionFont = font;
+            KliForm.Klientform.Codec12richTextBox.SelectionFont = czcionkaObiektu;
             KliForm.Klientform.Codec12richTextBox.SelectionColor = Color.Red;
             KliForm.Klientform.Codec12richTextBox.AppendText(Environment.NewLine + obiekt);
 
-            font = czcionkaInfo;
-            KliForm.Klientform.Codec12richTextBox.SelectionFont = font;
+            KliForm.Klientform.Codec12richTextBox.SelectionFont = czcionkaInfo;
             KliForm.Klientform.Codec12richTextBox.SelectionColor = Color.Black;
             KliForm.Klientform.Codec12richTextBox.AppendText(Environment.NewLine + info);
 
