@@ -355,7 +355,7 @@ namespace GPS
             {
                 TachoZleceniaWszystkie = cargo;
                 // zlecenia do wykonania (lub wykonujace sie)
-                IEnumerable<GpsClientRestApi.Tacho_zlecenia> nieZrobioneZlecenia = TachoZleceniaWszystkie.Where(s => s.status != "finish_ok");
+                IEnumerable<GpsClientRestApi.Tacho_zlecenia> nieZrobioneZlecenia = TachoZleceniaWszystkie.Where(s => s.status != StatusTacho.finish_ok.ToString());
                 // grid kolejka wykonania
                 DataGridView dataGridViewKole = KliForm.Klientform.TachoZlezKolejkaDataGridView;
                 // The checked order and scroll position are read before the rows are cleared, so
@@ -390,7 +390,7 @@ namespace GPS
                 if (posToKolejkaDWY >= 0 && posToKolejkaDWY < dataGridViewKole.RowCount) { dataGridViewKole.FirstDisplayedScrollingRowIndex = posToKolejkaDWY; }
 
                 // zlecenia zakolczone
-                IEnumerable<GpsClientRestApi.Tacho_zlecenia> zrobioneZlecenia = TachoZleceniaWszystkie.Where(s => s.status == "finish_ok");
+                IEnumerable<GpsClientRestApi.Tacho_zlecenia> zrobioneZlecenia = TachoZleceniaWszystkie.Where(s => s.status == StatusTacho.finish_ok.ToString());
                 // grid wykonane i mozliwe do wyslania
                 DataGridView dataGridView1 = KliForm.Klientform.TachoZlezPobraneDataGridView;
                 int idZlecP = KtoryZanaczonyTachoRadioButtom(dataGridView1);
@@ -435,7 +435,7 @@ namespace GPS
             if (httpCode2 == System.Net.HttpStatusCode.OK && cargo2 != null)
             {
                 DataGridView dataGridView1 = KliForm.Klientform.CzytnikiTachoDataGridView;
-                int posToPobraneDWY = dataGridView1.FirstDisplayedScrollingRowIndex;
+                int posToCzytnikiDWY = dataGridView1.FirstDisplayedScrollingRowIndex;
                 dataGridView1.Rows.Clear();
                 foreach (var item in cargo2)
                 {
@@ -459,7 +459,7 @@ namespace GPS
                     }
                 }
                 dataGridView1.AutoResizeColumns();
-                if (posToPobraneDWY >= 0 && posToPobraneDWY < dataGridView1.RowCount) { dataGridView1.FirstDisplayedScrollingRowIndex = posToPobraneDWY; }
+                if (posToCzytnikiDWY >= 0 && posToCzytnikiDWY < dataGridView1.RowCount) { dataGridView1.FirstDisplayedScrollingRowIndex = posToCzytnikiDWY; }
             }
 
         }
@@ -470,12 +470,8 @@ namespace GPS
         /// </summary>
         internal static async Task ZapiszZlecenieTacho(int selIdObi)
         {
-            DateTimePicker dateTimePicker1 = KliForm.Klientform.OdDatyTachoDateTimePicker;
-            DateTimePicker dateTimePicker2 = KliForm.Klientform.OdGodzinyTachoDateTimePicker;
-            DateTime dataOd = dateTimePicker1.Value.Date + dateTimePicker2.Value.TimeOfDay;
-            DateTimePicker dateTimePicker3 = KliForm.Klientform.DoDatyTachoDateTimePicker;
-            DateTimePicker dateTimePicker4 = KliForm.Klientform.DoGodzinyTachoDateTimePicker;
-            DateTime dataDo = dateTimePicker3.Value.Date + dateTimePicker4.Value.TimeOfDay;
+            DateTime dataOd = KliForm.Klientform.OdDatyTachoDateTimePicker.Value.Date + KliForm.Klientform.OdGodzinyTachoDateTimePicker.Value.TimeOfDay;
+            DateTime dataDo = KliForm.Klientform.DoDatyTachoDateTimePicker.Value.Date + KliForm.Klientform.DoGodzinyTachoDateTimePicker.Value.TimeOfDay;
 
             // An unknown object gives client -1, but the TachoIdKP lookup below then throws.
             int idKli = Konfiguracja.ListaObiektFullInf.FirstOrDefault(i => i.IdObi == selIdObi)?.IdKli ?? -1;
