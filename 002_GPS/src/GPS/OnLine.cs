@@ -81,7 +81,7 @@ namespace GPS
             {
                 // Stop the timer while the UI update runs so a slow tick cannot start a second
                 // one.
-                TimerOnline2.Change(Timeout.Infinite, -1);
+                TimerOnline2.Change(Timeout.Infinite, Timeout.Infinite);
 
                 // Invoke blocks this pool thread until UpdateOnLineUI returns at its first await,
                 // not until the whole async chain finishes; UpdateOnLineUI keeps polls apart.
@@ -90,7 +90,7 @@ namespace GPS
             finally
             {
                 // Re-arm in finally so polling continues even if Invoke throws.
-                TimerOnline2.Change(ARI, -1);
+                TimerOnline2.Change(ARI, Timeout.Infinite);
             }
         }
         private static bool CzyPokazywacBledneRapotyZPrzyszlosci = true;
@@ -328,7 +328,7 @@ namespace GPS
             int id = -1;
             foreach (KeyValuePair<int, ObiektGps> Obi in ListaOnLine)
             {
-                ObiektGps o = ((ObiektGps)Obi.Value);
+                ObiektGps o = Obi.Value;
 
                 if (o.ZaznaczonyDoWyswietlaniaNaMapie)
                 {
