@@ -250,8 +250,7 @@ namespace GPS
         internal void PodajLokalizacje(ObiektOnLine obiOnl)
         {
 
-            var isOrgObiOnl = obiOnl;
-            var tmpCzasUTC = isOrgObiOnl.CzasUTC;
+            var tmpCzasUTC = obiOnl.CzasUTC;
             if (tmpCzasUTC > CzasUTC)
             {
                 CzasUTC = tmpCzasUTC;
@@ -260,17 +259,17 @@ namespace GPS
 
             // IO state is decoded before the rows are refreshed, because the row icon depends on
             // it.
-            IoDecode.IoSet(isOrgObiOnl.L_Set_IO, isOrgObiOnl.L_Stan_IO, ModulID);
+            IoDecode.IoSet(obiOnl.L_Set_IO, obiOnl.L_Stan_IO, ModulID);
 
-            CzasUTC = isOrgObiOnl.CzasUTC;
+            CzasUTC = obiOnl.CzasUTC;
 
-            Atlitude = isOrgObiOnl.L_Altitude; ;
-            Speed = isOrgObiOnl.L_Speed;
-            IO_ToText = isOrgObiOnl.IO_ToText;
+            Atlitude = obiOnl.L_Altitude; ;
+            Speed = obiOnl.L_Speed;
+            IO_ToText = obiOnl.IO_ToText;
 
 
-            Lat = isOrgObiOnl.L_lat;
-            Lng = isOrgObiOnl.L_lng;
+            Lat = obiOnl.L_lat;
+            Lng = obiOnl.L_lng;
             // A new report restarts the silence timer after an alarm stopped it.
             if (!timerMaxCzasBrakKli.Enabled) { if (MaxCzasBrakKli > 0) { timerMaxCzasBrakKli.Start(); } }
             if (ZaznaczonyDoWyswietlaniaNaMapie)
