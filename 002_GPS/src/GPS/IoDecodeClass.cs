@@ -81,10 +81,10 @@ namespace GPS
             {
                 if (io.Trim() == "") continue;
                 IOSet ioSetBuf = new IOSet();
-                string[] str = ProceduryMoje.WytnijDoCiagu(io, "\r").Split(':');
-                if (str.Length >= 1) ioSetBuf.Zdazenie = ProceduryMoje.MStrToInt(str[0]);
-                if (str.Length >= 2) ioSetBuf.nrIO = str[1];
-                if (str.Length >= 3) ioSetBuf.varIO = str[2];
+                string[] pola = ProceduryMoje.WytnijDoCiagu(io, "\r").Split(':');
+                if (pola.Length >= 1) ioSetBuf.Zdazenie = ProceduryMoje.MStrToInt(pola[0]);
+                if (pola.Length >= 2) ioSetBuf.nrIO = pola[1];
+                if (pola.Length >= 3) ioSetBuf.varIO = pola[2];
                 // Viable defaults to 1 when the "v:" tag is absent, so a channel is shown unless
                 // explicitly set to 0.
                 ioSetBuf.Viable = ProceduryMoje.MStrToInt(ProceduryMoje.WytnijPoCiaguDoCiągu(io, "\rv:", "\r"), 1);
@@ -257,14 +257,14 @@ namespace GPS
         {
             double wartoscIO = 0;
 
-            IOSet io2 = IoSetList.FirstOrDefault(x => x.Zdazenie == 4);
+            IOSet io4 = IoSetList.FirstOrDefault(x => x.Zdazenie == 4);
 
-            if (io2 != null)
+            if (io4 != null)
             {
                 // An N0 of 0 is read as unset and replaced by 1 so the raw value passes through
                 // unchanged.
-                double mnoznik = io2.N0 == 0 ? 1 : io2.N0;
-                wartoscIO = ProceduryMoje.MStrToFloat(io2.Wartosc) * mnoznik;
+                double mnoznik = io4.N0 == 0 ? 1 : io4.N0;
+                wartoscIO = ProceduryMoje.MStrToFloat(io4.Wartosc) * mnoznik;
             }
 
             return wartoscIO;
@@ -296,13 +296,13 @@ namespace GPS
         {
             double wartoscIO = 0;
 
-            IOSet io2 = IoSetList.FirstOrDefault(x => x.Zdazenie == 4);
+            IOSet io4 = IoSetList.FirstOrDefault(x => x.Zdazenie == 4);
             // Litres are only computed when N1 is positive, so a channel without a litre factor
             // returns 0.
-            if (io2 != null && io2.N1 > 0)
+            if (io4 != null && io4.N1 > 0)
             {
-                double mnoznik = io2.N1;
-                wartoscIO = ProceduryMoje.MStrToFloat(io2.Wartosc) * mnoznik;
+                double mnoznik = io4.N1;
+                wartoscIO = ProceduryMoje.MStrToFloat(io4.Wartosc) * mnoznik;
             }
 
             return wartoscIO;
@@ -499,17 +499,17 @@ namespace GPS
                 string enter = " ; ";
                 string tekst = "";
 
-                IOSet io2 = IoSetList.FirstOrDefault(x => x.Zdazenie == 4);
+                IOSet io4 = IoSetList.FirstOrDefault(x => x.Zdazenie == 4);
                 double poziomPaliwa = 0;
                 double poziomPaliwaL = 0;
-                if (io2 != null)
+                if (io4 != null)
                 {
-                    double mnoznik = io2.N0 == 0 ? 1 : io2.N0;
-                    double mnoznikL = io2.N1 == 0 ? 1 : io2.N1;
-                    poziomPaliwa = ProceduryMoje.MStrToFloat(io2.Wartosc) * mnoznik;
-                    poziomPaliwaL = ProceduryMoje.MStrToFloat(io2.Wartosc) * mnoznikL;
+                    double mnoznik = io4.N0 == 0 ? 1 : io4.N0;
+                    double mnoznikL = io4.N1 == 0 ? 1 : io4.N1;
+                    poziomPaliwa = ProceduryMoje.MStrToFloat(io4.Wartosc) * mnoznik;
+                    poziomPaliwaL = ProceduryMoje.MStrToFloat(io4.Wartosc) * mnoznikL;
                     tekst = $"Poziom paliwa:{poziomPaliwa:0}%";
-                    if (io2.N1 > 0) tekst += $" {poziomPaliwaL}L";
+                    if (io4.N1 > 0) tekst += $" {poziomPaliwaL}L";
                     tekst += $"{enter}";
                 }
 
@@ -581,19 +581,19 @@ namespace GPS
                 double wartoscIO = 0;
                 bool alertIO = false;
 
-                IOSet io9 = IoSetList.FirstOrDefault(x => x.Zdazenie == 2);
-                if (io9 != null)
+                IOSet io2 = IoSetList.FirstOrDefault(x => x.Zdazenie == 2);
+                if (io2 != null)
                 {
                     if (this.ModulID == 3)
                     {
-                        wartoscIO = (ProceduryMoje.MStrToInt(io9.Wartosc) / 1000d);
+                        wartoscIO = (ProceduryMoje.MStrToInt(io2.Wartosc) / 1000d);
                     }
                     if (this.ModulID == 4)
                     {
-                        wartoscIO = ProceduryMoje.MStrToFloat(io9.Wartosc);
+                        wartoscIO = ProceduryMoje.MStrToFloat(io2.Wartosc);
                     }
 
-                    double minNap = io9.N0;
+                    double minNap = io2.N0;
                     // N0 here is the minimum voltage, not a multiplier as for the fuel channel.
                     alertIO = wartoscIO < minNap;
                     if (alertIO)
