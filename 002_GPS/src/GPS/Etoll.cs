@@ -85,15 +85,15 @@ namespace GPS
                 }
             }
 
-            var S = await ClientRest.GetEtollSalda(LogForm.LoginDoTcp, LogForm.HasloDoTcp, IdTabela);
+            var salda = await ClientRest.GetEtollSalda(LogForm.LoginDoTcp, LogForm.HasloDoTcp, IdTabela);
 
-            if (S.status == HttpStatusCode.OK && S.lista != null)
+            if (salda.status == HttpStatusCode.OK && salda.lista != null)
             {
                 DataGridView d = KliForm.Klientform.EtollSaldaDataGridView;
                 d.Rows.Clear();
                 int numer;
 
-                foreach (EtollSalda etoll in S.lista)
+                foreach (EtollSalda etoll in salda.lista)
                 {
                     numer = d.Rows.Add();
                     // Only admins get the client name as a tooltip, and it is empty when the
@@ -120,10 +120,10 @@ namespace GPS
             // Clears the old markers and rows even when the new query returns nothing.
             CzyscMapeEtollHistoria();
 
-            int Numer = 0;
-            string Polaczenie = (KliForm.Klientform.EtollKontoTestCheckBox.Checked ? "_t1" : "_p1");
+            int nrPunktu = 0;
+            string IdTabela = (KliForm.Klientform.EtollKontoTestCheckBox.Checked ? "_t1" : "_p1");
 
-            var ListaEtoll = await ClientRest.GetEtollHistoria(LogForm.LoginDoTcp, LogForm.HasloDoTcp, Polaczenie,idObi, odDaty, doDaty);
+            var ListaEtoll = await ClientRest.GetEtollHistoria(LogForm.LoginDoTcp, LogForm.HasloDoTcp, IdTabela,idObi, odDaty, doDaty);
 
             if (ListaEtoll.lista == null || ListaEtoll.lista.Count == 0)
             {
@@ -131,7 +131,7 @@ namespace GPS
                 return;
             }
 
-            int numer = 0;
+            int nrWiersza = 0;
             string s = "";
             DateTime PoprzedniaData = DateTime.MinValue;
             double RoznicaWczasieS = 0;
@@ -145,11 +145,11 @@ namespace GPS
             foreach (EtollHistoria etoll in ListaEtollHist)
             {
 
-                Numer++;
+                nrPunktu++;
 
                 // The first point gets a green marker and still falls through to get a black dot
                 // and a grid row.
-                if (Numer == 1)
+                if (nrPunktu == 1)
                 {
                     GMarkerGoogle marker = new GMarkerGoogle(new PointLatLng(etoll.Lat, etoll.Lng), GMarkerGoogleType.green);
                     marker.Tag = etoll.Id;
@@ -158,7 +158,7 @@ namespace GPS
 
                 // The last point gets only a red marker, with no grid row. A single-point result
                 // therefore shows one red marker and one green marker and no rows.
-                if (Numer == ListaEtoll.lista.Count())
+                if (nrPunktu == ListaEtoll.lista.Count())
                 {
                     GMarkerGoogle marker = new GMarkerGoogle(new PointLatLng(etoll.Lat, etoll.Lng), GMarkerGoogleType.red);
                     marker.Tag = etoll.Id;
@@ -172,7 +172,7 @@ namespace GPS
                     EtollPoints.Markers.Add(point);
 
 
-                    if (numer == 0)
+                    if (nrWiersza == 0)
                     {
                         s = "";
                     }
@@ -205,7 +205,7 @@ namespace GPS
                     };
 
                     PoprzedniaData = etoll.Czas;
-                    numer++;
+                    nrWiersza++;
 
                 }
 
