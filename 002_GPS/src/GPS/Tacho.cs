@@ -708,10 +708,10 @@ namespace GPS
 
                 // Marks only the files that passed, e.g. order 57 with memory and card 1 valid
                 // gives the folder "57_(M)(K1)[dd-MM-yyyy_HH-mm-ss]".
-                string S1omp = czyPli ? "(M)" : "";
-                S1omp += czyPlK1 ? "(K1)" : "";
-                S1omp += czyPlK2 ? "(K2)" : "";
-                string plikTachoW = plikTachoWSaweDir + string.Format("{0}_{1}[{2}]\\", zlecenieTacho.Id, S1omp, zlecenieTacho.CzasZlecenia.ToLocalTime().ToString("dd-MM-yyyy_HH-mm-ss"));
+                string znacznikiPlikow = czyPli ? "(M)" : "";
+                znacznikiPlikow += czyPlK1 ? "(K1)" : "";
+                znacznikiPlikow += czyPlK2 ? "(K2)" : "";
+                string plikTachoW = plikTachoWSaweDir + string.Format("{0}_{1}[{2}]\\", zlecenieTacho.Id, znacznikiPlikow, zlecenieTacho.CzasZlecenia.ToLocalTime().ToString("dd-MM-yyyy_HH-mm-ss"));
                 if (!Directory.Exists(plikTachoW)) { Directory.CreateDirectory(plikTachoW); }
                 if (!Directory.Exists(plikTachoW))
                 {
@@ -726,30 +726,30 @@ namespace GPS
                 if (czyPli && CzyWKatalogu(plikTachoW, plikTachoW + pazoPam, false))
                 {
                     byte[] byteDoZapis = plikPamieci.ToArray();
-                    string mm = plikTachoW + pazoPam;
-                    File.WriteAllBytes(mm, byteDoZapis);
+                    string sciezkaPliku = plikTachoW + pazoPam;
+                    File.WriteAllBytes(sciezkaPliku, byteDoZapis);
                     string teSKPli = "sprawdzony prawidłowy";
                     // The written file is read back and checked again, so the message reports what
                     // is really on disk.
-                    if (!SprawdzPlikTacho(mm, 2, zlecenieTacho)) { teSKPli = "sprawdzony nie prawidłowy"; }
+                    if (!SprawdzPlikTacho(sciezkaPliku, 2, zlecenieTacho)) { teSKPli = "sprawdzony nie prawidłowy"; }
                     wiadomosc = "Plik pamięci tachografu pobrany - " + teSKPli + Environment.NewLine;
                 }
                 if (czyPlK1 && CzyWKatalogu(plikTachoW, plikTachoW + pazoK1, false))
                 {
                     byte[] byteDoZapis = plikK1.ToArray();
-                    string mm = plikTachoW + pazoK1;
-                    File.WriteAllBytes(mm, byteDoZapis);
+                    string sciezkaPliku = plikTachoW + pazoK1;
+                    File.WriteAllBytes(sciezkaPliku, byteDoZapis);
                     string teSKPli = "sprawdzony prawidłowy";
-                    if (!SprawdzPlikTacho(mm, 3, zlecenieTacho)) { teSKPli = "sprawdzony nie prawidłowy"; }
+                    if (!SprawdzPlikTacho(sciezkaPliku, 3, zlecenieTacho)) { teSKPli = "sprawdzony nie prawidłowy"; }
                     wiadomosc += "Plik karty 1 tachografu pobrany - " + teSKPli + Environment.NewLine;
                 }
                 if (czyPlK2 && CzyWKatalogu(plikTachoW, plikTachoW + pazoK2, false))
                 {
                     byte[] byteDoZapis = plikk2.ToArray();
-                    string mm = plikTachoW + pazoK2;
-                    File.WriteAllBytes(mm, byteDoZapis);
+                    string sciezkaPliku = plikTachoW + pazoK2;
+                    File.WriteAllBytes(sciezkaPliku, byteDoZapis);
                     string teSKPli = "sprawdzony prawidłowy";
-                    if (!SprawdzPlikTacho(mm, 4, zlecenieTacho)) { teSKPli = "sprawdzony nie prawidłowy"; }
+                    if (!SprawdzPlikTacho(sciezkaPliku, 4, zlecenieTacho)) { teSKPli = "sprawdzony nie prawidłowy"; }
                     wiadomosc += "Plik karty 2 tachografu pobrany - " + teSKPli + Environment.NewLine;
                 }
                 if (wiadomosc != "")
