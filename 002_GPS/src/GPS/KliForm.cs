@@ -1113,9 +1113,9 @@ namespace GPS
                 MessageBox.Show("Problem podczas zapisu nazw !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             var obiektUstawienia = await ClientRest.GetObiektUstawienia(LogForm.LoginDoTcp, LogForm.HasloDoTcp);
-            if (obiektUstawienia.Item2 == HttpStatusCode.OK && obiektUstawienia.Item1 != null)
+            if (obiektUstawienia.statusCode == HttpStatusCode.OK && obiektUstawienia.listaObiektUstawienia != null)
             {
-                DaneRestApiClass.LadujDataGrigNazwyWlasneUstawieniaUzytkownikowRestApi(obiektUstawienia.Item1);
+                DaneRestApiClass.LadujDataGrigNazwyWlasneUstawieniaUzytkownikowRestApi(obiektUstawienia.listaObiektUstawienia);
             }
             await PrzeladujGridyObiektow();
         }
@@ -1210,10 +1210,10 @@ namespace GPS
         private async void ZalaczDiagSesjiButton_Click(object sender, EventArgs e)
         {
             var ret = await ClientRest.GetDiagSesStartStop(ZalaczDiagSesjiButton.Tag.ToString() != "1");
-            if (ret.Item2 == HttpStatusCode.OK)
+            if (ret.httpStatusCode == HttpStatusCode.OK)
             {
-                ZalaczDiagSesjiButton.Tag = ret.Item1 ? "1" : "0";
-                ZalaczDiagSesjiButton.Text = ret.Item1 ? "WyłDiagSesji" : "ZałDiagSesji";
+                ZalaczDiagSesjiButton.Tag = ret.diagSesStartStop ? "1" : "0";
+                ZalaczDiagSesjiButton.Text = ret.diagSesStartStop ? "WyłDiagSesji" : "ZałDiagSesji";
             }
         }
         #endregion Admin

@@ -207,7 +207,7 @@ namespace GPS
             var alarm = JakaIkonaSystemowa();
             // An IO icon is used when there is no alarm, and the system icon when the vehicle is
             // silent.
-            if (alarm == -1) { IOimgGpsId = IoDecode.JakaIkna().Item1; IOImg = KliForm.Klientform.StanIO_ImageList.Images[IOimgGpsId]; }
+            if (alarm == -1) { IOimgGpsId = IoDecode.JakaIkna().alertYellow; IOImg = KliForm.Klientform.StanIO_ImageList.Images[IOimgGpsId]; }
             else
                 if (alarm == 0) { IOImg = KliForm.Klientform.Systemowe_ImageList.Images[alarm]; } // for systemoy
 
@@ -591,9 +591,9 @@ namespace GPS
                     DateTime cDate; if (ostatniCzasLadowaniaWykresu != DateTime.MinValue) { cDate = ostatniCzasLadowaniaWykresu; } else { cDate = DateTime.Now.Date.ToUniversalTime(); } //data poczatowa odczytu danych z MySql - ostatnia z tego momentu
 
                     var resultHisDzlist = await ClientRest.GetHistDziennaOnLine(LogForm.LoginDoTcp, LogForm.HasloDoTcp, IdObi, cDate);
-                    if (resultHisDzlist.Item2 == HttpStatusCode.OK)
+                    if (resultHisDzlist.httpStatusCode == HttpStatusCode.OK)
                     {
-                        if (resultHisDzlist.Item1 != null)
+                        if (resultHisDzlist.histList != null)
                         {
                             double dystansTmpInc =0 ;int dystTmpIoGPS = 0;int ileObr = 0;
                             // Modules 3 and 4 may report distance from their own counter;
@@ -605,7 +605,7 @@ namespace GPS
                             try
                             {
                                 DateTime poPrzedniminRap = DateTime.MinValue;
-                                foreach (HistoriaDziennaDoOnLine historiaDziennaDoOnLine in resultHisDzlist.Item1)
+                                foreach (HistoriaDziennaDoOnLine historiaDziennaDoOnLine in resultHisDzlist.histList)
                                 {
                                     ileObr++;
                                     IoDecode.IoSet(historiaDziennaDoOnLine.Set_IO, historiaDziennaDoOnLine.Stan_IO, ModulID);
@@ -658,7 +658,7 @@ namespace GPS
                             finally
                             {
                                 // Runs even after an error, so the list is always released.
-                                resultHisDzlist.Item1.Clear(); resultHisDzlist.Item1 = null;
+                                resultHisDzlist.histList.Clear(); resultHisDzlist.histList = null;
 
                                 if (errorOdswChartsMysqlPrzebiegowCzasowPracy == false)
                                 {

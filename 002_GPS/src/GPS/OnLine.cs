@@ -174,7 +174,7 @@ namespace GPS
                                     ProceduryMoje.VersionDataGK,
                                     LogForm.ReconInc + 1,
                                     ProceduryMoje.StringToHex(LogForm.LoginDoTcp),
-                                    ProceduryMoje.StringToHex(LogForm.HasloDoTcp)))).Item2 == System.Net.HttpStatusCode.OK)
+                                    ProceduryMoje.StringToHex(LogForm.HasloDoTcp)))).httpStatusCode == System.Net.HttpStatusCode.OK)
                     {
                         LogForm.ReconInc++;
                         LogForm.InfoPasekStanPolacenia = " połączony było zerwań: " + LogForm.ReconInc.ToString();
