@@ -81,7 +81,7 @@ namespace GPS
             Hist_gMap.ShowCenter = false;
             Hist_gMap.Zoom = 5.0;
             Hist_gMap.Overlays.Add(Historia.MarkersHist);
-            Hist_gMap.Overlays.Add(WczytajNaMapeHistKML.MarkersHistKLM);
+            Hist_gMap.Overlays.Add(WczytajNaMapeHistKML.MarkersHistKML);
             
             //E-TOLL mapa
             ETOLL_gMap.DragButton = MouseButtons.Left;
@@ -714,7 +714,7 @@ namespace GPS
 
         private void Hist_gMap_OnMarkerClick(GMapMarker item, MouseEventArgs e)
         {
-            // The route's markers carry the point's Id; the KML markers carry the text "markKlm".
+            // The route's markers carry the point's Id; the KML markers carry the text "markKml".
             if (item.Tag is int idMark)
             {
                 Historia.ZanaczMarkerIPoikarzDaneZaznaczonego(idMark);
@@ -753,12 +753,12 @@ namespace GPS
 
         private void OtworzPlikKmlToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            WczytajNaMapeHistKML.WczytakPlik_KLM();
+            WczytajNaMapeHistKML.WczytajPlik_KML();
         }
 
         private void CzyscLinieKmlToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            WczytajNaMapeHistKML.CzyscLinieKLM();
+            WczytajNaMapeHistKML.CzyscLinieKML();
         }
         #endregion Historia
         #region Raport

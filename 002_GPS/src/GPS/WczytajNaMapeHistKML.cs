@@ -12,7 +12,7 @@ namespace GPS
 
     internal static class WczytajNaMapeHistKML
     {
-        internal static void WczytakPlik_KLM()
+        internal static void WczytajPlik_KML()
         {
             try
             {
@@ -37,18 +37,17 @@ namespace GPS
                 xmlDocument.Load(fileName);
                 // Only the first <coordinates> element is read. Later placemarks and lines in the
                 // file are ignored.
-                XmlNode oldChild = xmlDocument.GetElementsByTagName("coordinates")[0];
-                string innerText = oldChild?.InnerText.Trim() ?? "";
+                XmlNode coordinatesNode = xmlDocument.GetElementsByTagName("coordinates")[0];
+                string innerText = coordinatesNode?.InnerText.Trim() ?? "";
                 // Tuples are separated by any run of spaces, tabs or line breaks.
                 string[] textLine = innerText.Split(new char[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
                 if ((innerText != "") && (Enumerable.Count<string>(textLine) > 0))
                 {
-                    GMapRoute item = new GMapRoute("KML_single_line")
+                    GMapRoute route = new GMapRoute("KML_single_line")
                     {
                         Stroke = new Pen(Brushes.Blue, 2f)
                     };
-                    var enumerable = Enumerable.Select<string, (string, int)>(textLine, (value, i) => (value, i));
-                    foreach (var tuple in enumerable)
+                    foreach (var tuple in Enumerable.Select<string, (string, int)>(textLine, (value, i) => (value, i)))
                     {
                         // KML tuples are "lon,lat[,alt]", so field 1 is latitude and field 0 is
                         // longitude.
@@ -59,9 +58,9 @@ namespace GPS
                             PointLatLng coordinate = new PointLatLng(lat, lng);
                             GMarkerGoogle marker = new GMarkerGoogle(coordinate, GMarkerGoogleType.green)
                             {
-                                Tag = "markKlm"
+                                Tag = "markKml"
                             };
-                            MarkersHistKLM.Markers.Add(marker);
+                            MarkersHistKML.Markers.Add(marker);
                         }
                         // Both checks can be true when there is a single tuple, which puts a green
                         // and a red marker on the same point.
@@ -70,50 +69,49 @@ namespace GPS
                             PointLatLng coordinate = new PointLatLng(lat, lng);
                             GMarkerGoogle marker2 = new GMarkerGoogle(coordinate, GMarkerGoogleType.red_dot)
                             {
-                                Tag = "markKlm"
+                                Tag = "markKml"
                             };
-                            MarkersHistKLM.Markers.Add(marker2);
+                            MarkersHistKML.Markers.Add(marker2);
                         }
-                        item.Points.Add(new PointLatLng(lat, lng));
+                        route.Points.Add(new PointLatLng(lat, lng));
                     }
                     // Each load adds another route with the same name. Earlier loads stay on the
-                    // map until CzyscLinieKLM is called.
-                    Historia.LineOverlay.Routes.Add(item);
+                    // map until CzyscLinieKML is called.
+                    Historia.LineOverlay.Routes.Add(route);
                 }
             }
             catch (Exception exception)
             {
-                object[] messageBoxArgs = new object[] { exception };
-                MessageBox.Show(string.Format("Błąd: {0}", messageBoxArgs), "DalraTor GPS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(string.Format("Błąd: {0}", exception), "DalraTor GPS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
-        internal static void CzyscLinieKLM()
+        internal static void CzyscLinieKML()
         {
             ObservableCollectionThreadSafe<GMapRoute> routes = Historia.LineOverlay.Routes;
             int index = routes.Count - 1;
             // Iterating backwards keeps the remaining indices valid while items are removed.
             while (index >= 0)
             {
-                GMapRoute newContactToRemove = Enumerable.ElementAt(routes, index);
-                if ((newContactToRemove != null) && newContactToRemove.Name.Equals("KML_single_line"))
-                    Historia.LineOverlay.Routes.Remove(newContactToRemove);
+                GMapRoute routeToRemove = Enumerable.ElementAt(routes, index);
+                if ((routeToRemove != null) && routeToRemove.Name.Equals("KML_single_line"))
+                    Historia.LineOverlay.Routes.Remove(routeToRemove);
                 index--;
             }
 
-            ObservableCollectionThreadSafe<GMapMarker> markers = MarkersHistKLM.Markers;
-            int count = markers.Count - 1;
-            while (count >= 0)
+            ObservableCollectionThreadSafe<GMapMarker> markers = MarkersHistKML.Markers;
+            int markerIndex = markers.Count - 1;
+            while (markerIndex >= 0)
             {
-                GMapMarker markerToRemove = Enumerable.ElementAt(markers, count);
+                GMapMarker markerToRemove = Enumerable.ElementAt(markers, markerIndex);
                 // A marker whose Tag is null throws NullReferenceException here and stops the
                 // cleanup part-way.
-                if ((markerToRemove != null) && markerToRemove.Tag.ToString().Equals("markKlm"))
-                    MarkersHistKLM.Markers.Remove(markerToRemove);
-                count--;
+                if ((markerToRemove != null) && markerToRemove.Tag.ToString().Equals("markKml"))
+                    MarkersHistKML.Markers.Remove(markerToRemove);
+                markerIndex--;
             }
         }
 
-        internal static GMapOverlay MarkersHistKLM = new GMapOverlay("KLM_markers");
+        internal static GMapOverlay MarkersHistKML = new GMapOverlay("KML_markers");
     }
 }

@@ -236,9 +236,9 @@ namespace GPS.Tests
             klient.Ui(() =>
             {
                 Assert.Equal(new[] { 52.4, 52.45, 52.5 }, linia().Points.Select(p => p.Lat));
-                Assert.Equal(new[] { 16.9, 17.1 }, WczytajNaMapeHistKML.MarkersHistKLM.Markers.Select(m => m.Position.Lng));
+                Assert.Equal(new[] { 16.9, 17.1 }, WczytajNaMapeHistKML.MarkersHistKML.Markers.Select(m => m.Position.Lng));
                 menu["CzyscLinieKmlToolStripMenuItem"].PerformClick();
-                Assert.True(linia() == null && WczytajNaMapeHistKML.MarkersHistKLM.Markers.Count == 0);
+                Assert.True(linia() == null && WczytajNaMapeHistKML.MarkersHistKML.Markers.Count == 0);
             });
             klient.Wyloguj();
         }
