@@ -308,9 +308,9 @@ namespace GPS
                                     GMarkerGoogle markerPostuj = new GMarkerGoogle(new PointLatLng(StartPostujCoord.Latitude, StartPostujCoord.Longitude), new Bitmap(KliForm.Klientform.HistoriaImageList.Images[0]));
                                     // Whole hours, shown before minutes and seconds; example: 1 h
                                     // 5 min 30 s gives "01:05:30".
-                                    int dni = (int)roznicaMin.TotalHours;
+                                    int godziny = (int)roznicaMin.TotalHours;
                                     markerPostuj.Tag = idMarkStart;
-                                    markerPostuj.ToolTipText = dni.ToString("D2") + ":" + roznicaMin.ToString(@"mm\:ss");
+                                    markerPostuj.ToolTipText = godziny.ToString("D2") + ":" + roznicaMin.ToString(@"mm\:ss");
                                     markerPostuj.ToolTip.Foreground = Brushes.White;
                                     markerPostuj.ToolTip.Font = new Font("Arial", 7, FontStyle.Bold);
                                     markerPostuj.ToolTip.Stroke = Pens.Black;
@@ -537,7 +537,7 @@ namespace GPS
         {
             // Starting value far above any real sum, so the first point always wins the first
             // comparison.
-            double latTmp, lngTmp, sumRoznic = 10000000.0;
+            double latTmp, lngTmp, najmniejszaSuma = 10000000.0;
             int najbliszyPkt = -1;
 
             foreach (var nrpkt in ListaHist)
@@ -560,11 +560,9 @@ namespace GPS
                     lngTmp = (lng - nrpkt.Value.Lng);
                 }
                 double SumaRoznic = latTmp + lngTmp;
-                if (sumRoznic > SumaRoznic)
+                if (najmniejszaSuma > SumaRoznic)
                 {
-                    sumRoznic = SumaRoznic;
-                    double najblizszyPktLat = nrpkt.Value.Lat;
-                    double najblizszyPktLng = nrpkt.Value.Lng;
+                    najmniejszaSuma = SumaRoznic;
                     najbliszyPkt = nrpkt.Key;
                 }
             }
