@@ -65,9 +65,9 @@ namespace GPS
             popCoord.Longitude = 0;
             string krajRapTeraz = "";
             string krajRapPop = "init";
-            (List<GpsClientRestApi.HistoriaObi> listaHistorii, System.Net.HttpStatusCode error) =
+            (List<GpsClientRestApi.HistoriaObi> listaHistorii, System.Net.HttpStatusCode status) =
                 await ClientRest.GetRaportOgolnyObi(LogForm.LoginDoTcp, LogForm.HasloDoTcp, idObi, odDaty, doDaty);
-            if (error == System.Net.HttpStatusCode.OK && listaHistorii != null)
+            if (status == System.Net.HttpStatusCode.OK && listaHistorii != null)
             {
                 var enumerator = listaHistorii.GetEnumerator();
                 bool pierwszy = enumerator.MoveNext();
@@ -415,7 +415,7 @@ namespace GPS
             style2.Font.Name = "Verdana";
             style2.Font.Size = 10;
 
-            PdfSharpCore.Drawing.XSize woda = PageSizeConverter.ToSize(PageSize.A4);
+            PdfSharpCore.Drawing.XSize rozmiarA4 = PageSizeConverter.ToSize(PageSize.A4);
 
             //   DATA
             Section sectionData = document.AddSection();
@@ -434,9 +434,9 @@ namespace GPS
             Paragraph footerDataStrona = new Paragraph();
             footerDataStrona.Style = "Reference";
             // The page number paragraph sits in the header but is pushed down by the page height
-            // minus 2 cm, so that it prints near the bottom of each page. woda is the A4 size in
+            // minus 2 cm, so that it prints near the bottom of each page. rozmiarA4 is the A4 size in
             // points, and the Unit cast also yields points.
-            footerDataStrona.Format.SpaceBefore = woda.Height - (double)Unit.FromCentimeter(2);
+            footerDataStrona.Format.SpaceBefore = rozmiarA4.Height - (double)Unit.FromCentimeter(2);
             footerDataStrona.Format.Alignment = ParagraphAlignment.Right;
             footerDataStrona.AddText("Strona ");
             footerDataStrona.AddPageField();
@@ -444,7 +444,7 @@ namespace GPS
             footerDataStrona.AddNumPagesField();
             sectionData.Headers.Primary.Add(footerDataStrona);
 
-            Table tabelaPrawaKoloruData = sectionData.AddTable() as Table;
+            Table tabelaPrawaKoloruData = sectionData.AddTable();
             tabelaPrawaKoloruData.Style = "tableDlaKodo";
             tabelaPrawaKoloruData.Borders.Width = 0.8;
             tabelaPrawaKoloruData.Borders.Right.Width = 0;
@@ -459,7 +459,7 @@ namespace GPS
             wierszOdstepuData.Format.LineSpacingRule = LineSpacingRule.Exactly;
             wierszOdstepuData.Format.LineSpacing = Unit.FromMillimeter(6);
 
-            Table tabladataGridPrawa = sectionData.AddTable() as Table;
+            Table tabladataGridPrawa = sectionData.AddTable();
             tabladataGridPrawa.Style = "Table";
             tabladataGridPrawa.Borders.Width = 0.25;
             tabladataGridPrawa.Borders.Right.Width = 0;
@@ -508,7 +508,7 @@ namespace GPS
             wierszOdstepPerymetry.Format.LineSpacingRule = LineSpacingRule.Exactly;
             wierszOdstepPerymetry.Format.LineSpacing = Unit.FromMillimeter(6);
 
-            Table tabelaPrawaKoloruDataPerymetry = sectionData.AddTable() as Table;
+            Table tabelaPrawaKoloruDataPerymetry = sectionData.AddTable();
             tabelaPrawaKoloruDataPerymetry.Style = "Table";
             tabelaPrawaKoloruDataPerymetry.Borders.Width = 0.25;
             tabelaPrawaKoloruDataPerymetry.Borders.Right.Width = 0;
@@ -529,18 +529,18 @@ namespace GPS
             rowDataPerymetry1.Cells[2].AddParagraph(calkowityDystansDoRaportu);
             // The first argument enables Unicode output, which the Polish letters need. All fonts
             // are embedded so the file looks the same without them being installed.
-            PdfDocumentRenderer wyslijpdf = new PdfDocumentRenderer(true);
-            wyslijpdf.Document = document;
-            wyslijpdf.RenderDocument();
+            PdfDocumentRenderer renderer = new PdfDocumentRenderer(true);
+            renderer.Document = document;
+            renderer.RenderDocument();
             // The file name is built from the digits of the current OA date. Both "." and "," are
             // removed, so the name does not depend on the culture's decimal separator.
-            string stringCzasZeroWLowieDOplikuPdf = DateTime.Now.ToOADate().ToString().Replace(".", ",").Replace(",", "");
-            string sciezkaApteki = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "raportGPS" + stringCzasZeroWLowieDOplikuPdf + ".pdf");
+            string znacznikCzasu = DateTime.Now.ToOADate().ToString().Replace(".", ",").Replace(",", "");
+            string sciezkaPliku = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "raportGPS" + znacznikCzasu + ".pdf");
             // A file with the same name is replaced rather than causing the save to fail.
-            if (File.Exists(sciezkaApteki))
-                File.Delete(sciezkaApteki);
-            wyslijpdf.PdfDocument.Save(sciezkaApteki);
-            Process.Start(sciezkaApteki);
+            if (File.Exists(sciezkaPliku))
+                File.Delete(sciezkaPliku);
+            renderer.PdfDocument.Save(sciezkaPliku);
+            Process.Start(sciezkaPliku);
         }
     }
 }
