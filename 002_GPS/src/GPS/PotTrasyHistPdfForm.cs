@@ -58,31 +58,31 @@ namespace GPS
             string nazwaObi = KliForm.Klientform.NazwaDataGridViewGetPoIdObi(KliForm.Klientform.ObiektyHistdataGridView, idObi);
             string KliNazwa = Konfiguracja.DaneLog.NazwaKli;
 
-            Document PdfDocument = new Document();
+            Document document = new Document();
             DateTime dataTerasnejPdf = DateTime.Now;
             // The range arrives in UTC and goes back to local time for the printed title.
             string tytul = "Potwierdzenie trasy dla: " + nazwaObi + "\r\n za okres od: " + odDaty.ToLocalTime().ToString() + " do: " + doDaty.ToLocalTime().ToString();
 
             // Set properties on the document.
-            PdfDocument.Info.Title = "Raport z dnia: " + dataTerasnejPdf.ToLongDateString();
-            PdfDocument.Info.Author = "DalraTor GPS";
-            PdfDocument.Info.Subject = tytul;
+            document.Info.Title = "Raport z dnia: " + dataTerasnejPdf.ToLongDateString();
+            document.Info.Author = "DalraTor GPS";
+            document.Info.Subject = tytul;
 
             // Set default properties for the document.
-            PdfDocument.Styles["Normal"].Font.Name = "Verdana";
+            document.Styles["Normal"].Font.Name = "Verdana";
 
             // Cell data style
-            Style styleTableForKods = PdfDocument.Styles.AddStyle("tableDlaKodo", "Normal");
+            Style styleTableForKods = document.Styles.AddStyle("tableDlaKodo", "Normal");
             styleTableForKods.Font.Name = "Verdana";
             styleTableForKods.Font.Size = 12;
 
             // Tables data style
-            Style styleTable = PdfDocument.Styles.AddStyle("Table", "Normal");
+            Style styleTable = document.Styles.AddStyle("Table", "Normal");
             styleTable.Font.Name = "Times New Roman";
             styleTable.Font.Size = 12;
 
             // Reference data style
-            Style styleReference = PdfDocument.Styles.AddStyle("Reference", "Normal");
+            Style styleReference = document.Styles.AddStyle("Reference", "Normal");
             styleReference.Font.Name = "Verdana";
             styleReference.Font.Size = 10;
 
@@ -90,7 +90,7 @@ namespace GPS
             XSize rozmiarStr = PageSizeConverter.ToSize(PageSize.A4);
 
             // Create a section with page size.
-            Section section = PdfDocument.AddSection();
+            Section section = document.AddSection();
 
             // Set charakter page
             section.PageSetup.PageFormat = PageFormat.A4;
@@ -274,7 +274,7 @@ namespace GPS
             // The first argument turns on Unicode text and every font is embedded. This keeps
             // Polish characters correct in any viewer.
             PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(true);
-            pdfRenderer.Document = PdfDocument;
+            pdfRenderer.Document = document;
 
             pdfRenderer.RenderDocument();
 
