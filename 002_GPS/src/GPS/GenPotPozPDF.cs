@@ -21,9 +21,9 @@ namespace GPS
     {
         internal static void GenerujPorwierdzenie(int idObi)
         {
-            string wLog = "";
+            string nazwaKlienta = "";
             string obiek = Klientform.NazwaDataGridViewGetPoIdObi(Klientform.ObiektyRaportdataGridView, idObi);
-            wLog = Konfiguracja.DaneLog.NazwaKli;
+            nazwaKlienta = Konfiguracja.DaneLog.NazwaKli;
             ObiektGps obiGsp = null;
             // obiGsp stays null when the vehicle is not in the live list, and the description rows
             // below read its fields, so idObi must be followed live before this is called.
@@ -89,7 +89,7 @@ namespace GPS
 
             row.Cells[0].AddParagraph("Monitoring pojazdów GPS DalraTor");
             row = table.AddRow();
-            row.Cells[0].AddParagraph(wLog + Environment.NewLine + tytul);
+            row.Cells[0].AddParagraph(nazwaKlienta + Environment.NewLine + tytul);
 
             Paragraph par = section.AddParagraph();
             par.Format.LineSpacingRule = LineSpacingRule.Exactly;
@@ -131,9 +131,9 @@ namespace GPS
 
             // The OLE Automation date with separators removed gives a name that changes with every
             // call, e.g. 45123.5678 becomes "451235678".
-            var format = DateTime.Now.ToOADate().ToString().Replace(@".", @",").Replace(",", "");
+            var znacznikCzasu = DateTime.Now.ToOADate().ToString().Replace(@".", @",").Replace(",", "");
             string filename = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal),
-                "PotwierdzenieGPS" + format + ".pdf");
+                "PotwierdzenieGPS" + znacznikCzasu + ".pdf");
             // The old file is deleted first so that Save writes a fresh file.
             if (File.Exists(filename)) { File.Delete(filename); }
 
