@@ -214,12 +214,12 @@ namespace GPS
         }
         private static void ZaznaczUdostepnijDataGridView(string doLikSelections)
         {
-            string[] indices = doLikSelections.Split(new[] { ',' });
+            string[] idyHex = doLikSelections.Split(new[] { ',' });
             int idObi = 0;
             foreach (DataGridViewRow row in KliForm.Klientform.UdostepnijDataGridView.Rows)
             {
                 idObi = int.Parse(row.Cells[2].Value.ToString());
-                if (Array.Exists(indices, p => p == idObi.ToString("X1")))
+                if (Array.Exists(idyHex, p => p == idObi.ToString("X1")))
                     row.Cells[0].Value = true;
                 else
                     row.Cells[0].Value = false;
@@ -270,9 +270,9 @@ namespace GPS
                         KliForm.Klientform.WybreneObiektyDoLinkDataGridView.Rows[n].Cells["WybreneObiektyDoLinkDataGridViewObiekt"].Value = row.Cells[1].Value;
                         KliForm.Klientform.WybreneObiektyDoLinkDataGridView.Rows[n].Cells["WybreneObiektyDoLinkDataGridViewIdObi"].Value = idObi.ToString("X1");
 
-                        var (x, y) = PobiezNazweObiektuZdefiniowana(idObi, obiektyNazwyString);
-                        KliForm.Klientform.WybreneObiektyDoLinkDataGridView.Rows[n].Cells["WybreneObiektyDoLinkDataGridViewNazwaWlasnaCheck"].Value = x;
-                        KliForm.Klientform.WybreneObiektyDoLinkDataGridView.Rows[n].Cells["WybreneObiektyDoLinkDataGridViewNazwaWlasna"].Value = y;
+                        var (nazwaWlasnaZaznaczona, nazwaWlasna) = PobiezNazweObiektuZdefiniowana(idObi, obiektyNazwyString);
+                        KliForm.Klientform.WybreneObiektyDoLinkDataGridView.Rows[n].Cells["WybreneObiektyDoLinkDataGridViewNazwaWlasnaCheck"].Value = nazwaWlasnaZaznaczona;
+                        KliForm.Klientform.WybreneObiektyDoLinkDataGridView.Rows[n].Cells["WybreneObiektyDoLinkDataGridViewNazwaWlasna"].Value = nazwaWlasna;
                     }
                 }
 
