@@ -111,7 +111,7 @@ namespace GPS
             CzyscMapeHistoria();
             var historiaTuple = await ClientRest.GetHistoriaObi(LogForm.LoginDoTcp, LogForm.HasloDoTcp, idObi, odDaty, doDaty);
             // With no points the method returns here, with no start, stop or top speed marker.
-            if (historiaTuple.Item1 == null || historiaTuple.Item1.Count == 0)
+            if (historiaTuple.histList == null || historiaTuple.histList.Count == 0)
             {
                 MessageBox.Show("Brak danych.", "DalraTor GPS", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 return;
@@ -159,11 +159,11 @@ namespace GPS
             napiecieSeries.Enabled = false;
             napiecieSeries.Points.Clear();
 
-            if (historiaTuple.Item2 == HttpStatusCode.OK)
+            if (historiaTuple.httpStatusCode == HttpStatusCode.OK)
             {
-                if (historiaTuple.Item1 != null)
+                if (historiaTuple.histList != null)
                 {
-                    foreach (HistoriaObi histobi in historiaTuple.Item1)
+                    foreach (HistoriaObi histobi in historiaTuple.histList)
                     {
                         HistoriaObiektDoList histPoz = new HistoriaObiektDoList
                         {

@@ -135,12 +135,12 @@ namespace GPS
         internal static async System.Threading.Tasks.Task LadujGridLinkUzytkownik(int rowSelect)
         {
             var res = await ClientRest.GetLinkUdostepnij(LogForm.LoginDoTcp, LogForm.HasloDoTcp);
-            if (res.Item2 == System.Net.HttpStatusCode.OK && res.Item1 != null)
+            if (res.httpStatusCode == System.Net.HttpStatusCode.OK && res.linkUdostList != null)
             {
                 // Hidden columns and headers are set after binding (UstawKolumnyLinkow, on
                 // DataBindingComplete) because the columns come from the bound list. When the call
                 // fails or returns null, the grid keeps its old data.
-                KliForm.Klientform.LinkUzytkownikaDataGridView.DataSource = res.Item1;
+                KliForm.Klientform.LinkUzytkownikaDataGridView.DataSource = res.linkUdostList;
                 if (rowSelect != -1)
                 {
                     // A saved index past the end of the reloaded list is ignored.
